@@ -1,0 +1,9 @@
+namespace AldaVio.GlobalDataAccess
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    public class DALCollectionGroupFactory
+    {
+    }
+}

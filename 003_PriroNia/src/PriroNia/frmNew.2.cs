@@ -1,0 +1,175 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraWizard;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace PriroNia
+{
+    public partial class frmNew : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// Instance is set on load and cleared on Cancel or Finish. It is set again when page 3 is
+        /// shown while it is null.
+        /// </summary>
+        internal static frmNew Instance;
+        public frmNew()
+        {
+            InitializeComponent();
+          }
+
+        private void btnBrowse_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+
+            OpenFileDialog oFile = new OpenFileDialog();
+            oFile.CheckFileExists = true;
+            oFile.Filter = "Patch guide files (*.eptg)|*.eptg|*.xml|*.xml";
+            if (oFile.ShowDialog() == DialogResult.OK)
+            {
+                tbLocation.Text = oFile.FileName;
+                try
+                {
+                    PriroNiaDoxCollection epc = PriroNiaDoxCollection.LoadFromFile(oFile.FileName);
+                    // The location is replaced with the loaded file's LayoutName plus ".eptg", in
+                    // the same folder. For example, "dir\a.xml" with LayoutName "Main" becomes
+                    // "dir\Main.eptg". If loading throws, the path the user picked is kept.
+                    tbLocation.Text = Path.Combine(Path.GetDirectoryName(oFile.FileName), epc.LayoutName + ".eptg");
+                }
+                catch (Exception ex)
+                { }
+
+            }
+
+        }
+
+        private void frmNew_Load(object sender, EventArgs e)
+        {
+            Instance = this;
+            HandleTexts();
+        }
+
+        private void wizardControl1_CancelClick(object sender, CancelEventArgs e)
+        {
+            Instance = null;
+        }
+
+        private void wizardControl1_FinishClick(object sender, CancelEventArgs e)
+        {
+            if (cmbTableType.SelectedIndex == 0)
+            {
+                // spi1 is capped at 5, and its value is used directly as an item index into
+                // cmbPrecision. For example, a value of 3 selects item 3, "0.0000".
+                cmbPrecision.SelectedIndex = (int)spi1.Value;
+            }
+            if (checkSR.Checked)
+            {
+                // This only ever sets the flag to true. An unchecked box leaves
+                // Common.saveRevisions at whatever value it already had.
+                Common.saveRevisions = true;
+            }
+            Locs.EpLocation = tbLocation.Text; ;
+            Locs.defaultfont = Common.UserSettings.DefaultFont;
+            PriroNiaDoxCollection patchguidedocCol = new PriroNiaDoxCollection();
+            PriroNiaDoc patchguidedoc = new PriroNiaDoc();
+            patchguidedoc.Table2 = new DataTable();
+            patchguidedoc.Table1 = new DataTable();
+            for (int i = 0; i < 3; i++)
+            {
+                patchguidedoc.Table1.Columns.Add("");
+                patchguidedoc.Table2.Columns.Add("");
+            }
+            patchguidedocCol.Table2 = patchguidedoc.Table2;
+            patchguidedocCol.Table1 = patchguidedoc.Table1;
+            patchguidedocCol.Table2.Rows.Add("", "", "");
+            patchguidedocCol.Table1.Rows.Add("", "", "");
+            patchguidedocCol.Table2.Rows.Add("", "", "");
+            // LayoutName is taken from the chosen file name without its extension.
+            patchguidedocCol.LayoutName = Path.GetFileNameWithoutExtension(Locs.EpLocation);
+            patchguidedocCol.Table1RowProperties = new RowProperties();
+            patchguidedocCol.Table2RowProperties = new RowProperties();
+            for (int i = 0; i < patchguidedocCol.Table1.Rows.Count; i++)
+            {
+                // One RowProperty instance is added to both Table1RowProperties and
+                // Table2RowProperties. Its three cells also share one CellAppearance, so changing
+                // any of them changes them all.
+                RowProperty rp = new RowProperty();
+                rp.AutoHeight = true;
+                CellAppearance ca = new CellAppearance();
+                ca.Font = Common.UserSettings.DefaultFont;
+                ca.BackColor = Color.White;
+                CellAppearances cas = new CellAppearances();
+                cas.Add(ca);
+                cas.Add(ca);
+                cas.Add(ca);
+                rp.CellAppearances = cas;
+                patchguidedocCol.Table1RowProperties.Add(rp);
+                patchguidedocCol.Table2RowProperties.Add(rp);
+            }
+            if (patchguidedocCol!= null)
+            {
+                patchguidedocCol.Properties.DisplayProperties.ShowTextBoxBG = false;
+                patchguidedocCol.Properties.DisplayProperties.ShowConnectors = true;
+                wizardPage3.Controls[0].Refresh();
+                patchguidedocCol.SaveToFile(Locs.EpLocation);
+            }
+
+            Instance = null;
+        }
+
+        private void wizardPage3_PageChanged(object sender, DevExpress.XtraWizard.WizardPageChangedEventArgs e)
+        {
+            if (wizardControl1.SelectedPage == wizardPage3)
+            {
+                if (Instance == null)
+                    Instance = this;
+            }
+        }
+
+        private void wizardPage3_PageChanging(object sender, DevExpress.XtraWizard.WizardPageChangingEventArgs e)
+        {
+            // Validation of tbLocation can block moving forward only. Moving backward is always
+            // allowed.
+            e.Cancel = !validationProvider.Validate(tbLocation);
+            if (e.Direction == Direction.Backward)
+                e.Cancel = false;
+        }
+
+        private void validationProvider_ValidationFailed(object sender, ValidationFailedEventArgs e)
+        {
+            MessageBox.Show(e.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        void HandleTexts()
+        {
+        }
+
+        private void cmbTableType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            switch (cmbTableType.SelectedIndex)
+            {
+                case 0:
+                    cmbPrecision.Visible = false;
+                    spi1.Visible = true;
+                    // Choosing "Exact Reading" resets the spinner to 3 every time.
+                    spi1.Value = 3;
+                    PrecisionTableType.Visible = true;
+                    LayoutPrecision.Visible = false;
+                    break;
+                case 1:
+                    cmbPrecision.Visible = false;
+                    spi1.Visible = false;
+                    // "Rounded Reading" always uses a fixed precision of "0.000".
+                    cmbPrecision.Text = "0.000";
+                    PrecisionTableType.Visible = false;
+                    LayoutPrecision.Visible = false;
+                    break;
+                default:
+                    break;
+            }
+        }
+    }
+}

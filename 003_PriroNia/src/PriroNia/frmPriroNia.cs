@@ -1,0 +1,384 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
+using UndoRedoMementos;
+
+using Contracts;
+
+namespace PriroNia
+{
+  public partial class frmPriroNia : DevExpress.XtraBars.Ribbon.RibbonForm, DoxContext, IUserSettingsChanged
+  {
+    /// <summary>
+    /// Copies the appearance of the first selected row to the other selected cells.
+    /// </summary>
+    private void ApplyAppearanceToSelection(GridView view)
+    {
+      // All appearance changes made below are grouped so that a single undo reverts the whole
+      // paste.
+      YMBfRoocky.BeginCompoundDo();
+      // At least one row must be selected. The first selected row is the source, and its own cells
+      // are skipped so that they keep their appearance.
+      int sourceRow = view.GetSelectedRows()[0];
+      CellAppearance source = null;
+      GridCell[] cells = view.GetSelectedCells();
+      for (int i = 0; i < cells.Length; i++)
+      {
+        GridCell cell = cells[i];
+        if (cell.Column.ReadOnly || cell.RowHandle == sourceRow)
+        {
+          continue;
+        }
+        if (y1PhmomLAI.IsFocused)
+        {
+          // The source is looked up in the same column as the target cell, so each column copies
+          // from its own cell in the source row.
+          source = ((CellAppearances)GetTable1Appearances(TheDoc)).Find(sourceRow, cell.Column.ColumnHandle);
+        }
+        else
+        {
+          source = TheDoc.Table2Appearances.Find(sourceRow, cell.Column.ColumnHandle);
+        }
+        CellAppearance target = null;
+        if (y1PhmomLAI.IsFocused)
+        {
+          target = ((CellAppearances)GetTable1Appearances(TheDoc)).Find(cell.RowHandle, cell.Column.ColumnHandle);
+        }
+        else
+        {
+          target = TheDoc.Table2Appearances.Find(cell.RowHandle, cell.Column.ColumnHandle);
+        }
+        if (target != null)
+        {
+          target.MatchProperties(source);
+        }
+      }
+      view.RefreshData();
+      YMBfRoocky.EndCompoundDo();
+    }
+
+    /// <summary>
+    /// Copies, for each selected row, the appearance of the first selected column to the other selected cells of that row.
+    /// </summary>
+    private void SyncRowAppearances(GridView view)
+    {
+      YMBfRoocky.BeginCompoundDo();
+      GridCell[] selectedCells = view.GetSelectedCells();
+      int[] rows = view.GetSelectedRows();
+      for (int i = 0; i < rows.Length; i++)
+      {
+        int row = rows[i];
+        CellAppearance source = null;
+        GridCell[] cells = view.GetSelectedCells();
+        for (int j = 0; j < cells.Length; j++)
+        {
+          GridCell cell = cells[j];
+          if (cell.Column.ReadOnly || cell.RowHandle != row)
+          {
+            continue;
+          }
+          if (IsGridFocused(y1PhmomLAI))
+          {
+            // The source is the cell of the current row in the column of the first selected cell.
+            // That source cell is also a target and is matched to itself.
+            source = ((CellAppearances)GetTable1Appearances(TheDoc)).Find(row, selectedCells[0].Column.ColumnHandle);
+          }
+          else
+          {
+            source = TheDoc.Table2Appearances.Find(row, selectedCells[0].Column.ColumnHandle);
+          }
+          CellAppearance target = null;
+          if (y1PhmomLAI.IsFocused)
+          {
+            target = ((CellAppearances)GetTable1Appearances(TheDoc)).Find(cell.RowHandle, cell.Column.ColumnHandle);
+          }
+          else
+          {
+            target = TheDoc.Table2Appearances.Find(cell.RowHandle, cell.Column.ColumnHandle);
+          }
+          if (target != null)
+          {
+            target.MatchProperties(source);
+          }
+        }
+      }
+      view.RefreshData();
+      YMBfRoocky.EndCompoundDo();
+    }
+
+    /// <summary>
+    /// Numbers the selected cells of each row, continuing the trailing number of the first selected column.
+    /// </summary>
+    private void NumberCellValues(GridView view)
+    {
+      YMBfRoocky.BeginCompoundDo();
+      GridCell[] selectedCells = view.GetSelectedCells();
+      int[] rows = view.GetSelectedRows();
+      for (int i = 0; i < rows.Length; i++)
+      {
+        int row = rows[i];
+        int digitStart = -1;
+        int number = 1;
+        string prefix = null;
+        string text = (string)GetCellDisplayText(view, row, selectedCells[0].Column);
+        int width = text.Length;
+        // This scans backwards while characters are numeric, leaving digitStart on the first
+        // trailing digit. For example, "A07" gives prefix "A", number 7 and width 2.
+        for (int k = text.Length - 1; k >= 0; k--)
+        {
+          if (!ReflectionHelpers.PropertyAccessor.IsNumeric(text.Substring(k, 1)))
+          {
+            break;
+          }
+          digitStart = k;
+        }
+        if (digitStart != -1)
+        {
+          // If the digits overflow an int, TryParse sets number to 0 and prefix stays null. The
+          // sequence then restarts at zero without the prefix, padded to the digit count.
+          if (int.TryParse(text.Substring(digitStart), out number))
+          {
+            prefix = text.Substring(0, digitStart);
+          }
+          width = text.Length - digitStart;
+        }
+        else
+        {
+          // Text without trailing digits becomes the prefix, and numbering starts at 1. For
+          // example, "Port" gives "Port1", "Port2", and empty text gives "1", "2".
+          number = 1;
+          width = 1;
+          if (!string.IsNullOrEmpty(text))
+          {
+            prefix = text;
+          }
+        }
+        // The first selected column is itself renumbered, so its value is rewritten with the same
+        // number and the next cell continues from there.
+        GridCell[] cells = view.GetSelectedCells();
+        for (int j = 0; j < cells.Length; j++)
+        {
+          GridCell cell = cells[j];
+          if (cell.Column.ReadOnly || cell.RowHandle != row)
+          {
+            continue;
+          }
+          if (!string.IsNullOrEmpty(prefix))
+          {
+            // PadLeft only widens and never truncates. For example, "A9" is followed by "A10".
+            view.SetRowCellValue(cell.RowHandle, cell.Column, prefix + (number++).ToString().PadLeft(width, '0'));
+          }
+          else
+          {
+            view.SetRowCellValue(cell.RowHandle, cell.Column, (number++).ToString().PadLeft(width, '0'));
+          }
+        }
+      }
+      view.RefreshData();
+      YMBfRoocky.EndCompoundDo();
+    }
+
+    /// <summary>
+    /// Asks the user and deletes the selected rows.
+    /// </summary>
+    private void ConfirmDeleteRows(GridView view)
+    {
+      string message = "Are you sure you want to delete {0} rows?";
+      // Cancelling returns before the compound step begins, so no empty undo step is recorded.
+      if ((DialogResult)ShowMessageBoxWithOwner(this, string.Format(message, view.GetSelectedRows().Length.ToString()), "Delete Selected Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+      {
+        return;
+      }
+      YMBfRoocky.BeginCompoundDo();
+      try
+      {
+        view.DeleteSelectedRows();
+      }
+      finally
+      {
+        // Refreshing in the finally block keeps the grid in step with whatever rows were removed,
+        // even if the delete throws.
+        view.RefreshData();
+      }
+      YMBfRoocky.EndCompoundDo();
+    }
+
+    /// <summary>
+    /// Resets the appearance of the selected cells.
+    /// </summary>
+    private void InitializeCellAppearances(GridView view)
+    {
+      YMBfRoocky.BeginCompoundDo();
+      // The document collection state is recorded before the resets, so that undo can restore the
+      // previous appearances.
+      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      GridCell[] cells = view.GetSelectedCells();
+      for (int i = 0; i < cells.Length; i++)
+      {
+        GridCell cell = cells[i];
+        if (cell.Column.ReadOnly)
+        {
+          continue;
+        }
+        CellAppearance appearance = null;
+        if (y1PhmomLAI.IsFocused)
+        {
+          appearance = ((CellAppearances)GetTable1Appearances(TheDoc)).Find(cell.RowHandle, cell.Column.ColumnHandle);
+        }
+        else
+        {
+          appearance = TheDoc.Table2Appearances.Find(cell.RowHandle, cell.Column.ColumnHandle);
+        }
+        if (appearance != null)
+        {
+          appearance.Initialize();
+        }
+      }
+      view.RefreshData();
+      YMBfRoocky.EndCompoundDo();
+    }
+
+    /// <summary>
+    /// Fills the selected cells of each column with a sequence that continues the value of the first selected row.
+    /// </summary>
+    private void FillSequenceValues(GridView view)
+    {
+      YMBfRoocky.BeginCompoundDo();
+      GridColumn column = null;
+      GridCell[] selectedCells = view.GetSelectedCells();
+      if (selectedCells.Length == 0)
+      {
+        // The compound step is closed before returning, so every Begin stays paired with an End.
+        YMBfRoocky.EndCompoundDo();
+        return;
+      }
+      string text = null;
+      int lastColumn = 0;
+      // The seed row and first column come from the first selected cell, and the fill runs up to
+      // the highest selected column handle.
+      int row = selectedCells[0].RowHandle;
+      int firstColumn = selectedCells[0].Column.ColumnHandle;
+      GridCell[] cells = view.GetSelectedCells();
+      for (int i = 0; i < cells.Length; i++)
+      {
+        if (cells[i].Column.ColumnHandle >= lastColumn)
+        {
+          lastColumn = cells[i].Column.ColumnHandle;
+        }
+      }
+      // Columns inside the range that have no selected cells are visited but left unchanged.
+      for (int columnHandle = firstColumn; columnHandle <= lastColumn; columnHandle++)
+      {
+        int digitStart = -1;
+        int number = 1;
+        string prefix = null;
+        column = view.Columns[columnHandle];
+        // Each column takes its own prefix, number and width from the seed row. For example, "B3"
+        // fills that column with "B3", "B4" and so on.
+        text = (string)GetCellDisplayText(view, row, column);
+        int width = 1;
+        for (int k = text.Length - 1; k >= 0; k--)
+        {
+          if (!HasValidState(text.Substring(k, 1)))
+          {
+            break;
+          }
+          digitStart = k;
+        }
+        if (digitStart != -1)
+        {
+          if (int.TryParse(text.Substring(digitStart), out number))
+          {
+            prefix = text.Substring(0, digitStart);
+          }
+          width = text.Length - digitStart;
+        }
+        else
+        {
+          number = 1;
+          width = 1;
+          if (!IsStringEmpty(text))
+          {
+            prefix = text;
+          }
+        }
+        GridCell[] columnCells = view.GetSelectedCells();
+        for (int i = 0; i < columnCells.Length; i++)
+        {
+          GridCell cell = columnCells[i];
+          if (cell.Column != column)
+          {
+            continue;
+          }
+          if (!string.IsNullOrEmpty(prefix))
+          {
+            // The seed row's cell is included and rewritten with its own value.
+            view.SetRowCellValue(cell.RowHandle, cell.Column, prefix + (number++).ToString().PadLeft(width, '0'));
+          }
+          else
+          {
+            view.SetRowCellValue(cell.RowHandle, cell.Column, (number++).ToString().PadLeft(width, '0'));
+          }
+        }
+      }
+      view.RefreshData();
+      YMBfRoocky.EndCompoundDo();
+    }
+
+    private GridView GetActiveView()
+    {
+      if (y1PhmomLAI.IsFocused)
+      {
+        return activeGridView;
+      }
+      return fallbackGridView;
+    }
+
+    /// <summary>
+    /// Clears the values of the selected cells.
+    /// </summary>
+    private void ClearSelectedCells(GridView view)
+    {
+      YMBfRoocky.BeginCompoundDo();
+      GridCell[] cells = view.GetSelectedCells();
+      for (int i = 0; i < cells.Length; i++)
+      {
+        GridCell cell = cells[i];
+        view.SetRowCellValue(cell.RowHandle, cell.Column, null);
+      }
+      view.RefreshData();
+      YMBfRoocky.EndCompoundDo();
+    }
+
+    private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
+    {
+      // Every value change records a snapshot. Inside a compound step these snapshots merge into
+      // the one undo step opened by the editing helpers.
+      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      SetDateModified(TheDoc.Properties, DateTime.Now);
+      TheDoc.IsDirty = true;
+      if (autoSaveItem.Checked)
+      {
+        // Autosave runs after each single cell change, which includes each cell written by the
+        // fill, numbering and clear helpers.
+        C6mPsc7CEw(null, null);
+      }
+    }
+
+    private void SyncScrollPosition(object sender, EventArgs e)
+    {
+      // Only the horizontal offset is copied. Invalidating the view forces a repaint so that the
+      // other grid visibly follows.
+      fallbackGridView.LeftCoord = activeGridView.LeftCoord;
+      InvalidateView(fallbackGridView);
+    }
+
+    private void RestoreScrollPosition(object sender, EventArgs e)
+    {
+      activeGridView.LeftCoord = fallbackGridView.LeftCoord;
+      InvalidateView(activeGridView);
+    }
+  }
+}

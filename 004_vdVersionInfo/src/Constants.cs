@@ -1,0 +1,14 @@
+namespace vdVersionInfo {
+    static class Constants {
+        internal const string BetaDescription = " Beta 4";
+        internal const string build = "6019";
+        internal const string revision = "0";
+
+        /// <summary>
+        /// Third and fourth parts must match build and revision above.
+        /// </summary>
+        internal const string Standard = "6.1.6019.0";
+
+        internal const string Converter = "3.0.6019.0";
+    }
+}
