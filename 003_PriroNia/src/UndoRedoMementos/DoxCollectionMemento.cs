@@ -14,17 +14,11 @@ namespace UndoRedoMementos
     class DoxCollectionMemento : GenericUndoRedo.IMemento<DoxContext>
     {
         MemoryStream snapshot;
-        DictionarySerializationBinder binder;
+        PriroNiaPluginBinder binder;
 
         public DoxCollectionMemento(PriroNiaDoxCollection c)
         {
-            binder = new DictionarySerializationBinder();
-
-            // In plugin mode no snapshot is taken and the snapshot stays null.
-            if (PublicStaticVars.OpMode == OperatingModes.Plugin)
-            {
-                return;    
-            }
+            binder = new PriroNiaPluginBinder();
 
             MemoryStream e = new MemoryStream();
 
