@@ -1,0 +1,586 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Data.SqlTypes;
+using System.Diagnostics;
+using System.Collections;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using EntitySpaces.Interfaces;
+
+namespace AldaVio.GlobalDataAccess
+{
+	/// <summary>
+	/// Concrete CableTypes collection with tombstone-based two-way sync between two databases.
+	/// </summary>
+	[Serializable]
+	[DebuggerDisplay("Count = {Count}")]
+	[System.Xml.Serialization.XmlType("CableTypesCollection")]
+	public class CableTypesCollection : esCableTypesCollection, IEnumerable<CableTypes>, IEnumerable
+	{
+		CableTypesQuery query;
+		/// <summary>
+		/// Copies the entities into a new list; later changes to the list do not add or remove rows
+		/// in the collection.
+		/// </summary>
+		public static implicit operator List<CableTypes>(CableTypesCollection coll)
+		{
+			List<CableTypes> list = new List<CableTypes>();
+
+			foreach (CableTypes emp in (IEnumerable<CableTypes>)coll)
+			{
+				list.Add(emp);
+			}
+			return list;
+		}
+
+		#region SyncSchema
+
+		protected override EntitySpaces.Interfaces.IMetadata Meta
+		{
+			get
+			{
+				return CableTypesMetadata.Meta();
+			}
+		}
+
+		#endregion
+
+		#region CreateDynamicQuery
+
+		/// <summary>
+		/// Creates the query lazily and reuses it until QueryReset clears it.
+		/// </summary>
+		protected override EntitySpaces.Interfaces.esDynamicQuery GetDynamicQuery()
+		{
+			if (query == null)
+			{
+				query = new CableTypesQuery();
+				base.InitQuery(query);
+			}
+
+			return query;
+		}
+
+		#endregion
+
+		#region CreateEntityForCollection
+
+		protected override EntitySpaces.Core.esEntity CreateEntityForCollection(DataRow row)
+		{
+			return new CableTypes(row);
+		}
+
+		protected override EntitySpaces.Core.esEntity CreateEntity()
+		{
+			return new CableTypes();
+		}
+
+		#endregion
+
+		[BrowsableAttribute(false)]
+		public CableTypesQuery Query
+		{
+			get
+			{
+				if (query == null)
+				{
+					query = new CableTypesQuery();
+					base.InitQuery(query);
+				}
+				return query;
+			}
+		}
+
+		public void QueryReset()
+		{
+			query = null;
+		}
+
+		/// <summary>
+		/// Replaces the cached query with the caller's and hooks it up so results fill this
+		/// collection.
+		/// </summary>
+		public bool Load(CableTypesQuery query)
+		{
+			this.query = query;
+			base.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		public CableTypes AddNew()
+		{
+			CableTypes entity=(CableTypes)base.AddNewEntity();
+
+			return entity;
+		}
+
+
+		public CableTypes FindByPrimaryKey(Guid cableTypeGUID)
+		{
+			return (CableTypes)base.FindByPrimaryKey(cableTypeGUID);
+		}
+
+        #region IEnumerable<CableTypes> Members
+
+        IEnumerator<CableTypes> IEnumerable<CableTypes>.GetEnumerator()
+        {
+            foreach (object entity in this as IEnumerable)
+            {
+                yield return entity as CableTypes;
+            }
+        }
+
+        #endregion
+		
+		/// <summary>
+		/// Tombstones share this collection's connection and are saved before the collection itself
+		/// in Save.
+		/// </summary>
+		private CableTypesTombstonesCollection tombstonesCollection;
+		#region SyncCode
+		public event DALSyncProgressHandler SyncProgress;
+
+		/// <summary>
+		/// Get a collection of the CableTypesTombstones objects
+		/// </summary>
+		/// <returns>CableTypesTombstonesCollection</returns>
+		public CableTypesTombstonesCollection GetTombstonesCollection()
+		{
+			if (tombstonesCollection == null)
+			{
+				tombstonesCollection = new CableTypesTombstonesCollection();
+				tombstonesCollection.es.Connection = this.es.Connection;
+			}
+			return tombstonesCollection;
+		}
+		
+		/// <summary>
+		/// While true, Save keeps the CreatedOn and ModifiedOn values copied from the other side
+		/// instead of stamping the current time.
+		/// </summary>
+		private bool isSyncSave = false;
+
+		/// <summary>
+		/// Changes the save mode, so that it does not reset the CreatedOn and ModifiedOn times.
+		/// </summary>
+		/// <value></value>
+		public bool IsSyncSave
+		{
+			get { return isSyncSave; }
+			set { isSyncSave = value; }
+		}
+
+		/// <summary>
+		/// Compares this collection with IncomingCollection and applies deletes, adds and updates
+		/// in the chosen direction. Both sides are fully reloaded, so unsaved changes are
+		/// discarded. Conflict rows are copied to the conflict collections, and both sides are
+		/// saved at the end.
+		/// </summary>
+		public SyncStats Sync(CableTypesCollection IncomingCollection, SyncDirection syncDirection, 
+			ConflictDirective conflictDirective, 
+			CableTypesCollection conflictHereCollection, 
+			CableTypesCollection conflictThereCollection)
+		{
+			Stopwatch SW = new Stopwatch();
+			SW.Start();
+			
+			SyncStats stat = new SyncStats();
+			stat.CollectionName = this.es.Destination;
+			if (IncomingCollection == null)
+				throw new NullReferenceException("IncomingCollection cannot be null");
+
+			// An export from an empty source has nothing to push, so it returns empty stats.
+			if (syncDirection == SyncDirection.Export && IncomingCollection.HasData == false)
+				return stat;
+
+			// With CopyToCoflictdb, both conflict collections are required; if either is missing,
+			// nothing is synced.
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
+				return stat;
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
+				return stat;
+
+			if (SyncProgress != null)
+				SyncProgress(this, new DALProgressEventArgs(this.Count, 0, "Beginning Sync Scan"));
+
+			List<CableTypes> thisDeleteList = new List<CableTypes>();
+			List<CableTypes> thatDeleteList = new List<CableTypes>();
+
+			List<CableTypes> addToThisList = new List<CableTypes>();
+			List<CableTypes> addToThatList = new List<CableTypes>();
+
+			List<CableTypes> thisModified = new List<CableTypes>();
+			List<CableTypes> thatModified = new List<CableTypes>();
+
+			List<CableTypes> conflictsThis = new List<CableTypes>();
+			List<CableTypes> conflictsThat = new List<CableTypes>();
+
+			// Other misc variables
+			Dictionary<Guid, CableTypes> thisCollection = this.GetDictionary();
+			Dictionary<Guid, CableTypes> thatCollection = IncomingCollection.GetDictionary();
+
+			// Tombstones from both sides are applied to both sides, so a delete on either side
+			// removes the row everywhere.
+			CableTypesTombstonesCollection tombThis = this.GetTombstonesCollection();
+			CableTypesTombstonesCollection tombThat = IncomingCollection.GetTombstonesCollection();
+
+			tombThis.QueryReset();
+			tombThat.QueryReset();
+
+			tombThis.LoadAll();
+			tombThat.LoadAll();
+
+			foreach (CableTypesTombstones tomb in tombThis)
+			{
+				CableTypesTombstones ts = tomb;
+				// A tombstone without a deleted key cannot match any row.
+				if (ts.DeletedPK == null)
+					continue;
+				if (thisCollection.ContainsKey(ts.DeletedPK.Value))
+				{
+					// A row edited after its tombstone date is counted as a conflict, but it is
+					// still deleted.
+					if (thisCollection[ts.DeletedPK.Value].ModifiedOn > ts.DeletedDate)
+					{
+						conflictsThis.Add(thisCollection[ts.DeletedPK.Value]);
+					}
+					thisDeleteList.Add(thisCollection[ts.DeletedPK.Value]);
+					// Removing the key keeps a deleted row out of the add and update scans below.
+					thisCollection.Remove(ts.DeletedPK.Value);
+				}
+				if (thatCollection.ContainsKey(ts.DeletedPK.Value))
+				{
+					if (thatCollection[ts.DeletedPK.Value].ModifiedOn > ts.DeletedDate)
+					{
+						conflictsThat.Add(thatCollection[ts.DeletedPK.Value]);
+					}
+					thatDeleteList.Add(thatCollection[ts.DeletedPK.Value]);
+					thatCollection.Remove(ts.DeletedPK.Value);
+				}
+			}
+
+			foreach (CableTypesTombstones tomb in tombThat)
+			{
+				CableTypesTombstones ts = tomb;
+				if (ts.DeletedPK == null)
+					continue;
+				if (thisCollection.ContainsKey(ts.DeletedPK.Value))
+				{
+					if (thisCollection[ts.DeletedPK.Value].ModifiedOn > ts.DeletedDate)
+					{
+						conflictsThis.Add(thisCollection[ts.DeletedPK.Value]);
+					}
+					thisDeleteList.Add(thisCollection[ts.DeletedPK.Value]);
+					thisCollection.Remove(ts.DeletedPK.Value);
+				}
+				if (thatCollection.ContainsKey(ts.DeletedPK.Value))
+				{
+					if (thatCollection[ts.DeletedPK.Value].ModifiedOn > ts.DeletedDate)
+					{
+						conflictsThat.Add(thatCollection[ts.DeletedPK.Value]);
+					}
+					thatDeleteList.Add(thatCollection[ts.DeletedPK.Value]);
+					thatCollection.Remove(ts.DeletedPK.Value);
+				}
+			}
+
+			foreach (var kvp in thisCollection)
+			{
+				// Rows missing on the other side are added there. A row deleted there has already
+				// been removed from both dictionaries, so it is not re-added.
+				if (thatCollection.ContainsKey(kvp.Key) == false)
+				{
+					addToThatList.Add(kvp.Value);
+				}
+				if (thatCollection.ContainsKey(kvp.Key))
+				{
+					if (kvp.Value.ModifiedOn > thatCollection[kvp.Key].ModifiedOn)
+					{
+						// I only want to know about changes that have changed for more than one
+						// second. Multiple Inserts of a UUID as a Guid will cause ModifiedDate
+						// times to be different by a few clicks.
+						if ((kvp.Value.ModifiedOn.Value - thatCollection[kvp.Key].ModifiedOn.Value).TotalSeconds > 1)
+							thatModified.Add(thisCollection[kvp.Key]);
+					}
+				}
+			}
+
+			foreach (var kvp in thatCollection)
+			{
+				if (thisCollection.ContainsKey(kvp.Key) == false)
+				{
+					addToThisList.Add(kvp.Value);
+				}
+				if (thisCollection.ContainsKey(kvp.Key))
+				{
+					if (kvp.Value.ModifiedOn > thisCollection[kvp.Key].ModifiedOn)
+					{
+						// I only want to know about changes that have changed for more than one
+						// second. Multiple Inserts of a UUID as a Guid will cause ModifiedDate
+						// times to be different by a few clicks.
+						if ((kvp.Value.ModifiedOn.Value - thisCollection[kvp.Key].ModifiedOn.Value).TotalSeconds > 1)
+						thisModified.Add(thatCollection[kvp.Key]);
+					}
+				}
+			}
+
+			stat.CollectionName = this.es.Destination;
+			stat.RecordsAddedHere = addToThisList.Count;
+			stat.RecordsAddedThere = addToThatList.Count;
+
+			stat.RecordsConflictingHere = conflictsThis.Count;
+			stat.RecordsConflictingThere = conflictsThat.Count;
+
+			stat.RecordsDeletedHere = thisDeleteList.Count;
+			stat.RecordsDeletedThere = thatDeleteList.Count;
+
+			stat.RecordsUpdatedHere = thisModified.Count;
+			stat.RecordsUpdatedThere = thatModified.Count;
+			stat.SyncDirection = syncDirection;
+
+			Console.WriteLine("ThisDeleteList = " + thisDeleteList.Count);
+			Console.WriteLine("ThatDeleteList = " + thatDeleteList.Count);
+			Console.WriteLine("AddToThisList = " + addToThisList.Count);
+			Console.WriteLine("AddToThatList = " + addToThatList.Count);
+			Console.WriteLine("ReplaceinThisList = " + thisModified.Count);
+			Console.WriteLine("ReplaceInThatList = " + thatModified.Count);
+			Console.WriteLine("ConflictsThis = " + conflictsThis.Count);
+			Console.WriteLine("ConflictsThat = " + conflictsThat.Count);
+			Console.WriteLine(@"Elapsed Time to scan for changes = " + SW.Elapsed.ToString());
+			
+			int progress = 0;
+			// Import and Bidirectional change this side; Export and Bidirectional change the
+			// incoming side.
+			if (syncDirection == SyncDirection.Bidirectional ||
+			    syncDirection == SyncDirection.Import)
+			{
+				foreach (CableTypes rev in thisDeleteList)
+				{
+					CableTypes item = rev as CableTypes;
+					item.MarkAsDeleted();
+				}
+			}
+			if (syncDirection == SyncDirection.Bidirectional ||
+			    syncDirection == SyncDirection.Export)
+			{
+				foreach (CableTypes rev in thatDeleteList)
+				{
+					CableTypes item = rev as CableTypes;
+					item.MarkAsDeleted();
+				}
+			}
+
+			progress = 0;
+			if (syncDirection == SyncDirection.Bidirectional ||
+			    syncDirection == SyncDirection.Import)
+			{
+				foreach (CableTypes rev in addToThisList)
+				{
+					CableTypes item = rev as CableTypes;
+					if (SyncProgress != null)
+						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
+							progress++, "Adding Items in This"));
+					var newITem = AddNew();
+					// Every column is copied, including the key, so the new row keeps the same
+					// GUID on both sides.
+					foreach (esColumnMetadata col in item.es.Meta.Columns)
+					{
+						newITem.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+					}
+
+				}
+			}
+			if (syncDirection == SyncDirection.Bidirectional ||
+			    syncDirection == SyncDirection.Export)
+			{
+				progress = 0;
+				foreach (CableTypes rev in addToThatList)
+				{
+					CableTypes item = rev as CableTypes;
+					if (SyncProgress != null)
+						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
+						                                            "Adding Items in That"));
+					CableTypes newITem = IncomingCollection.AddNew();
+					foreach (esColumnMetadata col in item.es.Meta.Columns)
+					{
+						newITem.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+					}
+				}
+			}
+
+			if (syncDirection == SyncDirection.Bidirectional ||
+			    syncDirection == SyncDirection.Import)
+			{
+				progress = 0;
+				foreach (CableTypes rev in thisModified)
+				{
+					CableTypes item = rev as CableTypes;
+					if (SyncProgress != null)
+						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
+						                                            "Replacing Items in This"));
+
+					// The row is found by key in the already loaded collection, and key columns
+					// are left unchanged.
+					CableTypes existingItem = FindByPrimaryKey(item.CableTypeGUID.Value);
+					foreach (esColumnMetadata col in item.es.Meta.Columns)
+					{
+						if (col.IsInPrimaryKey==false)
+							existingItem.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+					}
+				}
+			}
+			if (syncDirection == SyncDirection.Bidirectional ||
+			    syncDirection == SyncDirection.Export)
+			{
+				progress = 0;
+				foreach (CableTypes rev in thatModified)
+				{
+					CableTypes item = rev as CableTypes;
+					if (SyncProgress != null)
+						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
+						                                            "Replacing Items in That"));
+
+					CableTypes existingItem = IncomingCollection.FindByPrimaryKey(item.CableTypeGUID.Value);
+					foreach (esColumnMetadata col in item.es.Meta.Columns)
+					{
+						if (col.IsInPrimaryKey==false)
+							existingItem.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+					}
+				}
+			}
+			
+			progress = 0;
+			// Conflict rows are copied and saved whenever a conflict collection is given, whatever
+			// the sync direction.
+			if (conflictHereCollection != null)
+			{
+				foreach (CableTypes rev in conflictsThis)
+				{
+					CableTypes item = rev as CableTypes;
+
+					if (SyncProgress != null)
+						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
+							"Updating Conflicts Tables"));
+
+					CableTypes newItem = conflictHereCollection.AddNew();
+					foreach (esColumnMetadata col in item.es.Meta.Columns)
+					{
+						newItem.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+					}
+				}
+				conflictHereCollection.Save();
+			}
+
+			progress = 0;
+			if (conflictThereCollection != null)
+			{
+				foreach (CableTypes rev in conflictsThat)
+				{
+					CableTypes item = rev as CableTypes;
+
+					if (SyncProgress != null)
+						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,
+							"Updating Conflicts Tables"));
+
+					CableTypes newItem = conflictThereCollection.AddNew();
+					foreach (esColumnMetadata col in item.es.Meta.Columns)
+					{
+						newItem.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+					}
+				}
+
+				conflictThereCollection.Save();
+			}
+
+			// The flag is set on both sides so Save keeps the synced timestamps, and it is cleared
+			// afterwards.
+			isSyncSave = true;
+			IncomingCollection.isSyncSave = true;
+
+			if (this.IsDirty)
+				this.Save();
+			if (IncomingCollection.IsDirty)
+				IncomingCollection.Save();
+			
+			isSyncSave = false;
+			IncomingCollection.isSyncSave = false;
+			
+			SW.Stop();
+			Console.WriteLine("Elapsed Time = " + SW.Elapsed.ToString());
+
+			if (SyncProgress != null)
+				SyncProgress(this, new DALProgressEventArgs(10, 0, "Done"));
+
+			// Cached queries are dropped so the next access builds a fresh query.
+			this.QueryReset();
+			IncomingCollection.QueryReset();
+
+			// This side's count is reported, or the incoming side's count when this side is empty.
+			stat.FinalRecordCount = this.Count != 0 ? this.Count : IncomingCollection.Count;
+			stat.ElapsedTime = SW.Elapsed;
+			return stat;
+		}
+
+		public override void Save()
+		{
+			try
+			{
+				// This is a work around to the ES Bug of doing weird recordsets on savee
+				// However I want to save any sync requests first.
+				this.GetTombstonesCollection().Save();
+			}
+			catch (Exception)
+			{
+			}
+			if (this.isSyncSave == false)
+			{
+				foreach (CableTypes ent in (IEnumerable<CableTypes>)this)
+				{
+					// I am doing this because the EntitySpaces Framework appears to be droppping the milliseconds
+					// on the date/time fields. This is a work around.
+					if (ent.es.IsModified)
+						ent.ModifiedOn = DateTime.Now;
+					if (ent.es.IsDirty)
+						ent.ModifiedOn = DateTime.Now;
+					if (ent.es.IsAdded)
+					{
+						ent.CreatedOn = DateTime.Now;
+					}
+				}
+			}
+			base.Save();
+			
+		}
+
+		public override bool LoadAll()
+		{
+			// Pending tombstone changes are discarded on reload so they stay consistent with the
+			// reloaded rows.
+			this.GetTombstonesCollection().RejectChanges();
+			return base.LoadAll();
+		}
+		
+		public override void RejectChanges()
+		{
+			this.GetTombstonesCollection().RejectChanges();
+			base.RejectChanges();
+		}
+
+		public Dictionary<Guid, CableTypes> GetDictionary()
+		{
+			// This reloads from the database first. A row with a null GUID would throw, and a
+			// duplicate key throws in Add.
+			LoadAll();
+			Dictionary<Guid, CableTypes> dic = new Dictionary<Guid, CableTypes>();
+			foreach (CableTypes code in (IEnumerable<CableTypes>)this)
+			{
+				dic.Add(code.CableTypeGUID.Value, code);
+			}
+			return dic;
+		}
+
+		#endregion
+	}
+}

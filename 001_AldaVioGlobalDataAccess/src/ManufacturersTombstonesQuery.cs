@@ -1,0 +1,68 @@
+using System;
+using System.Data.SqlClient;
+using System.Data.SqlTypes;
+using System.Xml.Serialization;
+using System.Runtime.CompilerServices;
+using System.Diagnostics;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+
+namespace AldaVio.GlobalDataAccess
+{
+	#region ManufacturersTombstonesQuery
+	
+	/// <summary>
+	/// The query columns for the Manufacturers tombstone table. Each access builds a new query item
+	/// bound to this query, typed to match the column: Guid for Id and DeletedPK, DateTime for
+	/// DeletedDate.
+	/// </summary>
+	[Serializable]
+	public abstract class esManufacturersTombstonesQuery : esDynamicQuery
+	{
+		override protected IMetadata Meta
+		{
+			get
+			{
+				return ManufacturersTombstonesMetadata.Meta();
+			}
+		}
+		
+		public esQueryItem Id
+		{
+			get
+			{
+				return new esQueryItem(this, ManufacturersTombstonesMetadata.ColumnNames.Id, esSystemType.Guid);
+			}
+		} 
+		
+		public esQueryItem DeletedPK
+		{
+			get
+			{
+				return new esQueryItem(this, ManufacturersTombstonesMetadata.ColumnNames.DeletedPK, esSystemType.Guid);
+			}
+		} 
+		
+		public esQueryItem DeletedDate
+		{
+			get
+			{
+				return new esQueryItem(this, ManufacturersTombstonesMetadata.ColumnNames.DeletedDate, esSystemType.DateTime);
+			}
+		} 
+		
+	}
+	
+	#endregion
+	
+	[Serializable]
+	[DebuggerDisplay("LastQuery = {es.LastQuery}")]
+	public class ManufacturersTombstonesQuery : esManufacturersTombstonesQuery
+	{
+		public ManufacturersTombstonesQuery() {}
+		/// <summary>
+		/// The alias names this query's table when it is used in a join.
+		/// </summary>
+		public ManufacturersTombstonesQuery(string joinAlias) { this.es.JoinAlias = joinAlias; }
+	}
+}
