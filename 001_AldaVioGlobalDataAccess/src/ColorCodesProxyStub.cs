@@ -228,7 +228,6 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 		
     	#region Custom Properties
-        [System.Xml.Serialization.XmlIgnore]
         public string esRowState
         {
          	get { return this.TheRowState; }

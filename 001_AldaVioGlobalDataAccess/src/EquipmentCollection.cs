@@ -191,10 +191,6 @@ namespace AldaVio.GlobalDataAccess
 			if (IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
-			// An export from an empty source has nothing to push, so it returns empty stats.
-			if (syncDirection == SyncDirection.Export && IncomingCollection.HasData == false)
-				return stat;
-
 			// With CopyToCoflictdb, both conflict collections are required; if either is missing,
 			// nothing is synced.
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

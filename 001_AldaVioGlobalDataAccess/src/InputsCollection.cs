@@ -192,13 +192,6 @@ namespace AldaVio.GlobalDataAccess
 
 				if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
 				
-				// Export with nothing loaded in IncomingCollection returns empty stats without
-				// scanning.
-				if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
-				{
-					return syncStats;
-				}
-				
 				// The conflict directive needs both conflict targets; missing either ends the sync
 				// with empty stats and no changes.
 				if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

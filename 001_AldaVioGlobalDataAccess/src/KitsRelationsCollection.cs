@@ -214,11 +214,6 @@ namespace AldaVio.GlobalDataAccess
 
             // A null incoming collection throws before any loading or changes.
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-            // Import with no incoming data returns stats with only CollectionName set.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
-            {
-                return stats;
-            }
             // CopyToCoflictdb needs both conflict collections. If either is missing, the method
             // returns before anything is changed.
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;

@@ -191,7 +191,6 @@ namespace AldaVio.GlobalDataAccess
 			syncStats.CollectionName = this.es.Destination;
 			
 			if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return syncStats;
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
 			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
 			

@@ -199,9 +199,6 @@ namespace AldaVio.GlobalDataAccess
             if (IncomingCollection == null)
                 throw new System.NullReferenceException("IncomingCollection cannot be null");
                 
-            if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
-				return stats;
-				
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 				return stats;
 				

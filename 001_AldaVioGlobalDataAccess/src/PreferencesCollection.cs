@@ -82,10 +82,6 @@ namespace AldaVio.GlobalDataAccess
 			{
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
-			else if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
-			{
-				return stats;
-			}
 			else if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return stats;

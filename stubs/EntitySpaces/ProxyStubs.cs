@@ -16,7 +16,8 @@ namespace EntitySpaces.Core
 
 		/// <summary>
 		/// The entity's row state by name; set after the values, it gives the rebuilt entity that
-		/// state (Added, Unchanged, Modified or Deleted).
+		/// state (Added, Unchanged, Modified or Deleted). A modified row's original values did not
+		/// travel: its key is kept as original and the values that came are its changes, to be saved.
 		/// </summary>
 		protected string TheRowState
 		{
@@ -27,8 +28,14 @@ namespace EntitySpaces.Core
 				if (this.theEntity.Row == null) this.theEntity.AddNew();
 				DataRow row = this.theEntity.Row;
 				if (state == DataRowState.Added || state == row.RowState) return;
+				object[] values = row.ItemArray;
+				if (state == DataRowState.Modified)
+				{
+					foreach (esColumnMetadata column in this.theEntity.es.Meta.Columns)
+						if (!column.IsInPrimaryKey) row[column.Name] = DBNull.Value;
+				}
 				row.AcceptChanges();
-				if (state == DataRowState.Modified) row.SetModified();
+				if (state == DataRowState.Modified) row.ItemArray = values;
 				if (state == DataRowState.Deleted) row.Delete();
 			}
 		}

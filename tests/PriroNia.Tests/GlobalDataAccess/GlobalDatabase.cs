@@ -12,6 +12,7 @@ namespace PriroNia.Tests.GlobalDataAccess
 	sealed class GlobalDatabase : IDisposable
 	{
 		public readonly string Name = "Global-" + Guid.NewGuid().ToString("N");
+		public readonly esConnectionElement Element;
 		private readonly string folder;
 
 		public GlobalDatabase()
@@ -26,7 +27,8 @@ namespace PriroNia.Tests.GlobalDataAccess
 				cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GlobalSchema.sql"));
 				cmd.ExecuteNonQuery();
 			}
-			esConnections.Add(new esConnectionElement(this.Name, connectionString));
+			this.Element = new esConnectionElement(this.Name, connectionString);
+			esConnections.Add(this.Element);
 		}
 
 		public void Dispose()
