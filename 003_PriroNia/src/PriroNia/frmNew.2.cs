@@ -17,6 +17,11 @@ namespace PriroNia
         /// shown while it is null.
         /// </summary>
         internal static frmNew Instance;
+
+        /// <summary>
+        /// The layout the wizard built on Finish, for its caller to add to the open set.
+        /// </summary>
+        internal PriroNiaDoc TheNewDoc;
         public frmNew()
         {
             InitializeComponent();
@@ -37,7 +42,7 @@ namespace PriroNia
                     // The location is replaced with the loaded file's LayoutName plus ".eptg", in
                     // the same folder. For example, "dir\a.xml" with LayoutName "Main" becomes
                     // "dir\Main.eptg". If loading throws, the path the user picked is kept.
-                    tbLocation.Text = Path.Combine(Path.GetDirectoryName(oFile.FileName), epc.LayoutName + ".eptg");
+                    tbLocation.Text = Path.Combine(Path.GetDirectoryName(oFile.FileName), epc[0].LayoutName + ".eptg");
                 }
                 catch (Exception ex)
                 { }
@@ -72,8 +77,7 @@ namespace PriroNia
                 Common.saveRevisions = true;
             }
             Locs.EpLocation = tbLocation.Text; ;
-            Locs.defaultfont = Common.UserSettings.DefaultFont;
-            PriroNiaDoxCollection patchguidedocCol = new PriroNiaDoxCollection();
+            Locs.defaultfont = PublicStaticVars.userSettings.DefaultFont;
             PriroNiaDoc patchguidedoc = new PriroNiaDoc();
             patchguidedoc.Table2 = new DataTable();
             patchguidedoc.Table1 = new DataTable();
@@ -82,16 +86,14 @@ namespace PriroNia
                 patchguidedoc.Table1.Columns.Add("");
                 patchguidedoc.Table2.Columns.Add("");
             }
-            patchguidedocCol.Table2 = patchguidedoc.Table2;
-            patchguidedocCol.Table1 = patchguidedoc.Table1;
-            patchguidedocCol.Table2.Rows.Add("", "", "");
-            patchguidedocCol.Table1.Rows.Add("", "", "");
-            patchguidedocCol.Table2.Rows.Add("", "", "");
+            patchguidedoc.Table2.Rows.Add("", "", "");
+            patchguidedoc.Table1.Rows.Add("", "", "");
+            patchguidedoc.Properties.ColumnCount = patchguidedoc.Table1.Columns.Count;
             // LayoutName is taken from the chosen file name without its extension.
-            patchguidedocCol.LayoutName = Path.GetFileNameWithoutExtension(Locs.EpLocation);
-            patchguidedocCol.Table1RowProperties = new RowProperties();
-            patchguidedocCol.Table2RowProperties = new RowProperties();
-            for (int i = 0; i < patchguidedocCol.Table1.Rows.Count; i++)
+            patchguidedoc.LayoutName = Path.GetFileNameWithoutExtension(Locs.EpLocation);
+            patchguidedoc.Table1RowProperties = new RowProperties();
+            patchguidedoc.Table2RowProperties = new RowProperties();
+            for (int i = 0; i < patchguidedoc.Table1.Rows.Count; i++)
             {
                 // One RowProperty instance is added to both Table1RowProperties and
                 // Table2RowProperties. Its three cells also share one CellAppearance, so changing
@@ -99,22 +101,22 @@ namespace PriroNia
                 RowProperty rp = new RowProperty();
                 rp.AutoHeight = true;
                 CellAppearance ca = new CellAppearance();
-                ca.Font = Common.UserSettings.DefaultFont;
+                ca.Font = PublicStaticVars.userSettings.DefaultFont;
                 ca.BackColor = Color.White;
                 CellAppearances cas = new CellAppearances();
                 cas.Add(ca);
                 cas.Add(ca);
                 cas.Add(ca);
                 rp.CellAppearances = cas;
-                patchguidedocCol.Table1RowProperties.Add(rp);
-                patchguidedocCol.Table2RowProperties.Add(rp);
+                patchguidedoc.Table1RowProperties.Add(rp);
+                patchguidedoc.Table2RowProperties.Add(rp);
             }
-            if (patchguidedocCol!= null)
+            if (patchguidedoc!= null)
             {
-                patchguidedocCol.Properties.DisplayProperties.ShowTextBoxBG = false;
-                patchguidedocCol.Properties.DisplayProperties.ShowConnectors = true;
+                patchguidedoc.Properties.ShowTextBoxBG = false;
+                patchguidedoc.Properties.ShowConnectors = true;
                 wizardPage3.Controls[0].Refresh();
-                patchguidedocCol.SaveToFile(Locs.EpLocation);
+                TheNewDoc = patchguidedoc;
             }
 
             Instance = null;

@@ -131,7 +131,8 @@ namespace PriroNia
                     this.documentSet = new PriroNiaDoxCollection();
             }
 
-            this.Documents.Add(f.NewDocument);
+            this.Documents.Add(f.TheNewDoc);
+            f.TheNewDoc.IsDirty = true;
 
             this.RefreshDocumentList();
 
@@ -178,9 +179,9 @@ namespace PriroNia
                 fnameandpath = OD.FileName;
             }
 
-            // FrombinaryFile's result is cast directly to PriroNiaDoxCollection; the Documents
-            // null check below is how this method detects a failed load.
-            this.documentSet = (PriroNiaDoxCollection)PriroNiaDoxCollection.FrombinaryFile(fnameandpath);
+            // LoadFromFile gives null for a file that holds no set; the Documents null check below
+            // is how this method detects a failed load.
+            this.documentSet = PriroNiaDoxCollection.LoadFromFile(fnameandpath);
 
             if (this.Documents == null)
             {
@@ -315,7 +316,7 @@ namespace PriroNia
 
             // In the trial edition the export stops here, before any dialog or handler is
             // attached.
-            if (PublicStaticVars.AppMode == OperatingModes.TrialPlugin)
+            if (PublicStaticVars.AppMode == PublicStaticVars.AppModes.Trial)
             {
                 XtraMessageBox.Show("This function is not available in the trial version.\nPlease visit www.product-site.example to purchase.");
                 return;

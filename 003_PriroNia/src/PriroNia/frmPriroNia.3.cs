@@ -12,7 +12,7 @@ using VectorDraw.Geometry;
 using VectorDraw.Actions;
 using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using VectorDraw.Professional.constants;
+using VectorDraw.Professional.Constants;
 using System.Drawing;
 using VectorDraw.Render;
 using ICSharpCode.SharpZipLib.Zip;
@@ -82,14 +82,14 @@ namespace PriroNia
             // isLoading is true only while the grid operation runs. Command states are refreshed
             // after the flag is cleared.
             this.isLoading = true;
-            EnableViewRefresh(GetActiveView());
+            ApplyAppearanceToSelection(GetActiveView());
             this.isLoading = false;
             this.RefreshCommandStates(null, null);
         }
         private void DisableRefreshItemClick(object sender, ItemClickEventArgs e)
         {
             this.isLoading = true;
-            DisableViewRefresh(GetActiveView());
+            SyncRowAppearances(GetActiveView());
             this.isLoading = false;
             this.RefreshCommandStates(null, null);
         }
@@ -137,18 +137,19 @@ namespace PriroNia
                 // index 4. Table1's count is also used for Table2, because both tables have just
                 // grown by one row together.
                 CellAppearance a = new CellAppearance(this.TheDoc.Table1.Rows.Count - 1, i2);
-                a.Font = (Font) PublicStaticVars.userSettings.Font;
+                a.Font = (Font) PublicStaticVars.userSettings.DefaultFont;
                 a.BackColor = Color.White;
                 this.TheDoc.Table1Appearances.Add(a);
 
                 // A separate instance is created for Table2, so styling a cell in one table does
                 // not change the other.
                 a = new CellAppearance(this.TheDoc.Table1.Rows.Count - 1, i2);
-                a.Font = (Font) PublicStaticVars.userSettings.Font;
+                a.Font = (Font) PublicStaticVars.userSettings.DefaultFont;
                 a.BackColor = Color.White;
                 this.TheDoc.Table2Appearances.Add(a);
             }
 
+            this.TheDoc.IsDirty = true;
             this.RefreshGrids();
 
             this.YMBfRoocky.EndCompoundDo();
@@ -158,11 +159,11 @@ namespace PriroNia
             // The grid that has focus decides which table's appearance list is edited.
             if (IsGridFocused(this.y1PhmomLAI))
             {
-                this.EditCellAppearances(GetActiveView(), this.currentDoc.Table1Appearances);
+                this.EditCellAppearances(GetActiveView(), this.TheDoc.Table1Appearances);
             }
             else
             {
-                this.EditCellAppearances(GetActiveView(), this.currentDoc.Table2Appearances);
+                this.EditCellAppearances(GetActiveView(), this.TheDoc.Table2Appearances);
             }
             this.RefreshCommandStates(null, null);
         }
@@ -233,7 +234,7 @@ namespace PriroNia
 
             if (new_prop.ShowDialog() == DialogResult.Cancel) return;
 
-            start = this.currentDoc.Table1.Columns.Count;
+            start = this.TheDoc.Table1.Columns.Count;
             // The snapshot is taken only after the dialog is confirmed, so cancelling records no
             // undo step.
             this.YMBfRoocky.Do(new DoxCollectionMemento(this.Documents));
@@ -242,20 +243,21 @@ namespace PriroNia
             // count of 2, the new names are "4" and "5".
             for (int i = 1; i <= new_prop.Count; i++)
             {
-                this.currentDoc.Table1.Columns.Add((start + i).ToString());
-                this.currentDoc.Table2.Columns.Add((start + i).ToString());
+                this.TheDoc.Table1.Columns.Add((start + i).ToString());
+                this.TheDoc.Table2.Columns.Add((start + i).ToString());
             }
 
             // ColumnCount grows by the same amount as the columns added to the tables, so later
             // rows get one appearance per column.
-            this.currentDoc.Properties.ColumnCount += new_prop.Count;
+            this.TheDoc.Properties.ColumnCount += new_prop.Count;
+            this.TheDoc.IsDirty = true;
 
             this.RefreshGrids();
         }
         private void PrintPreviewItemClick(object sender, ItemClickEventArgs e)
         {
             // In trial mode the preview is not opened; a message is shown instead.
-            if (PublicStaticVars.AppMode != LicenseManager.LicenseModebtn.TrialMode)
+            if (PublicStaticVars.AppMode != PublicStaticVars.AppModes.Trial)
             {
                 vdDocument ss = this.drawControl.ActiveDocument;
                 vdPrint myvdPrint = new vdPrint(ss.ActiveLayOut.Printer);
@@ -358,7 +360,11 @@ namespace PriroNia
             {
                 this.YMBfRoocky.Undo();
                 RefreshViewData(view);
+                // The undo replaced the set, so the grids are given its tables.
+                this.RefreshDocumentList();
             }
+            else
+                this.TheDoc.IsDirty = true;
         }
         #endregion PRIVATE METHODS
     }

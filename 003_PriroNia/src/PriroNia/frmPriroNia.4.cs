@@ -121,7 +121,7 @@ namespace PriroNia
             // RowProperty and does nothing.
             propertiesPopup.Tag = null;
 
-            v = string.IsNullOrEmpty(TheDoc.Properties.SysName) ? string.Empty : currentDoc.Properties.SysName;
+            v = string.IsNullOrEmpty(TheDoc.Properties.SysName) ? string.Empty : TheDoc.Properties.SysName;
             sysNameGroup.Text = string.Format("SysName: {0}", v);
 
             // The view name picks the table: "gridview1" maps to Table1RowProperties, and any
@@ -214,7 +214,7 @@ namespace PriroNia
 
             try
             {
-                propertiesPopup.ShowPopup(p);
+                propertiesPopup.ShowPopup(ConvertPointToScreen(view.GridControl.Parent, p));
             }
             catch
             {
@@ -286,6 +286,8 @@ namespace PriroNia
             // converted from decimal to double.
             rp.Height = (double)this.rowHeightSpin.Value;
             rp.BkgBySignal = this.bkgBySignalCheck.Checked;
+            SetRowPropertyFieldToMap(rp, this.mappingListBox.SelectedItem);
+            TheDoc.IsDirty = true;
             // The grids are redrawn so the new height and background take effect right away.
             RefreshDisplay(null, null);
         }

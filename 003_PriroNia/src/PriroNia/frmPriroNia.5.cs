@@ -610,7 +610,7 @@ namespace PriroNia
 
     internal static int GetSelectedDocIndex(object collection)
     {
-      return ((PriroNiaDoxCollection) collection).SelectedDoc;
+      return ((PriroNiaDoxCollection) collection).SelectedIndex;
     }
 
     internal static bool FileExists(object path)

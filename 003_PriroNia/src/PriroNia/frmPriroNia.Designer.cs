@@ -14,11 +14,394 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraLayout;
 using System.Resources;
 using PriroNia.Properties;
+using Contracts;
+using GenericUndoRedo;
 
 namespace PriroNia
 {
 	public partial class frmPriroNia
 	{
+		public frmPriroNia()
+		{
+			InitializeComponent();
+			currentInstance = this;
+			YMBfRoocky = new UndoRedoHistory<DoxContext>(this);
+			documentSet = new PriroNiaDoxCollection();
+			isLoading = true;
+			// The settings of the last run, shown by their toggles.
+			PublicStaticVars.userSettings = UserSettings.LoadFromFile(SettingsFile);
+			SetItemChecked(autoSaveItem, PublicStaticVars.userSettings.AutoRefresh);
+			SetItemChecked(refreshOnChangeItem, IsZeOnRefresh(PublicStaticVars.userSettings));
+			RefreshCommandStates(null, null);
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.ribbonControl = new RibbonControl();
+			this.filePage = new RibbonPage();
+			this.editPage = new RibbonPage();
+			this.viewPage = new RibbonPage();
+			this.settingsPage = new RibbonPage();
+			this.helpPage = new RibbonPage();
+			this.documentGroup = new RibbonPageGroup();
+			this.outputGroup = new RibbonPageGroup();
+			this.exitGroup = new RibbonPageGroup();
+			this.historyGroup = new RibbonPageGroup();
+			this.cellsGroup = new RibbonPageGroup();
+			this.rowsGroup = new RibbonPageGroup();
+			this.drawingGroup = new RibbonPageGroup();
+			this.settingsGroup = new RibbonPageGroup();
+			this.helpGroup = new RibbonPageGroup();
+			this.newItem = new BarButtonItem();
+			this.openItem = new BarButtonItem();
+			this.saveItem = new BarButtonItem();
+			this.saveAsItem = new BarButtonItem();
+			this.exportItem = new BarButtonItem();
+			this.printItem = new BarButtonItem();
+			this.previewItem = new BarButtonItem();
+			this.exitItem = new BarButtonItem();
+			this.undoItem = new BarButtonItem();
+			this.redoItem = new BarButtonItem();
+			this.numberItem = new BarButtonItem();
+			this.clearItem = new BarButtonItem();
+			this.styleItem = new BarButtonItem();
+			this.copyDownItem = new BarButtonItem();
+			this.copyAcrossItem = new BarButtonItem();
+			this.addRowItem = new BarButtonItem();
+			this.addColumnsItem = new BarButtonItem();
+			this.deleteRowsItem = new BarButtonItem();
+			this.refreshItem = new BarButtonItem();
+			this.zoomExtentsItem = new BarButtonItem();
+			this.zoomInItem = new BarButtonItem();
+			this.zoomOutItem = new BarButtonItem();
+			this.zoomWindowItem = new BarButtonItem();
+			this.panItem = new BarButtonItem();
+			this.autoSaveItem = new BarCheckItem();
+			this.refreshOnChangeItem = new BarCheckItem();
+			this.updatesItem = new BarButtonItem();
+			this.helpItem = new BarButtonItem();
+			this.websiteItem = new BarButtonItem();
+			this.licenseItem = new BarButtonItem();
+			this.aboutItem = new BarButtonItem();
+			this.gridPopupMenu = new PopupMenu(this.components);
+			this.documentPanel = new PanelControl();
+			this.documentLabel = new LabelControl();
+			this.documentCombo = new ComboBoxEdit();
+			this.splitMain = new SplitContainer();
+			this.splitGrids = new SplitContainer();
+			this.y1PhmomLAI = new DevExpress.XtraGrid.GridControl();
+			this.activeGridView = new GridView();
+			this.gridControl2 = new DevExpress.XtraGrid.GridControl();
+			this.fallbackGridView = new GridView();
+			this.drawControl = new VectorDraw.Professional.Control.VectorDrawBaseControl();
+			this.propertiesPopup = new PopupControlContainer();
+			this.propertiesLayout = new LayoutControl();
+			this.propertiesRoot = new LayoutControlGroup();
+			this.sysNameGroup = new LayoutControlGroup();
+			this.rowPropertiesGroup = new LayoutControlGroup();
+			this.autoHeightItem = new LayoutControlItem();
+			this.rowHeightItem = new LayoutControlItem();
+			this.fieldToMapItem = new LayoutControlItem();
+			this.bkgBySignalItem = new LayoutControlItem();
+			this.applyItem = new LayoutControlItem();
+			this.autoHeightCheck = new CheckEdit();
+			this.rowHeightSpin = new SpinEdit();
+			this.mappingListBox = new ListBoxControl();
+			this.bkgBySignalCheck = new CheckEdit();
+			this.applyButton = new SimpleButton();
+			((ISupportInitialize)(this.ribbonControl)).BeginInit();
+			((ISupportInitialize)(this.propertiesLayout)).BeginInit();
+			this.splitMain.Panel1.SuspendLayout();
+			this.splitMain.Panel2.SuspendLayout();
+			this.splitMain.SuspendLayout();
+			this.splitGrids.Panel1.SuspendLayout();
+			this.splitGrids.Panel2.SuspendLayout();
+			this.splitGrids.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// bar items: each calls the handler whose body does the job of its caption
+			// 
+			this.newItem.Caption = "New";
+			this.newItem.ItemClick += new ItemClickEventHandler(this.OnNewClicked);
+			this.openItem.Caption = "Open...";
+			this.openItem.ItemClick += new ItemClickEventHandler(this.OnOpenClicked);
+			this.saveItem.Caption = "Save";
+			this.saveItem.ItemClick += new ItemClickEventHandler(this.OnSaveClicked);
+			this.saveAsItem.Caption = "Save As...";
+			this.saveAsItem.ItemClick += new ItemClickEventHandler(this.SaveDocumentAs);
+			this.exportItem.Caption = "Export Drawing...";
+			this.exportItem.ItemClick += new ItemClickEventHandler(this.OnExportClicked);
+			this.printItem.Caption = "Print...";
+			this.printItem.ItemClick += new ItemClickEventHandler(this.PrintWindowItemClick);
+			this.previewItem.Caption = "Print Preview";
+			this.previewItem.ItemClick += new ItemClickEventHandler(this.PrintPreviewItemClick);
+			this.exitItem.Caption = "Exit";
+			this.exitItem.ItemClick += new ItemClickEventHandler(this.ExitItemClick);
+			this.undoItem.Caption = "Undo";
+			this.undoItem.ItemClick += new ItemClickEventHandler(this.DeleteUndoStepItemClick);
+			this.redoItem.Caption = "Redo";
+			this.redoItem.ItemClick += new ItemClickEventHandler(this.UndoHistoryItemClick);
+			this.numberItem.Caption = "Number Cells";
+			this.numberItem.ItemClick += new ItemClickEventHandler(this.ToggleRefreshItemClick);
+			this.clearItem.Caption = "Clear Cells";
+			this.clearItem.ItemClick += new ItemClickEventHandler(this.UndoLastActionItemClick);
+			this.styleItem.Caption = "Cell Style...";
+			this.styleItem.ItemClick += new ItemClickEventHandler(this.ApplyCellAppearancesItemClick);
+			this.copyDownItem.Caption = "Copy Style Down";
+			this.copyDownItem.ItemClick += new ItemClickEventHandler(this.EnableRefreshItemClick);
+			this.copyAcrossItem.Caption = "Copy Style Across";
+			this.copyAcrossItem.ItemClick += new ItemClickEventHandler(this.DisableRefreshItemClick);
+			this.addRowItem.Caption = "Add Row";
+			this.addRowItem.ItemClick += new ItemClickEventHandler(this.AddCellAppearanceItemClick);
+			this.addColumnsItem.Caption = "Add Columns...";
+			this.addColumnsItem.ItemClick += new ItemClickEventHandler(this.AddColumnsItemClick);
+			this.deleteRowsItem.Caption = "Delete Rows";
+			this.deleteRowsItem.ItemClick += new ItemClickEventHandler(this.RedoLastActionItemClick);
+			this.refreshItem.Caption = "Refresh";
+			this.refreshItem.ItemClick += new ItemClickEventHandler(this.RefreshPreview);
+			this.zoomExtentsItem.Caption = "Zoom Extents";
+			this.zoomExtentsItem.ItemClick += new ItemClickEventHandler(this.ZoomExtentsItemClick);
+			this.zoomInItem.Caption = "Zoom In";
+			this.zoomInItem.ItemClick += new ItemClickEventHandler(this.RegenerateItemClick);
+			this.zoomOutItem.Caption = "Zoom Out";
+			this.zoomOutItem.ItemClick += new ItemClickEventHandler(this.ZoomOutItemClick);
+			this.zoomWindowItem.Caption = "Zoom Window";
+			this.zoomWindowItem.ItemClick += new ItemClickEventHandler(this.ZoomWindowItemClick);
+			this.panItem.Caption = "Pan";
+			this.panItem.ItemClick += new ItemClickEventHandler(this.PanItemClick);
+			this.autoSaveItem.Caption = "Auto Refresh";
+			this.autoSaveItem.ItemClick += new ItemClickEventHandler(this.RememberLayoutItemClick);
+			this.refreshOnChangeItem.Caption = "Zoom Extents on Refresh";
+			this.refreshOnChangeItem.ItemClick += new ItemClickEventHandler(this.RefreshOnChangeItemClick);
+			this.updatesItem.Caption = "Check for Updates";
+			this.updatesItem.ItemClick += new ItemClickEventHandler(this.RefreshSettingsItemClick);
+			this.helpItem.Caption = "Help";
+			this.helpItem.ItemClick += new ItemClickEventHandler(this.HelpItemClick);
+			this.websiteItem.Caption = "Website";
+			this.websiteItem.ItemClick += new ItemClickEventHandler(this.WebsiteItemClick);
+			this.licenseItem.Caption = "Licence...";
+			this.licenseItem.ItemClick += new ItemClickEventHandler(this.LicenseItemClick);
+			this.aboutItem.Caption = "About...";
+			this.aboutItem.ItemClick += new ItemClickEventHandler(this.AboutItemClick);
+			// 
+			// ribbonControl
+			// 
+			this.ribbonControl.Items.AddRange(new BarItem[] {
+			this.newItem, this.openItem, this.saveItem, this.saveAsItem, this.exportItem, this.printItem, this.previewItem, this.exitItem,
+			this.undoItem, this.redoItem, this.numberItem, this.clearItem, this.styleItem, this.copyDownItem, this.copyAcrossItem,
+			this.addRowItem, this.addColumnsItem, this.deleteRowsItem, this.refreshItem, this.zoomExtentsItem, this.zoomInItem,
+			this.zoomOutItem, this.zoomWindowItem, this.panItem, this.autoSaveItem, this.refreshOnChangeItem, this.updatesItem,
+			this.helpItem, this.websiteItem, this.licenseItem, this.aboutItem});
+			this.ribbonControl.Name = "ribbonControl";
+			this.ribbonControl.Pages.AddRange(new RibbonPage[] { this.filePage, this.editPage, this.viewPage, this.settingsPage, this.helpPage });
+			this.filePage.Text = "File";
+			this.filePage.Groups.AddRange(new RibbonPageGroup[] { this.documentGroup, this.outputGroup, this.exitGroup });
+			this.documentGroup.ItemLinks.Add(this.newItem);
+			this.documentGroup.ItemLinks.Add(this.openItem);
+			this.documentGroup.ItemLinks.Add(this.saveItem);
+			this.documentGroup.ItemLinks.Add(this.saveAsItem);
+			this.outputGroup.ItemLinks.Add(this.exportItem);
+			this.outputGroup.ItemLinks.Add(this.printItem);
+			this.outputGroup.ItemLinks.Add(this.previewItem);
+			this.exitGroup.ItemLinks.Add(this.exitItem);
+			this.editPage.Text = "Edit";
+			this.editPage.Groups.AddRange(new RibbonPageGroup[] { this.historyGroup, this.cellsGroup, this.rowsGroup });
+			this.historyGroup.ItemLinks.Add(this.undoItem);
+			this.historyGroup.ItemLinks.Add(this.redoItem);
+			this.cellsGroup.ItemLinks.Add(this.numberItem);
+			this.cellsGroup.ItemLinks.Add(this.clearItem);
+			this.cellsGroup.ItemLinks.Add(this.styleItem);
+			this.cellsGroup.ItemLinks.Add(this.copyDownItem);
+			this.cellsGroup.ItemLinks.Add(this.copyAcrossItem);
+			this.rowsGroup.ItemLinks.Add(this.addRowItem);
+			this.rowsGroup.ItemLinks.Add(this.addColumnsItem);
+			this.rowsGroup.ItemLinks.Add(this.deleteRowsItem);
+			this.viewPage.Text = "View";
+			this.viewPage.Groups.Add(this.drawingGroup);
+			this.drawingGroup.ItemLinks.Add(this.refreshItem);
+			this.drawingGroup.ItemLinks.Add(this.zoomExtentsItem);
+			this.drawingGroup.ItemLinks.Add(this.zoomInItem);
+			this.drawingGroup.ItemLinks.Add(this.zoomOutItem);
+			this.drawingGroup.ItemLinks.Add(this.zoomWindowItem);
+			this.drawingGroup.ItemLinks.Add(this.panItem);
+			this.settingsPage.Text = "Settings";
+			this.settingsPage.Groups.Add(this.settingsGroup);
+			this.settingsGroup.ItemLinks.Add(this.autoSaveItem);
+			this.settingsGroup.ItemLinks.Add(this.refreshOnChangeItem);
+			this.settingsGroup.ItemLinks.Add(this.updatesItem);
+			this.helpPage.Text = "Help";
+			this.helpPage.Groups.Add(this.helpGroup);
+			this.helpGroup.ItemLinks.Add(this.helpItem);
+			this.helpGroup.ItemLinks.Add(this.websiteItem);
+			this.helpGroup.ItemLinks.Add(this.licenseItem);
+			this.helpGroup.ItemLinks.Add(this.aboutItem);
+			// 
+			// gridPopupMenu
+			// 
+			this.gridPopupMenu.ItemLinks.Add(this.numberItem);
+			this.gridPopupMenu.ItemLinks.Add(this.clearItem);
+			this.gridPopupMenu.ItemLinks.Add(this.styleItem);
+			this.gridPopupMenu.ItemLinks.Add(this.copyDownItem);
+			this.gridPopupMenu.ItemLinks.Add(this.copyAcrossItem);
+			this.gridPopupMenu.ItemLinks.Add(this.deleteRowsItem, true);
+			this.gridPopupMenu.Ribbon = this.ribbonControl;
+			// 
+			// documentPanel: the layout shown, chosen, renamed or deleted in documentCombo
+			// 
+			this.documentLabel.Text = "Layout:";
+			this.documentLabel.Location = new Point(8, 9);
+			this.documentLabel.AutoSize = true;
+			this.documentCombo.Location = new Point(60, 5);
+			this.documentCombo.Size = new Size(260, 20);
+			this.documentCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.documentCombo.Properties.Buttons.AddRange(new EditorButton[] {
+			new EditorButton(ButtonPredefines.Combo),
+			new EditorButton(ButtonPredefines.Ellipsis) { Caption = "Rename Layout..." },
+			new EditorButton(ButtonPredefines.Delete) { Caption = "Delete Layout" }});
+			this.documentCombo.SelectedIndexChanged += new EventHandler(this.OnDocumentSelected);
+			this.documentCombo.ButtonClick += new ButtonPressedEventHandler(this.OnDocumentButtonClick);
+			this.documentPanel.Controls.Add(this.documentLabel);
+			this.documentPanel.Controls.Add(this.documentCombo);
+			this.documentPanel.Dock = DockStyle.Top;
+			this.documentPanel.Height = 31;
+			// 
+			// y1PhmomLAI, activeGridView: the top strip, Table1
+			// 
+			this.y1PhmomLAI.Dock = DockStyle.Fill;
+			this.y1PhmomLAI.MainView = this.activeGridView;
+			this.activeGridView.Name = "gridView1";
+			this.activeGridView.OptionsSelection.MultiSelect = true;
+			this.activeGridView.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
+			this.activeGridView.OptionsView.ColumnAutoWidth = false;
+			this.activeGridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DrawTable1Cell);
+			this.activeGridView.RowCellStyle += new RowCellStyleEventHandler(this.gvTrussBBM_RowCellStyle);
+			this.activeGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
+			this.activeGridView.LeftCoordChanged += new EventHandler(this.SyncScrollPosition);
+			this.activeGridView.ShowGridMenu += new GridMenuEventHandler(this.GridRightClickMenu);
+			this.activeGridView.MouseDown += new MouseEventHandler(this.OnDestinationGridMouseDown);
+			// 
+			// gridControl2, fallbackGridView: the bottom strip, Table2
+			// 
+			this.gridControl2.Dock = DockStyle.Fill;
+			this.gridControl2.MainView = this.fallbackGridView;
+			this.fallbackGridView.Name = "gridView2";
+			this.fallbackGridView.OptionsSelection.MultiSelect = true;
+			this.fallbackGridView.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
+			this.fallbackGridView.OptionsView.ColumnAutoWidth = false;
+			this.fallbackGridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DrawTable2Cell);
+			this.fallbackGridView.RowCellStyle += new RowCellStyleEventHandler(this.ApplyTable2Style);
+			this.fallbackGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
+			this.fallbackGridView.LeftCoordChanged += new EventHandler(this.RestoreScrollPosition);
+			this.fallbackGridView.ShowGridMenu += new GridMenuEventHandler(this.GridRightClickMenu);
+			this.fallbackGridView.MouseDown += new MouseEventHandler(this.OnSourceGridMouseDown);
+			this.fallbackGridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.OnRowIndicatorCustomDraw);
+			// 
+			// splitGrids, splitMain: the strips on the left, the drawing on the right
+			// 
+			this.splitGrids.Dock = DockStyle.Fill;
+			this.splitGrids.Orientation = Orientation.Horizontal;
+			this.splitGrids.Panel1.Controls.Add(this.y1PhmomLAI);
+			this.splitGrids.Panel2.Controls.Add(this.gridControl2);
+			this.drawControl.Dock = DockStyle.Fill;
+			this.splitMain.Dock = DockStyle.Fill;
+			this.splitMain.Size = new Size(1100, 645);
+			this.splitMain.SplitterDistance = 520;
+			this.splitMain.Panel1.Controls.Add(this.splitGrids);
+			this.splitMain.Panel2.Controls.Add(this.drawControl);
+			// 
+			// propertiesPopup: the properties of the row whose indicator was clicked
+			// 
+			this.autoHeightCheck.Text = "Auto Height";
+			this.autoHeightCheck.CheckedChanged += new EventHandler(this.OnAutoHeightChanged);
+			this.rowHeightSpin.Properties.MinValue = 0;
+			this.rowHeightSpin.Properties.MaxValue = 10;
+			this.rowHeightSpin.DecimalPlaces = 3;
+			this.rowHeightSpin.Increment = 0.01m;
+			this.bkgBySignalCheck.Text = "Background by Signal";
+			this.applyButton.Text = "Apply";
+			this.applyButton.Click += new EventHandler(this.OnApplyChanges);
+			this.autoHeightItem.Control = this.autoHeightCheck;
+			this.autoHeightItem.Location = new Point(0, 0);
+			this.autoHeightItem.Size = new Size(220, 26);
+			this.autoHeightItem.TextVisible = false;
+			this.rowHeightItem.Control = this.rowHeightSpin;
+			this.rowHeightItem.Location = new Point(0, 26);
+			this.rowHeightItem.Size = new Size(220, 26);
+			this.rowHeightItem.Text = "Height";
+			this.rowHeightItem.TextSize = new Size(50, 13);
+			this.fieldToMapItem.Control = this.mappingListBox;
+			this.fieldToMapItem.Location = new Point(0, 52);
+			this.fieldToMapItem.Size = new Size(220, 130);
+			this.fieldToMapItem.Text = "Field to Map";
+			this.fieldToMapItem.TextLocation = Locations.Top;
+			this.fieldToMapItem.TextSize = new Size(80, 13);
+			this.bkgBySignalItem.Control = this.bkgBySignalCheck;
+			this.bkgBySignalItem.Location = new Point(0, 182);
+			this.bkgBySignalItem.Size = new Size(220, 26);
+			this.bkgBySignalItem.TextVisible = false;
+			this.rowPropertiesGroup.Items.AddRange(new BaseLayoutItem[] { this.autoHeightItem, this.rowHeightItem, this.fieldToMapItem, this.bkgBySignalItem });
+			this.rowPropertiesGroup.Location = new Point(0, 0);
+			this.rowPropertiesGroup.Size = new Size(240, 240);
+			this.rowPropertiesGroup.Text = "Row Properties";
+			this.applyItem.Control = this.applyButton;
+			this.applyItem.Location = new Point(0, 240);
+			this.applyItem.Size = new Size(240, 30);
+			this.applyItem.TextVisible = false;
+			this.sysNameGroup.Items.AddRange(new BaseLayoutItem[] { this.rowPropertiesGroup, this.applyItem });
+			this.sysNameGroup.Location = new Point(0, 0);
+			this.sysNameGroup.Size = new Size(260, 310);
+			this.sysNameGroup.Text = "SysName:";
+			this.propertiesRoot.GroupBordersVisible = false;
+			this.propertiesRoot.Items.Add(this.sysNameGroup);
+			this.propertiesRoot.Size = new Size(260, 310);
+			this.propertiesLayout.Dock = DockStyle.Fill;
+			this.propertiesLayout.Root = this.propertiesRoot;
+			this.propertiesPopup.Controls.Add(this.propertiesLayout);
+			this.propertiesPopup.Ribbon = this.ribbonControl;
+			this.propertiesPopup.Size = new Size(260, 310);
+			this.propertiesPopup.Visible = false;
+			// 
+			// frmPriroNia
+			// 
+			this.ClientSize = new Size(1100, 700);
+			this.Controls.Add(this.splitMain);
+			this.Controls.Add(this.propertiesPopup);
+			this.Controls.Add(this.documentPanel);
+			this.Controls.Add(this.ribbonControl);
+			this.MainMenuStrip = this.ribbonControl;
+			this.Name = "frmPriroNia";
+			this.Ribbon = this.ribbonControl;
+			this.Text = "PriroNia";
+			this.FormClosed += new FormClosedEventHandler(this.OnWindowClosed);
+			((ISupportInitialize)(this.ribbonControl)).EndInit();
+			((ISupportInitialize)(this.propertiesLayout)).EndInit();
+			this.splitMain.Panel1.ResumeLayout(false);
+			this.splitMain.Panel2.ResumeLayout(false);
+			this.splitMain.ResumeLayout(false);
+			this.splitGrids.Panel1.ResumeLayout(false);
+			this.splitGrids.Panel2.ResumeLayout(false);
+			this.splitGrids.ResumeLayout(false);
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		#endregion
+
 		internal static void FillGraphicsRectangle(object c, object e, Rectangle f)
 		{
 			((Graphics)c).FillRectangle((Brush)e, f);
@@ -893,5 +1276,87 @@ namespace PriroNia
 		{
 			return ((Control)c).Controls;
 		}
+
+		private IContainer components = null;
+		private static frmPriroNia currentInstance;
+		private UndoRedoHistory<DoxContext> YMBfRoocky;
+		private PriroNiaDoxCollection documentSet;
+		private bool isLoading;
+		private bool isUpdating;
+		private string lastErrorMessage;
+		private int menuRowHandle;
+		private GridColumn menuColumn;
+		internal RibbonControl ribbonControl;
+		internal RibbonPage filePage;
+		internal RibbonPage editPage;
+		internal RibbonPage viewPage;
+		internal RibbonPage settingsPage;
+		internal RibbonPage helpPage;
+		internal RibbonPageGroup documentGroup;
+		internal RibbonPageGroup outputGroup;
+		internal RibbonPageGroup exitGroup;
+		internal RibbonPageGroup historyGroup;
+		internal RibbonPageGroup cellsGroup;
+		internal RibbonPageGroup rowsGroup;
+		internal RibbonPageGroup drawingGroup;
+		internal RibbonPageGroup settingsGroup;
+		internal RibbonPageGroup helpGroup;
+		internal BarButtonItem newItem;
+		internal BarButtonItem openItem;
+		internal BarButtonItem saveItem;
+		internal BarButtonItem saveAsItem;
+		internal BarButtonItem exportItem;
+		internal BarButtonItem printItem;
+		internal BarButtonItem previewItem;
+		internal BarButtonItem exitItem;
+		internal BarButtonItem undoItem;
+		internal BarButtonItem redoItem;
+		internal BarButtonItem numberItem;
+		internal BarButtonItem clearItem;
+		internal BarButtonItem styleItem;
+		internal BarButtonItem copyDownItem;
+		internal BarButtonItem copyAcrossItem;
+		internal BarButtonItem addRowItem;
+		internal BarButtonItem addColumnsItem;
+		internal BarButtonItem deleteRowsItem;
+		internal BarButtonItem refreshItem;
+		internal BarButtonItem zoomExtentsItem;
+		internal BarButtonItem zoomInItem;
+		internal BarButtonItem zoomOutItem;
+		internal BarButtonItem zoomWindowItem;
+		internal BarButtonItem panItem;
+		internal BarCheckItem autoSaveItem;
+		internal BarCheckItem refreshOnChangeItem;
+		internal BarButtonItem updatesItem;
+		internal BarButtonItem helpItem;
+		internal BarButtonItem websiteItem;
+		internal BarButtonItem licenseItem;
+		internal BarButtonItem aboutItem;
+		internal PopupMenu gridPopupMenu;
+		internal PanelControl documentPanel;
+		internal LabelControl documentLabel;
+		internal ComboBoxEdit documentCombo;
+		internal SplitContainer splitMain;
+		internal SplitContainer splitGrids;
+		internal DevExpress.XtraGrid.GridControl y1PhmomLAI;
+		internal GridView activeGridView;
+		internal DevExpress.XtraGrid.GridControl gridControl2;
+		internal GridView fallbackGridView;
+		internal VectorDraw.Professional.Control.VectorDrawBaseControl drawControl;
+		internal PopupControlContainer propertiesPopup;
+		internal LayoutControl propertiesLayout;
+		internal LayoutControlGroup propertiesRoot;
+		internal LayoutControlGroup sysNameGroup;
+		internal LayoutControlGroup rowPropertiesGroup;
+		internal LayoutControlItem autoHeightItem;
+		internal LayoutControlItem rowHeightItem;
+		internal LayoutControlItem fieldToMapItem;
+		internal LayoutControlItem bkgBySignalItem;
+		internal LayoutControlItem applyItem;
+		internal CheckEdit autoHeightCheck;
+		internal SpinEdit rowHeightSpin;
+		internal ListBoxControl mappingListBox;
+		internal CheckEdit bkgBySignalCheck;
+		internal SimpleButton applyButton;
 	}
 }

@@ -1,5 +1,9 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
@@ -19,6 +23,7 @@ namespace PriroNia
       // All appearance changes made below are grouped so that a single undo reverts the whole
       // paste.
       YMBfRoocky.BeginCompoundDo();
+      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
       // At least one row must be selected. The first selected row is the source, and its own cells
       // are skipped so that they keep their appearance.
       int sourceRow = view.GetSelectedRows()[0];
@@ -55,6 +60,7 @@ namespace PriroNia
           target.MatchProperties(source);
         }
       }
+      TheDoc.IsDirty = true;
       view.RefreshData();
       YMBfRoocky.EndCompoundDo();
     }
@@ -65,6 +71,7 @@ namespace PriroNia
     private void SyncRowAppearances(GridView view)
     {
       YMBfRoocky.BeginCompoundDo();
+      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
       GridCell[] selectedCells = view.GetSelectedCells();
       int[] rows = view.GetSelectedRows();
       for (int i = 0; i < rows.Length; i++)
@@ -104,6 +111,7 @@ namespace PriroNia
           }
         }
       }
+      TheDoc.IsDirty = true;
       view.RefreshData();
       YMBfRoocky.EndCompoundDo();
     }
@@ -192,6 +200,8 @@ namespace PriroNia
         return;
       }
       YMBfRoocky.BeginCompoundDo();
+      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      TheDoc.IsDirty = true;
       try
       {
         view.DeleteSelectedRows();
@@ -354,17 +364,22 @@ namespace PriroNia
 
     private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
     {
-      // Every value change records a snapshot. Inside a compound step these snapshots merge into
-      // the one undo step opened by the editing helpers.
-      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
       SetDateModified(TheDoc.Properties, DateTime.Now);
       TheDoc.IsDirty = true;
       if (autoSaveItem.Checked)
       {
-        // Autosave runs after each single cell change, which includes each cell written by the
-        // fill, numbering and clear helpers.
-        C6mPsc7CEw(null, null);
+        // Auto refresh redraws the strips after each single cell change, which includes each
+        // cell written by the fill, numbering and clear helpers.
+        RefreshPreview(null, null);
       }
+    }
+
+    private void OnTableColumnChanging(object sender, DataColumnChangeEventArgs e)
+    {
+      // Every value change records a snapshot of the set before the value changes. Inside a
+      // compound step these snapshots merge into the one undo step opened by the editing helpers.
+      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      UpdateUndoRedoButtons();
     }
 
     private void SyncScrollPosition(object sender, EventArgs e)
@@ -379,6 +394,152 @@ namespace PriroNia
     {
       activeGridView.LeftCoord = fallbackGridView.LeftCoord;
       InvalidateView(activeGridView);
+    }
+
+    /// <summary>
+    /// The open set of layouts. Undo and redo replace it as a whole.
+    /// </summary>
+    public PriroNiaDoxCollection Documents
+    {
+      get { return documentSet; }
+      set { documentSet = value; }
+    }
+
+    /// <summary>
+    /// The layout chosen in the document combo. It is read from Documents each time, so it follows
+    /// a set that undo or redo put in place.
+    /// </summary>
+    private PriroNiaDoc TheDoc
+    {
+      get { return Documents[Documents.SelectedIndex]; }
+    }
+
+    /// <summary>
+    /// The user settings file, read when the window opens and written when it closes.
+    /// </summary>
+    private static string SettingsFile
+    {
+      get { return (string)CombinePaths(GetLocalUserAppDataPath(), "UserSettings.xml"); }
+    }
+
+    private void OnWindowClosed(object sender, FormClosedEventArgs e)
+    {
+      SaveSettingsToFile(SettingsFile, PublicStaticVars.userSettings);
+    }
+
+    /// <summary>
+    /// Shows the layout chosen in the document combo. RefreshDocumentList chooses one each time it
+    /// fills the combo.
+    /// </summary>
+    private void OnDocumentSelected(object sender, EventArgs e)
+    {
+      if (GetSelectedIndex(documentCombo) < 0)
+        return;
+      Documents.SelectedIndex = GetSelectedIndex(documentCombo);
+      RefreshGrids();
+      RefreshCommandStates(null, null);
+      RefreshPreview(null, null);
+    }
+
+    /// <summary>
+    /// Renames the chosen layout, or deletes it; the last layout of a set is not deleted.
+    /// </summary>
+    private void OnDocumentButtonClick(object sender, ButtonPressedEventArgs e)
+    {
+      int index = GetSelectedIndex(documentCombo);
+      if (index < 0)
+        return;
+      if (GetButtonKind(GetPressedButton(e)) == ButtonPredefines.Delete)
+      {
+        if (Documents.Count < 2 || ShowMessageWithButtons(string.Format("Delete the layout {0}?", GetLayoutName(TheDoc)), "Delete Layout", MessageBoxButtons.YesNo) != DialogResult.Yes)
+          return;
+        YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+        RemoveDocumentAt(Documents, index);
+        Documents.SelectedIndex = Math.Max(0, index - 1);
+        SetCollectionDirty(Documents, true);
+      }
+      else
+      {
+        frmStringInput f = new frmStringInput();
+        f.RetVal = TheDoc.LayoutName;
+        if (ShowFormDialog(f) != DialogResult.OK || IsStringEmpty(GetReturnValue(f)))
+          return;
+        YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+        SetLayoutName(TheDoc, GetReturnValue(f));
+        SetDocumentDirty(TheDoc, true);
+      }
+      RefreshDocumentList();
+      UpdateUndoRedoButtons();
+    }
+
+    /// <summary>
+    /// Shows the chosen layout's tables in the two strip grids, and records each cell change of
+    /// them for undo.
+    /// </summary>
+    private void RefreshGrids()
+    {
+      SetGridDataSource(y1PhmomLAI, TheDoc.Table1);
+      SetGridDataSource(gridControl2, TheDoc.Table2);
+      RefreshViewData(activeGridView);
+      RefreshViewData(fallbackGridView);
+      TheDoc.Table1.ColumnChanging -= OnTableColumnChanging;
+      TheDoc.Table1.ColumnChanging += OnTableColumnChanging;
+      TheDoc.Table2.ColumnChanging -= OnTableColumnChanging;
+      TheDoc.Table2.ColumnChanging += OnTableColumnChanging;
+      UpdateUndoRedoButtons();
+    }
+
+    /// <summary>
+    /// Shows a change of the row properties in the grids and the drawing.
+    /// </summary>
+    private void RefreshDisplay(object sender, EventArgs e)
+    {
+      RefreshViewData(activeGridView);
+      RefreshViewData(fallbackGridView);
+      UpdateUndoRedoButtons();
+      RefreshPreview(null, null);
+    }
+
+    /// <summary>
+    /// The commands that work on a layout are enabled while one is shown.
+    /// </summary>
+    private void RefreshCommandStates(object sender, EventArgs e)
+    {
+      bool shown = Documents != null && Documents.Count > 0;
+      foreach (BarItem item in new BarItem[] { numberItem, clearItem, styleItem, copyDownItem, copyAcrossItem, addRowItem, addColumnsItem, deleteRowsItem, refreshItem })
+        SetItemEnabled(item, shown);
+      UpdateUndoRedoButtons();
+    }
+
+    private void UpdateUndoRedoButtons()
+    {
+      SetItemEnabled(undoItem, CanUndoChanges(YMBfRoocky));
+      SetItemEnabled(redoItem, HasRedo(YMBfRoocky));
+    }
+
+    /// <summary>
+    /// Draws the strips of the chosen layout into the CAD view.
+    /// </summary>
+    internal void RefreshPreview(object sender, ItemClickEventArgs e)
+    {
+      if (Documents == null || Documents.Count == 0)
+        return;
+      PriroNiaWorker worker = new PriroNiaWorker(TheDoc);
+      SetVectorDrawControl(worker, drawControl);
+      SetSourceTable(worker, TheDoc.Table1);
+      BuildAtPosition(worker, 0d, 0d);
+      if (IsZeOnRefresh(PublicStaticVars.userSettings))
+        ZoomToExtents(drawControl.ActiveDocument);
+      drawControl.ActiveDocument.CommandAction.RegenAll();
+    }
+
+    /// <summary>
+    /// Updates come only to a copy installed from the web.
+    /// </summary>
+    private void ShowUpdates()
+    {
+      if (!System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
+        XtraMessageBox.Show(this, "This copy was not installed from the web, so there are no updates to check for.", "Check for Updates");
     }
   }
 }

@@ -127,11 +127,24 @@ namespace DevExpress.XtraEditors
     {
         private readonly RepositoryItemComboBox properties;
 
+        // Its buttons other than the drop-down one are the items of its context menu.
         public ComboBoxEdit()
         {
             properties = new RepositoryItemComboBox();
             properties.OwnerEdit = this;
             properties.Items.Attach(Items);
+            ContextMenuStrip = new ContextMenuStrip();
+            ContextMenuStrip.Opening += (s, e) =>
+            {
+                ContextMenuStrip.Items.Clear();
+                foreach (EditorButton button in properties.Buttons)
+                {
+                    EditorButton pressed = button;
+                    if (button.Kind != ButtonPredefines.Combo && button.Kind != ButtonPredefines.DropDown)
+                        ContextMenuStrip.Items.Add(button.Caption ?? button.Kind.ToString(), button.Image, delegate { PerformClick(pressed); });
+                }
+                e.Cancel = ContextMenuStrip.Items.Count == 0;
+            };
         }
 
         public RepositoryItemComboBox Properties { get { return properties; } }
@@ -347,7 +360,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Ellipsis, Combo, DropDown, Glyph }
+    public enum ButtonPredefines { Ellipsis, Combo, DropDown, Glyph, Delete }
 
     public enum CheckStyles { Standard, Radio }
 

@@ -1,0 +1,4 @@
+// The main window imports this namespace; nothing of it is left in the tree.
+namespace PriroNia.Actions
+{
+}
