@@ -65,18 +65,16 @@ namespace PriroNia {
             polyline.Layer = cellboxlayer;
             DrawControl.ActiveDocument.ActiveLayOut.Entities.AddItem(polyline);
             polyline.PenColor = new vdColor(Props.CellBoxPenColor);
-            // The properties Entity_Type and SplitStart are written through FindName, so they must
-            // already exist on the polyline after setDocumentDefaults, or these lines throw.
-            polyline.XProperties.FindName("Entity_Type").PropValue = "PB_BGBOX";
+            polyline.XProperties.Add("Entity_Type").PropValue = "PB_BGBOX";
             polyline.XProperties.Add("ColPosition").PropValue = val;
-            polyline.XProperties.FindName("SplitStart").PropValue = isSplit.ToString();
+            polyline.XProperties.Add("SplitStart").PropValue = isSplit.ToString();
             polyline.Update();
             polyline.Invalidate();
 
             // This is a keyed Add, so a repeated val for the same dictionary may throw.
             CellPolylines.Add(val, polyline);
 
-            if (displayOptions.RequiresConnectorDisplay == true && string.IsNullOrEmpty(Props.Connectortype) == false) {
+            if (displayOptions.ShowConnectors == true && string.IsNullOrEmpty(Props.Connectortype) == false) {
                 string connpath = Path.Combine(PatchPathResolver.GetCommonPatchDirectory(), "Connectors");
                 connpath        = Path.Combine(connpath, Props.Connectortype);
 

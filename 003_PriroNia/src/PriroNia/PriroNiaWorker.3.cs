@@ -52,7 +52,7 @@ namespace PriroNia
             DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(cellPolyline, true);
             if (Props.CellBoxVisible)
             {
-                color = new vdColor(Props.CellBoxColor);
+                color = new vdColor(Props.CellBoxPenColor);
                 cellPolyline.PenColor = color;
                 cellPolyline.Update();
                 cellPolyline.Invalidate();
@@ -287,11 +287,11 @@ namespace PriroNia
                     }
                     else if (stripNumber == 1)
                     {
-                        color = IsEmptyColor(displayOptions.Strip1BG) ? new vdColor(Color.White) : new vdColor(displayOptions.Strip1BG);
+                        color = ColorIsNone(displayOptions.Strip1BG) ? new vdColor(Color.White) : new vdColor(displayOptions.Strip1BG);
                     }
                     else if (stripNumber == 2)
                     {
-                        color = IsEmptyColor(displayOptions.Strip2BG) ? new vdColor(Color.White) : new vdColor(displayOptions.Strip2BG);
+                        color = ColorIsNone(displayOptions.Strip2BG) ? new vdColor(Color.White) : new vdColor(displayOptions.Strip2BG);
                     }
                     cTextBox.PenColor = color;
                 }

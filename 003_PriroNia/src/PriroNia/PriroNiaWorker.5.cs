@@ -44,8 +44,8 @@ namespace PriroNia
             vdSelection sSet;
             string SSETNAME = "MySel";
 
-            sSet = VD.ActiveDocument.Selections.FindName(SSETNAME);
-            sSet = VD.ActiveDocument.Selections.Add(SSETNAME);
+            sSet = DrawControl.ActiveDocument.Selections.FindName(SSETNAME);
+            sSet = DrawControl.ActiveDocument.Selections.Add(SSETNAME);
             sSet.RemoveAll();
             sSet.Select(VectorDraw.Render.RenderSelect.SelectingMode.All, null);
 
@@ -78,12 +78,12 @@ namespace PriroNia
             {
                 // Style names follow ProductName-FontName-Suffix. For example, a bold Arial cell
                 // gives "<ProductName>-Arial-Bold", and a plain one has no suffix.
-                textstyle = (vdTextstyle)VD.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-BoldItalic");
+                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-BoldItalic");
                 // An existing style with this name is reused as it is, so it stays shared across
                 // cells.
                 if (textstyle == null) //doesn't exit
                 {
-                    textstyle = VD.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-BoldItalic");
+                    textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-BoldItalic");
                     textstyle.FontFile = c.Font.Name;
                     textstyle.Bold = true;
                     textstyle.IsItalic = true;
@@ -92,10 +92,10 @@ namespace PriroNia
             }
             else if(c.Font.Bold)
             {
-                textstyle = (vdTextstyle)VD.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Bold");
+                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Bold");
                 if (textstyle == null) //doesn't exit
                 {
-                    textstyle = VD.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Bold");
+                    textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Bold");
                     textstyle.FontFile = c.Font.Name;
                     textstyle.Bold = true;
                     textstyle.Update();
@@ -103,10 +103,10 @@ namespace PriroNia
             }
             else if(c.Font.Italic)
             {
-                textstyle = (vdTextstyle)VD.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Italic");
+                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Italic");
                 if (textstyle == null) //doesn't exit
                 {
-                    textstyle = VD.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Italic");
+                    textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Italic");
                     textstyle.FontFile = c.Font.Name;
                     textstyle.IsItalic = true;
                     textstyle.Update();
@@ -114,10 +114,10 @@ namespace PriroNia
             }
             else if(c.Font.Underline)
             {
-                textstyle = (vdTextstyle)VD.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Underline");
+                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Underline");
                 if (textstyle == null) //doesn't exit
                 {
-                    textstyle = VD.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Underline");
+                    textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Underline");
                     textstyle.FontFile = c.Font.Name;
                     textstyle.IsUnderLine = true;
                     textstyle.Update();
@@ -125,10 +125,10 @@ namespace PriroNia
             }
             else //Normal
             {
-                textstyle = (vdTextstyle)VD.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name);
+                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name);
                 if (textstyle == null) //doesn't exit
                 {
-                    textstyle = VD.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name);
+                    textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name);
                     textstyle.FontFile = c.Font.Name;
                     textstyle.Update();
                 }
@@ -150,16 +150,16 @@ namespace PriroNia
             vdRect r;
             // Every part of the block goes on this one named layer. The layer is created only the
             // first time it is needed.
-            vdLayer layer = (vdLayer)VD.ActiveDocument.Layers.FindName("COMMENT_BLOCK");
+            vdLayer layer = (vdLayer)DrawControl.ActiveDocument.Layers.FindName("COMMENT_BLOCK");
 
             if (layer == null) //Layer Doesn't yet exist so add it
             {
-                layer = VD.ActiveDocument.Layers.Add("COMMENT_BLOCK");
+                layer = DrawControl.ActiveDocument.Layers.Add("COMMENT_BLOCK");
             }
 
             // Each box is 1.5 in wide and 0.75 in tall. With three rows, each row is 0.25 in tall.
-            double thickness = Conversions.ConvertInchesToUnits(0.75);
-            double width = Conversions.ConvertInchesToUnits(1.5);
+            double thickness = Conversions.InchesToSelectedUnit(0.75);
+            double width = Conversions.InchesToSelectedUnit(1.5);
             const int rows = 3;
             X = 0 + this.basePoint.x;
             // When the block goes under the base point, its top edge is 0.5 in below the base
@@ -181,51 +181,51 @@ namespace PriroNia
                 return;
 
             r = new vdRect();
-            r.SetUnRegisterDocument(VD.ActiveDocument);
+            r.SetUnRegisterDocument(DrawControl.ActiveDocument);
             r.setDocumentDefaults();
             r.InsertionPoint = new gPoint(X, H);
             // A negative height makes the rectangle extend downward from its top-left insertion
             // point at (X, H).
             r.Height = -thickness;
             r.Width = width;
-            VD.ActiveDocument.ActiveLayOut.Entities.AddItem(r);
+            DrawControl.ActiveDocument.ActiveLayOut.Entities.AddItem(r);
             r.PenColor.ColorIndex = 5;
             r.Layer = layer;
             r.Invalidate();
 
             // Row n's text sits on that row's lower edge, H - n × 0.25 in. It is placed at the
             // box's horizontal centre.
-            AddCommentText(layer, new gPoint(X + width / 2, H - thickness / rows * 1), textheight, displayOptions.Manufacturer);
+            AddCommentText(layer, new gPoint(X + width / 2, H - thickness / rows * 1), textheight, displayOptions.ManufacturerName);
             AddCommentText(layer, new gPoint(X + width / 2, H - thickness / rows * 2), textheight, Props.Model);
             AddCommentText(layer, new gPoint(X + width / 2, H - thickness / rows * 3), textheight, Props.SysName);
 
             l = new vdLine();
-            l.SetUnRegisterDocument(VD.ActiveDocument);
+            l.SetUnRegisterDocument(DrawControl.ActiveDocument);
             l.setDocumentDefaults();
             // These two lines split the box into three rows at one-third and two-thirds of its
             // height.
             l.StartPoint = new gPoint(X, H - thickness / rows * 1);
             l.EndPoint = new gPoint(X + width, H - thickness / rows * 1);
             l.Layer = layer;
-            VD.ActiveDocument.ActiveLayOut.Entities.AddItem(l);
+            DrawControl.ActiveDocument.ActiveLayOut.Entities.AddItem(l);
             l.Invalidate();
 
             l = new vdLine();
-            l.SetUnRegisterDocument(VD.ActiveDocument);
+            l.SetUnRegisterDocument(DrawControl.ActiveDocument);
             l.setDocumentDefaults();
             l.StartPoint = new gPoint(X, H - thickness / rows * 2);
             l.EndPoint = new gPoint(X + width, H - thickness / rows * 2);
             l.Layer = layer;
-            VD.ActiveDocument.ActiveLayOut.Entities.AddItem(l);
+            DrawControl.ActiveDocument.ActiveLayOut.Entities.AddItem(l);
             l.Invalidate();
 
             // The second box starts where the first ends, at X + 1.5 in.
             X += width;
 
             r = new vdRect();
-            r.SetUnRegisterDocument(VD.ActiveDocument);
+            r.SetUnRegisterDocument(DrawControl.ActiveDocument);
             r.setDocumentDefaults();
-            VD.ActiveDocument.ActiveLayOut.Entities.AddItem(r);
+            DrawControl.ActiveDocument.ActiveLayOut.Entities.AddItem(r);
             r.InsertionPoint = new gPoint(X, H);
             r.Height = -thickness;
             r.Width = width;
@@ -234,22 +234,22 @@ namespace PriroNia
             r.Invalidate();
 
             l = new vdLine();
-            l.SetUnRegisterDocument(VD.ActiveDocument);
+            l.SetUnRegisterDocument(DrawControl.ActiveDocument);
             l.setDocumentDefaults();
             l.StartPoint = new gPoint(X, H - thickness / rows * 1);
             l.EndPoint = new gPoint(X + width, H - thickness / rows * 1);
             l.Layer = layer;
-            VD.ActiveDocument.ActiveLayOut.Entities.AddItem(l);
+            DrawControl.ActiveDocument.ActiveLayOut.Entities.AddItem(l);
             l.Layer = layer;
             l.Invalidate();
 
             l = new vdLine();
-            l.SetUnRegisterDocument(VD.ActiveDocument);
+            l.SetUnRegisterDocument(DrawControl.ActiveDocument);
             l.setDocumentDefaults();
             l.StartPoint = new gPoint(X, H - thickness / rows * 2);
             l.EndPoint = new gPoint(X + width, H - thickness / rows * 2);
             l.Layer = layer;
-            VD.ActiveDocument.ActiveLayOut.Entities.AddItem(l);
+            DrawControl.ActiveDocument.ActiveLayOut.Entities.AddItem(l);
 
             double textWidth = AddCommentText(layer, new gPoint(X + width / 2, H - thickness / rows * 1), textheight, Props.CommentText).BoundingBox.Width;
             AddCommentText(layer, new gPoint(X + width / 2, H - thickness / rows * 2), textheight, Props.CreatedBy);
@@ -263,7 +263,7 @@ namespace PriroNia
         private vdText AddCommentText(vdLayer layer, gPoint loc, double textheight, string text)
         {
             vdText ret = new vdText();
-            ret.SetUnRegisterDocument(VD.ActiveDocument);
+            ret.SetUnRegisterDocument(DrawControl.ActiveDocument);
             ret.setDocumentDefaults();
             ret.InsertionPoint = loc;
             ret.Layer = layer;
@@ -271,10 +271,9 @@ namespace PriroNia
             // Null or whitespace-only values become an empty string, so the entity is still
             // created.
             ret.TextString = String.IsNullOrWhiteSpace(text) ? string.Empty : text;
-            // With right justification, the insertion point is the text's right end. Centred
-            // points therefore leave the text in the left half of each box.
-            ret.HorJustify = VdConstHorJust.vdAlignRight;
-            VD.ActiveDocument.ActiveLayOut.Entities.AddItem(ret);
+            // Centred on the point, which is each box's horizontal centre.
+            ret.HorJustify = VdConstHorJust.VdTextHCenter;
+            DrawControl.ActiveDocument.ActiveLayOut.Entities.AddItem(ret);
             ret.Invalidate();
 
             return ret;

@@ -191,7 +191,7 @@ namespace PriroNia
 
         internal static object GetCreator(object c)
         {
-            return ((DisplayProperties)c).Creator;
+            return ((DisplayProperties)c).CreatedBy;
         }
 
         //Colors

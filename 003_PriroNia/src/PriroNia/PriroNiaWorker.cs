@@ -6,11 +6,68 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.Control;
 
 namespace PriroNia
 {
+    /// <summary>
+    /// Draws the strips of one layout into a CAD control: set DrawControl (and SG1), then call
+    /// BuildIt.
+    /// </summary>
     public partial class PriroNiaWorker
     {
+        /// <summary>
+        /// Inches in one rack unit.
+        /// </summary>
+        const double RackUnitConst = 1.75d;
+
+        const double PI = Math.PI;
+
+        public VectorDrawBaseControl DrawControl;
+
+        /// <summary>
+        /// The main window's first strip table (SetSourceTable); BuildIt draws the document's own
+        /// tables.
+        /// </summary>
+        public DataTable SG1;
+
+        PriroNiaDoc tableDoc;
+        DisplayProperties Props;
+        DisplayProperties displayOptions;
+
+        // Where the cell being drawn is, which strip it is on, and the figures drawn so far.
+        double CellLeft;
+        double CellTop;
+        int stripNumber;
+        gPoint basePoint;
+        Dictionary<string, vdPolyline> CellPolylines;
+        Dictionary<string, vdCircle> cellCircles;
+
+        public PriroNiaWorker(PriroNiaDoc doc)
+        {
+            tableDoc = doc;
+            Props = doc.Properties;
+            displayOptions = doc.Properties;
+        }
+
+        /// <summary>
+        /// Draws the document at (x, y), the bottom left of its strips: strip 1 (Table1) on top of
+        /// strip 2 (Table2), the panel's holes and cut line, and the comment block when it is
+        /// shown.
+        /// </summary>
+        public void BuildIt(double x, double y)
+        {
+            basePoint = new gPoint(x, y);
+            CellPolylines = new Dictionary<string, vdPolyline>();
+            LayoutCells(tableDoc.Table1, tableDoc.Table1Appearances, 1, x, y + Props.StripCount * Props.CellHeight);
+            if (Props.StripCount > 1)
+                LayoutCells(tableDoc.Table2, tableDoc.Table2Appearances, 2, x, y + Props.CellHeight);
+            // The panel is as many rack units high as the strips need, at least one.
+            InsertPatchPanel(Math.Max(1d, Math.Ceiling(Props.StripCount * Props.CellHeight / Conversions.InchesToSelectedUnit(RackUnitConst))), true, x, y);
+            DrawCommentBlock(Props.CommentShow);
+        }
+
         private void LayoutCells(DataTable table,
             CellAppearances Appear,
             int TableIndex,
@@ -43,6 +100,7 @@ namespace PriroNia
             cellCircles = new Dictionary<string, vdCircle>();
             CellLeft = left;
             CellTop = top;
+            stripNumber = TableIndex;
 
             if (PublicStaticVars.OpMode == OperatingModes.Plugin || PublicStaticVars.OpMode == OperatingModes.App)
             {
@@ -106,7 +164,7 @@ namespace PriroNia
                     else
                         currRowProp = tableDoc.Table2RowProperties[currRow - 1];
 
-                    DrawCell(currCol.ToString(),
+                    AddCell(currCol.ToString(),
                         currRow, currAppear,
                         string.Concat(currCol.ToString(), " ", TableIndex.ToString()),
                         currText, currRowProp);
@@ -136,10 +194,10 @@ namespace PriroNia
                 ((vdEntities)DrawControl.ActiveDocument.ActiveLayOut.Entities).ChangeOrder(element, false);
 
                 vdXProperty hTx = (vdXProperty)element.XProperties.FindName("hTx");
-                vdXProperty hl1 = element.XProperties.FindName("hl1");
-                vdXProperty hl2 = element.XProperties.FindName("hl2");
-                vdXProperty vl1 = (vdXProperty)element.XProperties.FindName("vl1");
-                vdXProperty vl2 = (vdXProperty)element.XProperties.FindName("vl2");
+                vdXProperty hl1 = element.XProperties.FindName("hL1");
+                vdXProperty hl2 = element.XProperties.FindName("hL2");
+                vdXProperty vl1 = (vdXProperty)element.XProperties.FindName("vL1");
+                vdXProperty vl2 = (vdXProperty)element.XProperties.FindName("vL2");
                 vdXProperty vAr1 = (vdXProperty)element.XProperties.FindName("vAr1");
                 vdXProperty vAr2 = (vdXProperty)element.XProperties.FindName("vAr2");
 
