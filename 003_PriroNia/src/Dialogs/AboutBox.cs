@@ -57,16 +57,16 @@ namespace Dialogs
             // 1970-01-02 00:00:00. The DateTime has no Kind, and ToString uses the current culture
             // format.
             DateTime time = new DateTime(1970, 1, 1, 0, 0, 0);
-            DateTime time2 = time.AddSeconds((double) PublicStaticVars.NetRegForm.regSettings.LeasePeriodInSeconds);
+            DateTime time2 = time.AddSeconds((double) PublicStaticVars.NetRegForm.regSettings.LeaseExpiration);
             // Zero and int.MaxValue are sentinels and are tested before the computed date is
             // shown. Any other value, including a negative one, is shown as a date.
-            if (PublicStaticVars.NetRegForm.regSettings.LeasePeriodInSeconds == 0)
+            if (PublicStaticVars.NetRegForm.regSettings.LeaseExpiration == 0)
             {
                 txtLeaseExpires.Text = "Not Activated";
             }
             else
             {
-                if (PublicStaticVars.NetRegForm.regSettings.LeasePeriodInSeconds == int.MaxValue)
+                if (PublicStaticVars.NetRegForm.regSettings.LeaseExpiration == int.MaxValue)
                 {
                     txtLeaseExpires.Text = "Never";
                 }

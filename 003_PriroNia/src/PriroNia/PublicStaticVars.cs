@@ -25,5 +25,10 @@ namespace PriroNia
         public static UserSettings userSettings = new UserSettings();
 
         public static string appKey;
+
+        /// <summary>
+        /// The registration dialog made at start; the Licence command and the About box use it again.
+        /// </summary>
+        public static frmNetReg NetRegForm;
     }
 }

@@ -690,5 +690,66 @@ namespace PriroNia
           ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).EndInit();
           this.ResumeLayout(false);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.TextBox PhoneInstructionsTextBox;
+        private System.Windows.Forms.TextBox RegCodeTextBox;
+        private DevExpress.XtraEditors.ComboBoxEdit LeaseComboBox;
+        private DevExpress.XtraLayout.LayoutControl layoutControl;
+        private DevExpress.XtraEditors.CheckEdit ExpireOnShutdownCheckEdit;
+        private DevExpress.XtraEditors.TextEdit MachineIdEdit;
+        private DevExpress.XtraEditors.SimpleButton ContinueButton;
+        private DevExpress.XtraEditors.SimpleButton ProcessButton;
+        private DevExpress.XtraEditors.TextEdit KeycodeEdit;
+        private DevExpress.XtraEditors.SimpleButton ConfigureProxyButton;
+        private System.Windows.Forms.GroupBox ProxyGroupBox;
+        private DevExpress.XtraEditors.SimpleButton PhoneContinueButton;
+        private System.Windows.Forms.PictureBox PhonePictureBox;
+        private DevExpress.XtraEditors.SimpleButton PrimaryButton;
+        private System.Windows.Forms.GroupBox StatusGroupBox;
+        private DevExpress.XtraEditors.MemoEdit StatusMemo;
+        private System.Windows.Forms.PictureBox StatusPictureBox;
+        private System.Windows.Forms.CheckBox UseProxyCheckBox;
+        private System.Windows.Forms.GroupBox proxyGroupBox;
+        private System.Windows.Forms.MaskedTextBox ProxyPortTextBox;
+        private System.Windows.Forms.TextBox ProxyHostTextBox;
+        private System.Windows.Forms.TextBox ProxyPasswordTextBox;
+        private System.Windows.Forms.TextBox ProxyUserTextBox;
+        private System.Windows.Forms.Button TestButton;
+        private System.Windows.Forms.Label PortLabel;
+        private System.Windows.Forms.Label HostLabel;
+        private System.Windows.Forms.Label PasswordLabel;
+        private System.Windows.Forms.Label UserNameLabel;
+        private DevExpress.XtraLayout.LayoutControlGroup rootGroup;
+        private DevExpress.XtraLayout.TabbedControlGroup tabbedGroup;
+        private DevExpress.XtraLayout.LayoutControlGroup registerGroup;
+        private DevExpress.XtraLayout.LayoutControlItem statusItem;
+        private DevExpress.XtraLayout.LayoutControlItem phoneItem;
+        private DevExpress.XtraLayout.LayoutControlItem keycodeItem;
+        private DevExpress.XtraLayout.LayoutControlGroup machineIdGroup;
+        private DevExpress.XtraLayout.LayoutControlItem machineIdItem;
+        private DevExpress.XtraLayout.LayoutControlGroup leaseGroup;
+        private DevExpress.XtraLayout.LayoutControlItem leaseItem;
+        private DevExpress.XtraLayout.LayoutControlItem expireOnShutdownItem;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem;
+        private DevExpress.XtraLayout.LayoutControlGroup proxyLayoutGroup;
+        private DevExpress.XtraLayout.LayoutControlItem proxyGroupItem;
+        private DevExpress.XtraLayout.LayoutControlItem useProxyItem;
+        private DevExpress.XtraLayout.LayoutControlItem primaryButtonItem;
+        private DevExpress.XtraLayout.LayoutControlItem configureProxyButtonItem;
+        private DevExpress.XtraLayout.LayoutControlItem processButtonItem;
+        private DevExpress.XtraLayout.LayoutControlItem continueButtonItem;
+        private System.Windows.Forms.ToolTip toolTip;
+        private DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider validationProvider;
+        private System.Windows.Forms.Timer tmrWebActivate;
     }
 }

@@ -4,14 +4,194 @@ using System.Net;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using System.Globalization;
+using System.Diagnostics;
+using System.IO;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace PriroNia
 {
     public partial class frmNetReg : DevExpress.XtraEditors.XtraForm
     {
+        public RegSettings regSettings;
+
+        internal KeyValidator kv = new KeyValidator();
+
+        private string ConnectErrorMessage;
+        private string ConnectingStatus;
+        private string QueryFailedMessage;
+        private string TxtAD6EW4Z;
+        private string TwoMachinesMessage;
+        private string SuccessMessage;
+        private string LimitReachedStatus;
+        private string PleaseCallMessage;
+
+        /// <summary>
+        /// The stored registration is read here, so the start can ask IsSmanantha and Sydney
+        /// before the dialog is ever shown.
+        /// </summary>
+        public frmNetReg()
+        {
+            InitializeComponent();
+            InitializeMessages();
+            LeaseComboBox.Properties.Items.AddRange(new object[] { "1 Day", "2 Days", "3 Days", "1 Week", "Never" });
+            regSettings = RegSettings.LoadFromFile(SettingsFile);
+            regSettings.MachineID = BuildMachineCode();
+        }
+
+        /// <summary>
+        /// True once the server confirmed a lease (or the stored one still runs), or when the user
+        /// chose to go on with the trial; the start and the Licence command end the program when false.
+        /// </summary>
+        public bool ActivationSucceeded { get; set; }
+
+        /// <summary>
+        /// The user chose "Continue Trial".
+        /// </summary>
+        public bool IsTrial { get; private set; }
+
+        private string SettingsFile
+        {
+            get { return Path.Combine(GetDataFilePath(), "RegSettings.xml"); }
+        }
+
+        /// <summary>
+        /// True when a registration is stored on this machine.
+        /// </summary>
+        public bool IsSmanantha()
+        {
+            return File.Exists(SettingsFile);
+        }
+
+        /// <summary>
+        /// 0 when the stored lease still runs, so the dialog need not be shown; 1 when it must be.
+        /// </summary>
+        public int Sydney()
+        {
+            ActivationSucceeded = IsLeaseValid(regSettings.LeaseExpiration.ToString());
+            return ActivationSucceeded ? 0 : 1;
+        }
+
+        private void SaveSettings(RegSettings settings)
+        {
+            RegSettings.SaveToFile(SettingsFile, settings);
+        }
+
+        /// <summary>
+        /// Each exchange with the activation server goes to the trace output.
+        /// </summary>
+        private void OnServerResponse(string request, string response)
+        {
+            Trace.WriteLine(request + " -> " + response, "Activation");
+        }
+
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            MachineIdEdit.Text = regSettings.MachineID;
+            KeycodeEdit.Text = regSettings.Key;
+            LeaseComboBox.SelectedIndex = PublicStaticVars.userSettings.LeaseIndex;
+            PrimaryButton.Visible = !ActivationSucceeded;
+            OnProxyCheckedChanged(sender, e);
+            // A stored key whose lease has run out is renewed over the web as soon as the dialog shows.
+            if (!string.IsNullOrEmpty(regSettings.Key))
+                tmrWebActivate.Start();
+        }
+
+        private void OnActivationTimerTick(object sender, EventArgs e)
+        {
+            tmrWebActivate.Stop();
+            OnActivateClicked(sender, e);
+        }
+
+        private void OnCancelClick(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// "Continue Trial" closes the dialog for a trial run. "Deactivate This Copy" needs a server
+        /// request that this program does not hold, so it is done by phone.
+        /// </summary>
+        private void OnDialogClosed(object sender, EventArgs e)
+        {
+            if (PrimaryButton.Text == "Deactivate This Copy")
+            {
+                StatusMemo.Text = PleaseCallMessage;
+                return;
+            }
+            IsTrial = true;
+            ActivationSucceeded = true;
+            Close();
+        }
+
+        /// <summary>
+        /// The phone panel's Continue: a registration code read out over the phone can only be
+        /// checked with the key rules, which this program does not hold, so it is not accepted.
+        /// </summary>
+        private void OnActivateClick(object sender, EventArgs e)
+        {
+            StatusMemo.Text = PleaseCallMessage;
+        }
+
+        /// <summary>
+        /// The chosen period is kept in the user settings; a period asked for earlier gives way to it.
+        /// </summary>
+        private void OnLeaseSelectedIndexChanged(object sender, EventArgs e)
+        {
+            PublicStaticVars.userSettings.LeaseIndex = LeaseComboBox.SelectedIndex;
+            regSettings.LeasePeriodInSeconds = 0;
+        }
+
+        /// <summary>
+        /// The glyph button beside the lease periods explains them, as the list's tooltip does.
+        /// </summary>
+        private void OnLeaseButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            if (e.Button.Kind != ButtonPredefines.Glyph)
+                return;
+            StringBuilder tip = new StringBuilder();
+            foreach (BaseToolTipItem item in LeaseComboBox.SuperTip.Items)
+                if (item is ToolTipItem)
+                    tip.AppendLine(((ToolTipItem)item).Text);
+            XtraMessageBox.Show(tip.ToString());
+        }
+
+        /// <summary>
+        /// Releasing the lease at shutdown needs a server request that this program does not hold;
+        /// the choice is only shown.
+        /// </summary>
+        private void OnExpireOnShutdownCheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void OnKeycodeEditValueChanged(object sender, EventArgs e)
+        {
+            StatusMemo.Text = string.Empty;
+        }
+
+        private void OnKeycodeValidating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            KeycodeEdit.Text = KeycodeEdit.Text.Trim();
+        }
+
+        private void OnProxyCheckedChanged(object sender, EventArgs e)
+        {
+            proxyGroupBox.Enabled = UseProxyCheckBox.Checked;
+        }
+
+        /// <summary>
+        /// Tries the connection check through the proxy settings as they stand.
+        /// </summary>
+        private void OnTestConnectionClick(object sender, EventArgs e)
+        {
+            string response = DownloadActivationResponse("check_connection.php?");
+            OnServerResponse("check_connection.php?", response);
+            XtraMessageBox.Show(response.IndexOf("SUC", 0) < 0 ? ConnectErrorMessage : "Connected to the Activation Server.");
+        }
+
         private String GetDataFilePath()
         {
-            string str = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\HEI\" + "10";
+            string str = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "HEI", "10");
 
             return str;
         }
@@ -55,7 +235,7 @@ namespace PriroNia
                 client.Proxy = proxy;
             }
 
-            Uri address = new Uri("http://www.activation-server.example/activation/" + page);
+            Uri address = new Uri(Properties.Settings.Default.ActivationServer + page);
 
             try
             {
@@ -113,7 +293,7 @@ namespace PriroNia
             response = DownloadActivationResponse(value);
             OnServerResponse(value, response);
 
-            if (response.IndexOf("SUC", 0) + 1 <= 1)
+            if (response.IndexOf("SUC", 0) < 0)
             {
                 StatusMemo.Text = ConnectErrorMessage;
                 ConfigureProxyButton.Enabled = false;
@@ -128,7 +308,7 @@ namespace PriroNia
             if (regSettings.LeasePeriodInSeconds <= 0)
             {
                 int lease = 0;
-                switch (Convert.ToInt32(PublicStaticVars.userSettings.LeaseLength))
+                switch (Convert.ToInt32(PublicStaticVars.userSettings.LeaseIndex))
                 {
                     case 0:
                         lease = 86400;
@@ -160,7 +340,7 @@ namespace PriroNia
             if (string.IsNullOrEmpty(response))
             {
                 PrimaryButton.Enabled = true;
-                PrimaryButton.Visible = false;
+                PrimaryButton.Visible = true;
                 PrimaryButton.Text = "Continue Trial";
                 StatusMemo.Text = ConnectErrorMessage;
                 return;
@@ -171,6 +351,8 @@ namespace PriroNia
                 HandleServerResponse(response, 0);
                 PublicStaticVars.userSettings.LeaseIndex = LeaseComboBox.SelectedIndex;
             }
+            else
+                StatusMemo.Text = ConnectErrorMessage;
         }
 
         private void HandleServerResponse(string response, int attempt)
