@@ -91,6 +91,8 @@ namespace PriroNia
             KeycodeEdit.Text = regSettings.Key;
             LeaseComboBox.SelectedIndex = PublicStaticVars.userSettings.LeaseIndex;
             PrimaryButton.Visible = !ActivationSucceeded;
+            // The phone panel opens when "Register By Phone" toggles it and the web button.
+            ProxyGroupBox.Enabled = false;
             OnProxyCheckedChanged(sender, e);
             // A stored key whose lease has run out is renewed over the web as soon as the dialog shows.
             if (!string.IsNullOrEmpty(regSettings.Key))
