@@ -36,6 +36,12 @@ namespace VectorDraw.Professional.vdCollections
             get { return last != null && !last.Deleted && items.Contains(last) ? last : null; }
         }
 
+        public void RemoveAll()
+        {
+            items.Clear();
+            last = null;
+        }
+
         public bool AddItem(vdFigure figure)
         {
             if (figure == null || items.Contains(figure))

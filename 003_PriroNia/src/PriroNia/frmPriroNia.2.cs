@@ -180,11 +180,13 @@ namespace PriroNia
             }
 
             // LoadFromFile gives null for a file that holds no set; the Documents null check below
-            // is how this method detects a failed load.
+            // is how this method detects a failed load, which keeps the set already open.
+            PriroNiaDoxCollection previous = this.documentSet;
             this.documentSet = PriroNiaDoxCollection.LoadFromFile(fnameandpath);
 
             if (this.Documents == null)
             {
+                this.documentSet = previous;
                 XtraMessageBox.Show(this, "Open Failed.\nThe document may be corrupt.", "Open Failed");
                 return false;
             }

@@ -387,7 +387,7 @@ namespace PriroNia
 			this.Name = "frmPriroNia";
 			this.Ribbon = this.ribbonControl;
 			this.Text = "PriroNia";
-			this.FormClosed += new FormClosedEventHandler(this.OnWindowClosed);
+			this.FormClosing += new FormClosingEventHandler(this.OnWindowClosing);
 			((ISupportInitialize)(this.ribbonControl)).EndInit();
 			((ISupportInitialize)(this.propertiesLayout)).EndInit();
 			this.splitMain.Panel1.ResumeLayout(false);

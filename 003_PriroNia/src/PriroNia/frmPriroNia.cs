@@ -422,7 +422,10 @@ namespace PriroNia
       get { return (string)CombinePaths(GetLocalUserAppDataPath(), "UserSettings.xml"); }
     }
 
-    private void OnWindowClosed(object sender, FormClosedEventArgs e)
+    /// <summary>
+    /// Closing, not closed: Mono's Application.Exit (the Exit command) raises only the closing.
+    /// </summary>
+    private void OnWindowClosing(object sender, FormClosingEventArgs e)
     {
       SaveSettingsToFile(SettingsFile, PublicStaticVars.userSettings);
     }
@@ -474,10 +477,23 @@ namespace PriroNia
 
     /// <summary>
     /// Shows the chosen layout's tables in the two strip grids, and records each cell change of
-    /// them for undo.
+    /// them for undo. A row added to a table gets its row properties here.
     /// </summary>
     private void RefreshGrids()
     {
+      for (int grid = 1; grid <= 2; grid++)
+      {
+        DataTable table = (DataTable)(grid == 1 ? GetTable1(TheDoc) : GetTable2(TheDoc));
+        RowProperties rows = (RowProperties)(grid == 1 ? GetTable1RowProperties(TheDoc) : GetTable2RowProperties(TheDoc));
+        for (int i = rows.Count; i < table.Rows.Count; i++)
+        {
+          RowProperty rp = new RowProperty();
+          SetRowHandle(rp, i);
+          SetGridIndex(rp, grid);
+          SetRowHeight(rp, GetCellHeight(TheDoc.Properties) / GetRowCount(TheDoc.Properties));
+          AddRowProperty(rows, rp);
+        }
+      }
       SetGridDataSource(y1PhmomLAI, TheDoc.Table1);
       SetGridDataSource(gridControl2, TheDoc.Table2);
       RefreshViewData(activeGridView);
@@ -524,6 +540,7 @@ namespace PriroNia
     {
       if (Documents == null || Documents.Count == 0)
         return;
+      drawControl.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
       PriroNiaWorker worker = new PriroNiaWorker(TheDoc);
       SetVectorDrawControl(worker, drawControl);
       SetSourceTable(worker, TheDoc.Table1);
