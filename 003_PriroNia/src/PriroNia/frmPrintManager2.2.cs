@@ -55,6 +55,19 @@ namespace PriroNia
             previewBox.Invalidate();
         }
 
+        /// <summary>
+        /// Draws the preview again, for instance after the print window was picked in the drawing.
+        /// </summary>
+        internal void UpdatePicture()
+        {
+            RefreshPreview();
+        }
+        private void OnRefreshClick(object sender, EventArgs e)
+        {
+            ApplyChanges();
+            RefreshPreview();
+        }
+
         #endregion
         #region picturebox draw
         private void OnPreviewPaint(object sender, PaintEventArgs e)
@@ -91,7 +104,7 @@ namespace PriroNia
         {
             if (!hasPendingChange) return;
             if (autoSizeCheck.Checked)
-                SetCurrentPrintArea(PrintArea.Extends);
+                SetCurrentPrintArea(PrintArea.CurrentVisible);
             else
                 SetCurrentPrintArea(PrintArea.Window);
             ApplyChanges();
@@ -107,6 +120,27 @@ namespace PriroNia
 
             ApplyChanges();
             RefreshPreview();            
+        }
+        private void OnCustomSizeChanged(object sender, EventArgs e)
+        {
+            OnPrintAreaChanged(sender, e);
+        }
+        /// <summary>
+        /// Sets the area to print and ticks its check box ("All" or "Window").
+        /// </summary>
+        internal void SetCurrentPrintArea(PrintArea area)
+        {
+            AreaMode = area;
+            if (area == PrintArea.Window)
+                customSizeCheck.Checked = true;
+            else
+                autoSizeCheck.Checked = true;
+        }
+        private void OnScaleToFitCheckChanged(object sender, EventArgs e)
+        {
+            mScaleToFit = ScaleToFitCheck.Checked;
+            ApplyChanges();
+            RefreshPreview();
         }
         private void OnFullPageChanged(object sender, EventArgs e)
         {
@@ -147,6 +181,31 @@ namespace PriroNia
             // Called with nulls to sync the print area from the check box. It does nothing unless
             // a change is already pending.
             OnPrintAreaChanged(null, null);
+        }
+        private void OnPrintClick(object sender, EventArgs e)
+        {
+            ApplyChanges();
+            PrintDocument(mprinter);
+            SetDialogResult(this, DialogResult.OK);
+        }
+        private void OnCancelClick(object sender, EventArgs e)
+        {
+            SetDialogResult(this, DialogResult.Cancel);
+        }
+        /// <summary>
+        /// "Pick >>": the caller lets the user pick the print window in the drawing and shows the
+        /// dialog again.
+        /// </summary>
+        private void OnIgnoreClick(object sender, EventArgs e)
+        {
+            SetDialogResult(this, DialogResult.Ignore);
+        }
+        private void OnShowPrinterInfoClick(object sender, EventArgs e)
+        {
+            ApplyChanges();
+            if (ShowPrinterSetup(mprinter) == DialogResult.OK)
+                ReadPrinterSettings();
+            RefreshPreview();
         }
         #endregion
         private void UpdateEnabledState(object sender, EventArgs e)
@@ -215,8 +274,9 @@ namespace PriroNia
                     OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetXSpin.Text) * 25.4);
 
                     // paperSize is in hundredths of an inch, so 850 becomes 850 * 25.4 / 100 =
-                    // 215.9 mm.
-                    PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
+                    // 215.9 mm. The scale denominator is shown multiplied by 25.4, as
+                    // ReadPrinterSettings shows it and ApplyChanges reads it back.
+                    PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * 25.4);
                     leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width * 25.4 / 100d);
                     heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height * 25.4 / 100d);
                     break;
@@ -230,9 +290,7 @@ namespace PriroNia
                     OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetYSpin.Text) / 25.4);
                     OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetXSpin.Text) / 25.4);
 
-                    // The scale denominator is multiplied by 25.4 for inches, while the millimetre
-                    // branch shows it unchanged.
-                    PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * 25.4);
+                    PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
                     // paperSize is in hundredths of an inch, so 850 becomes 8.5 inches.
                     leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width / 100d);
                     heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height / 100d);
@@ -315,6 +373,10 @@ namespace PriroNia
             RefreshPreview();
         }
         private void OnIdleEvent(object sender, EventArgs e)
+        {
+
+        }
+        private void OnNoOpClick(object sender, EventArgs e)
         {
 
         }

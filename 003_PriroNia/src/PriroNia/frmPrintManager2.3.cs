@@ -14,7 +14,7 @@ namespace PriroNia
     {
         /// <summary>
         /// Offsets are zeroed before the settings are applied, so centring starts from zero and
-        /// UpdateOffsets shows the centred result.
+        /// ReadPrinterSettings shows the centred result.
         /// </summary>
         private void RefreshCenterControls(object sender, EventArgs e)
         {
@@ -26,12 +26,12 @@ namespace PriroNia
 
             MarginSpin.Enabled = !CenterButton.Checked;
             OffsetXSpin.Enabled = !IsButtonChecked(CenterButton);
-            ApplyPrintSettings();
-            // Centring runs only in centred mode and after ApplyPrintSettings, so it uses the
+            ApplyChanges();
+            // Centring runs only in centred mode and after ApplyChanges, so it uses the
             // current paper and scale.
             if (CenterButton.Checked)
                 CenterDrawingToPaper2(mprinter);
-            UpdateOffsets();
+            ReadPrinterSettings();
             RefreshPreview();
         }
 
@@ -42,7 +42,7 @@ namespace PriroNia
             PagesDownSpin.Text = "1";
             SetText(PagesAcrossSpin, "1");
             ScaleToFitCheck.Checked = false;
-            ApplyPrintSettings();
+            ApplyChanges();
             RefreshPreview();
         }
 
@@ -54,7 +54,7 @@ namespace PriroNia
             if (!ExtendCheck.Checked)
                 return;
             ScaleToFitCheck.Checked = true;
-            ApplyPrintSettings();
+            ApplyChanges();
             RefreshPreview();
         }
 
@@ -81,10 +81,11 @@ namespace PriroNia
             else
                 mplot = Plot.Millimeters;
 
-            AreaMode = PrintArea.Extends;
+            AreaMode = PrintArea.CurrentVisible;
             mPartial = false;
-            SetChecked(InchesUnitCheck, true);
-            SetChecked(XpZdtiolUF, true);
+            // Shows the printer's settings in the chosen unit and ticks that unit's check box.
+            ReadPrinterSettings();
+            SetChecked(landscapeCheck, true);
             // Last, so the defaults set above are applied and previewed once, with 1 by 1 tiling.
             ResetScaleControls(null, null);
         }
@@ -135,6 +136,8 @@ namespace PriroNia
         private void SetShearLines(bool c)
         {
             object shearLines = FindLayerByName(GetLayers(GetDocument(mprinter)), "SHEAR_LINES");
+            // The drawing has no shear marks layer unless one was added to it.
+            if (shearLines == null) return;
             SetLayerFrozen(shearLines, c);
             ((vdPrimary)shearLines).Update();
         }

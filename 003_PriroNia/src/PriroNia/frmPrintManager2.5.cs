@@ -687,7 +687,7 @@ namespace PriroNia
 
 		/// <summary>
 		/// Members carry implicit values 0 and 1, so default(Plot) is Millimeters. The same holds
-		/// for the first member of the two enums below.
+		/// for the first member of the enum below.
 		/// </summary>
 		public enum Plot
 		{
@@ -699,16 +699,6 @@ namespace PriroNia
 		{
 			Portrait,
 			Landscape
-		}
-
-		/// <summary>
-		/// PrintArea chooses between the drawing's extents and a user-picked window. Its default
-		/// value is Extends.
-		/// </summary>
-		public enum PrintArea
-		{
-			Extends,
-			Window
 		}
 
 		/// <summary>

@@ -15,17 +15,41 @@ namespace PriroNia
 {
   public partial class frmPrintManager2 : DevExpress.XtraEditors.XtraForm
   {
+    #region fields
+
+    private static frmPrintManager2 Instance;
+    private static Rectangle EmptyBounds;
+    private vdPrint mprinter;
+    // The designer ticks "Inches", so the form starts in inches.
+    private Plot mplot = Plot.inches;
+    private Orientation morientation;
+    private PrintArea AreaMode;
+    private bool mFireChangedEvent;
+    private bool IsPrinterToForm;
+    private bool mPartial;
+    private bool mScaleToFit;
+    private bool mNeedNewImage;
+    private bool hasPendingChange;
+    private Rectangle FormMaximumPaperSize;
+
+    #endregion
+
+    public frmPrintManager2()
+    {
+      InitializeComponent();
+    }
+
     #region methods
 
     /// <summary>
     /// Copies the printer's current settings into the form. It runs only when a printer is set;
     /// otherwise the form keeps its current values.
     /// </summary>
-    private void Init()
+    private void ReadPrinterSettings()
     {
       if (this.mprinter != null)
       {
-        // Kept true while the controls are filled, so SetPrinter returns at once and the
+        // Kept true while the controls are filled, so ApplyChanges returns at once and the
         // half-filled form is not written back to the printer.
         this.IsPrinterToForm = true;
 
@@ -91,14 +115,16 @@ namespace PriroNia
         // Values from the printer are in hundredths of an inch. This branch shows them multiplied
         // by 25.4 and checks millimetersCheck. For example, a margin of 50 becomes 50 * 25.4 / 100
         // = 12.7.
-        if (this.mplot == Plot.inches)
+        if (this.mplot == Plot.Millimeters)
         {
           this.GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Top * 25.4 / 100.0);
           this.MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Bottom * 25.4 / 100.0);
           this.OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Left * 25.4 / 100.0);
           this.OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Right * 25.4 / 100.0);
           this.PagesDownSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Numerator);
-          this.PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Denumerator);
+          // Only the scale denominator is converted for display in this branch. The numerator is
+          // shown as stored.
+          this.PagesAcrossSpin.Text = InchesTextToMm(LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Denumerator));
           this.leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Width * 25.4 / 100.0);
           this.heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Height * 25.4 / 100.0);
           this.millimetersCheck.Checked = true;
@@ -117,9 +143,7 @@ namespace PriroNia
           this.OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Left / 100.0);
           this.OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Right / 100.0);
           this.PagesDownSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Numerator);
-          // Only the scale denominator is converted for display in this branch. The numerator is
-          // shown as stored.
-          this.PagesAcrossSpin.Text = InchesTextToMm(LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Denumerator));
+          this.PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Denumerator);
           this.leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Width / 100.0);
           this.heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Height / 100.0);
           this.InchesUnitCheck.Checked = true;
@@ -129,12 +153,12 @@ namespace PriroNia
 
         if (this.mprinter.LandScape)
         {
-          this.XpZdtiolUF.Checked = true;
+          this.landscapeCheck.Checked = true;
           this.morientation = Orientation.Landscape;
         }
         else
         {
-          this.opodaYCheI.Checked = true;
+          this.portraitCheck.Checked = true;
           this.morientation = Orientation.Portrait;
         }
 
@@ -153,7 +177,7 @@ namespace PriroNia
         else
           this.ScaleToFitCheck.Checked = true;
 
-        // Runs while IsPrinterToForm is still true, so any SetPrinter call it triggers returns at
+        // Runs while IsPrinterToForm is still true, so any ApplyChanges call it triggers returns at
         // once.
         UpdatePaperFields(null, null);
         this.IsPrinterToForm = false;
@@ -161,9 +185,10 @@ namespace PriroNia
     }
 
     /// <summary>
-    /// Writes the form back to the printer. It is skipped while Init is filling the controls.
+    /// Writes the form back to the printer. It is skipped while ReadPrinterSettings is filling the
+    /// controls.
     /// </summary>
-    private void SetPrinter()
+    private void ApplyChanges()
     {
       if (this.mprinter == null)
         return;
@@ -199,10 +224,7 @@ namespace PriroNia
             multiplier = 100.0;
           else
             multiplier = 3.937007874015748;
-          // The value is converted to an int before scaling, so any fraction in the typed length
-          // is dropped first.
-          width = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.leftMarginSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
-          width = Convert.ToInt32((double)width * multiplier + 0.5);
+          width = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.leftMarginSpin.Text) * multiplier + 0.5);
         }
         catch
         {
@@ -217,8 +239,7 @@ namespace PriroNia
             multiplier = 100.0;
           else
             multiplier = 3.937007874015748;
-          height = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.heightEdit.Text), (IFormatProvider)CultureInfo.InvariantCulture);
-          height = Convert.ToInt32((double)height * multiplier + 0.5);
+          height = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.heightEdit.Text) * multiplier + 0.5);
         }
         catch
         {
@@ -238,15 +259,14 @@ namespace PriroNia
         if (this.mplot == Plot.inches)
         {
           multiplier = 100.0;
-          forMargins.Top = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.GapSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
+          forMargins.Top = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.GapSpin.Text) * multiplier + 0.49);
         }
         else
         {
           multiplier = 3.937007874015748;
-          forMargins.Top = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.GapSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
+          forMargins.Top = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.GapSpin.Text) * multiplier + 0.49);
 
         }
-        forMargins.Top = Convert.ToInt32(0.49 + (double)forMargins.Top * multiplier);
       }
       catch
       {
@@ -258,14 +278,13 @@ namespace PriroNia
         if (this.mplot == Plot.inches)
         {
           multiplier = 100.0;
-          forMargins.Bottom = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.MarginSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
+          forMargins.Bottom = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.MarginSpin.Text) * multiplier + 0.49);
         }
         else
         {
           multiplier = 3.937007874015748;
-          forMargins.Bottom = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.MarginSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
+          forMargins.Bottom = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.MarginSpin.Text) * multiplier + 0.49);
         }
-        forMargins.Bottom = Convert.ToInt32((double)forMargins.Bottom * multiplier + 0.49);
       }
       catch
       {
@@ -277,14 +296,13 @@ namespace PriroNia
         if (this.mplot == Plot.inches)
         {
           multiplier = 100.0;
-          forMargins.Left = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.OffsetYSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
+          forMargins.Left = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.OffsetYSpin.Text) * multiplier + 0.49);
         }
         else
         {
           multiplier = 3.937007874015748;
-          forMargins.Left = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.OffsetYSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
+          forMargins.Left = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.OffsetYSpin.Text) * multiplier + 0.49);
         }
-        forMargins.Left = Convert.ToInt32((double)forMargins.Left * multiplier + 0.49);
       }
       catch
       {
@@ -296,14 +314,12 @@ namespace PriroNia
         if (this.mplot == Plot.inches)
         {
           multiplier = 100.0;
-          forMargins.Right = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.OffsetXSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
-          forMargins.Right = Convert.ToInt32((double)forMargins.Right * multiplier + 0.49);
+          forMargins.Right = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.OffsetXSpin.Text) * multiplier + 0.49);
         }
         else
         {
           multiplier = 3.937007874015748;
-          forMargins.Right = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.OffsetXSpin.Text), (IFormatProvider)CultureInfo.InvariantCulture);
-          forMargins.Right = Convert.ToInt32((double)forMargins.Right * multiplier + 0.49);
+          forMargins.Right = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(this.OffsetXSpin.Text) * multiplier + 0.49);
         }
 
       }

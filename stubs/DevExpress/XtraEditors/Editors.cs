@@ -1,8 +1,10 @@
 // Stand-in for DevExpress XtraEditors: each editor derives from the Windows Forms control of the same role.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -269,9 +271,13 @@ namespace DevExpress.XtraEditors
 
         protected override void OnCheckedChanged(EventArgs e)
         {
-            if (Checked && properties.RadioGroupIndex >= 0 && Parent != null)
+            // In a layout control the partners on a hidden tab page count too.
+            DevExpress.XtraLayout.LayoutControl layout = StyleController as DevExpress.XtraLayout.LayoutControl;
+            IEnumerable<Control> partners = layout != null && layout.ItemControls().Contains(this) ? layout.ItemControls()
+                : Parent != null ? Parent.Controls.Cast<Control>() : Enumerable.Empty<Control>();
+            if (Checked && properties.RadioGroupIndex >= 0)
             {
-                foreach (Control control in Parent.Controls)
+                foreach (Control control in partners)
                 {
                     CheckEdit other = control as CheckEdit;
                     if (other != null && other != this && other.properties.RadioGroupIndex == properties.RadioGroupIndex)

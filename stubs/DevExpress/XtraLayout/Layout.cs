@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -415,6 +416,27 @@ namespace DevExpress.XtraLayout
                     TextRenderer.DrawText(e.Graphics, item.Text, Font, Scaled(r), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoClipping);
                 }
             }
+        }
+
+        // The controls of all items, the hidden ones too: they stay the layout control's own.
+        internal IEnumerable<Control> ItemControls()
+        {
+            List<LayoutControlItem> items = new List<LayoutControlItem>();
+            if (root != null)
+                CollectAll(root, items);
+            foreach (BaseLayoutItem item in HiddenItems)
+                CollectAll(item, items);
+            return items.Where(i => i.Control != null).Select(i => i.Control);
+        }
+
+        private static void CollectAll(BaseLayoutItem item, List<LayoutControlItem> found)
+        {
+            if (item is LayoutControlItem)
+                found.Add((LayoutControlItem)item);
+            LayoutGroup group = item as LayoutGroup;
+            if (group != null)
+                foreach (BaseLayoutItem child in group.Children)
+                    CollectAll(child, found);
         }
 
         private IEnumerable<T> ShownItems<T>() where T : BaseLayoutItem
