@@ -7,7 +7,7 @@ namespace PriroNia
 {
     /// <summary>
     /// The main window: the container of the program's MDI windows. It closes the start's splash
-    /// once it shows.
+    /// once it shows, and shows the layout window with the file the command line names.
     /// </summary>
     public class MDIParent1 : Form
     {
@@ -28,6 +28,12 @@ namespace PriroNia
         private void OnShown(object sender, EventArgs e)
         {
             SplashScreenManager.CloseForm();
+            frmPriroNia child = new frmPriroNia();
+            child.MdiParent = this;
+            child.WindowState = FormWindowState.Maximized;
+            child.Show();
+            if (args.Length > 0)
+                child.OpenDocument(args[0]);
         }
     }
 }
