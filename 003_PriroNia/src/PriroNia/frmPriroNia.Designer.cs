@@ -184,7 +184,7 @@ namespace PriroNia
 			this.zoomWindowItem.ItemClick += new ItemClickEventHandler(this.ZoomWindowItemClick);
 			this.panItem.Caption = "Pan";
 			this.panItem.ItemClick += new ItemClickEventHandler(this.PanItemClick);
-			this.autoSaveItem.Caption = "Auto Refresh";
+			this.autoSaveItem.Caption = "Auto Save";
 			this.autoSaveItem.ItemClick += new ItemClickEventHandler(this.RememberLayoutItemClick);
 			this.refreshOnChangeItem.Caption = "Zoom Extents on Refresh";
 			this.refreshOnChangeItem.ItemClick += new ItemClickEventHandler(this.RefreshOnChangeItemClick);

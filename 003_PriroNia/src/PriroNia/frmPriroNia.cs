@@ -368,10 +368,11 @@ namespace PriroNia
       TheDoc.IsDirty = true;
       if (autoSaveItem.Checked)
       {
-        // Auto refresh redraws the strips after each single cell change, which includes each
-        // cell written by the fill, numbering and clear helpers.
-        RefreshPreview(null, null);
+        // Autosave runs after each single cell change, which includes each cell written by the
+        // fill, numbering and clear helpers.
+        OnSaveClicked(null, null);
       }
+      RefreshPreview(null, null);
     }
 
     private void OnTableColumnChanging(object sender, DataColumnChangeEventArgs e)

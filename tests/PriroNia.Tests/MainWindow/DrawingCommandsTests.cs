@@ -21,6 +21,7 @@ namespace PriroNia.Tests.MainWindow
         readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         readonly string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
         readonly frmPriroNia window;
+        readonly string file;
 
         public DrawingCommandsTests()
         {
@@ -39,7 +40,7 @@ namespace PriroNia.Tests.MainWindow
             doc.Table1RowProperties.Add(new RowProperty());
             doc.Table2RowProperties.Add(new RowProperty());
             dox.Add(doc);
-            string file = Path.Combine(folder, "set.pb1");
+            file = Path.Combine(folder, "set.pb1");
             dox.SaveToFile(file);
             window = new frmPriroNia();
             window.Show();
@@ -87,16 +88,17 @@ namespace PriroNia.Tests.MainWindow
         }
 
         [Fact]
-        public void AutoRefreshRedrawsTheStripsAfterACellEdit()
+        public void ACellEditRedrawsTheStripsAndIsSavedWhenAutoSaveIsOn()
         {
             window.y1PhmomLAI.Focus();
             window.activeGridView.SetRowCellValue(0, window.activeGridView.Columns[1], "B2");
-            Assert.DoesNotContain("B2", Texts);
+            Assert.Contains("B2", Texts);
+            Assert.DoesNotContain("A2", Texts);
+            Assert.Equal("A2", PriroNiaDoxCollection.LoadFromFile(file)[0].Table1.Rows[0][1]);
 
             window.autoSaveItem.PerformClick();
             window.activeGridView.SetRowCellValue(0, window.activeGridView.Columns[1], "C2");
-            Assert.Contains("C2", Texts);
-            Assert.DoesNotContain("A2", Texts);
+            Assert.Equal("C2", PriroNiaDoxCollection.LoadFromFile(file)[0].Table1.Rows[0][1]);
         }
 
         [Fact]
