@@ -372,7 +372,9 @@ namespace PriroNia
         // fill, numbering and clear helpers.
         OnSaveClicked(null, null);
       }
-      RefreshPreview(null, null);
+      // A grid command (isLoading) changes many cells; RefreshCommandStates redraws once after it.
+      if (!isLoading)
+        RefreshPreview(null, null);
     }
 
     private void OnTableColumnChanging(object sender, DataColumnChangeEventArgs e)
@@ -442,7 +444,6 @@ namespace PriroNia
       Documents.SelectedIndex = GetSelectedIndex(documentCombo);
       RefreshGrids();
       RefreshCommandStates(null, null);
-      RefreshPreview(null, null);
     }
 
     /// <summary>
@@ -518,7 +519,8 @@ namespace PriroNia
     }
 
     /// <summary>
-    /// The commands that work on a layout are enabled while one is shown.
+    /// The commands that work on a layout are enabled while one is shown, and the strips are
+    /// drawn again after a command changed the layout.
     /// </summary>
     private void RefreshCommandStates(object sender, EventArgs e)
     {
@@ -526,6 +528,7 @@ namespace PriroNia
       foreach (BarItem item in new BarItem[] { numberItem, clearItem, styleItem, copyDownItem, copyAcrossItem, addRowItem, addColumnsItem, deleteRowsItem, refreshItem })
         SetItemEnabled(item, shown);
       UpdateUndoRedoButtons();
+      RefreshPreview(null, null);
     }
 
     private void UpdateUndoRedoButtons()
