@@ -1,4 +1,5 @@
-// Stand-in for VectorDraw vdPrint: paper, margins, scale and print window held in memory; printing writes a text listing when the printer name is a file.
+// Stand-in for VectorDraw vdPrint: paper, margins, scale and print window held in memory; printing writes a text listing
+// to the printer name where that is a file, else to a new file in the user's temp folder.
 using System;
 using System.Drawing;
 using System.IO;
@@ -247,15 +248,14 @@ namespace VectorDraw.Professional.vdObjects
             }
         }
 
-        // The job is always kept in LastJob; a printer name that is a file gets it written there.
+        // The job is kept in LastJob and written to the printer name where that is a file, else to vdprint-<time>.txt in the temp folder.
         bool Print(string kind)
         {
             LastJob = vdTextListing.PrintJob(this, kind);
-            if (!PrintsToFile)
-                return true;
+            string file = PrintsToFile ? PrinterName : Path.Combine(Path.GetTempPath(), "vdprint-" + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".txt");
             try
             {
-                File.WriteAllText(PrinterName, LastJob);
+                File.WriteAllText(file, LastJob);
                 return true;
             }
             catch (Exception e)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -8,8 +9,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Answers the modal windows that the code under test opens: each one in turn goes to the next
-/// handler, and is closed with the result the handler returns (Cancel once the handlers run out).
+/// Answers the modal windows that the code under test opens (not those open before): each one in
+/// turn goes to the next handler, and is closed with the result the handler returns (Cancel once
+/// the handlers run out). A handler may call Run again for the windows its own clicks open.
 /// </summary>
 internal static class ModalDialogs
 {
@@ -20,7 +22,7 @@ internal static class ModalDialogs
     public static List<string> Run(Action action, params Func<Form, DialogResult>[] handlers)
     {
         List<string> seen = new List<string>();
-        List<Form> handled = new List<Form>();
+        List<Form> handled = new List<Form>(Application.OpenForms.Cast<Form>());
         int next = 0;
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += delegate

@@ -161,10 +161,10 @@ namespace Dialogs
         }
 
         /// <summary>
-        /// Disposing the form closes it. This button is also the AcceptButton, so Enter closes the
-        /// dialog.
+        /// Closing the form ends the dialog and gives its owner back. This button is also the
+        /// AcceptButton, so Enter closes the dialog.
         /// </summary>
-        private void simpleButton1_Click(object sender, EventArgs e) => base.Dispose();
+        private void simpleButton1_Click(object sender, EventArgs e) => Close();
 
         private void richTextBox2_TextChanged(object sender, EventArgs e)
         {

@@ -24,6 +24,7 @@ namespace PriroNia {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmNew));
+            DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule conditionValidationRule1 = new DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule();
             this.wizardControl1 = new DevExpress.XtraWizard.WizardControl();
             this.wizardPage1 = new DevExpress.XtraWizard.WelcomeWizardPage();
             this.wizardPage2 = new DevExpress.XtraWizard.WizardPage();
@@ -111,6 +112,7 @@ namespace PriroNia {
             // 
             // wizardPage2
             // 
+            this.wizardPage2.Controls.Add(this.layoutControl1);
             this.wizardPage2.DescriptionText = "Select Patch Guide Location";
             this.wizardPage2.DescriptionTextBgImageAlignment = DevExpress.XtraWizard.BgImageAlignment.Fit;
             this.wizardPage2.Name = "wizardPage2";
@@ -159,13 +161,12 @@ namespace PriroNia {
             this.layoutControl1.Controls.Add(this.cmbPrecision);
             this.layoutControl1.Controls.Add(this.cmbTableType);
             this.layoutControl1.Controls.Add(this.tbLocation);
-            this.layoutControl1.Location = new System.Drawing.Point(450, 15);
+            this.layoutControl1.Location = new System.Drawing.Point(0, 0);
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.Root;
             this.layoutControl1.Size = new System.Drawing.Size(483, 163);
             this.layoutControl1.TabIndex = 1;
             this.layoutControl1.Text = "layoutControl1";
-            this.layoutControl1.Visible = false;
             // 
             // lblexten
             // 
@@ -270,6 +271,9 @@ namespace PriroNia {
             this.tbLocation.Size = new System.Drawing.Size(137, 20);
             this.tbLocation.StyleController = this.layoutControl1;
             this.tbLocation.TabIndex = 5;
+            conditionValidationRule1.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.IsNotBlank;
+            conditionValidationRule1.ErrorText = "Please Enter a Value";
+            this.validationProvider.SetValidationRule(this.tbLocation, conditionValidationRule1);
             // 
             // Root
             // 

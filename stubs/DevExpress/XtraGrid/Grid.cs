@@ -82,6 +82,17 @@ namespace DevExpress.XtraGrid
 
     internal sealed class ViewGrid : DataGridView
     {
+        // A right click takes the focus, as a DevExpress grid does, and starts no edit, as Mono's grid does on the current cell.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            bool editing = IsCurrentCellInEditMode;
+            if (e.Button == MouseButtons.Right)
+                Focus();
+            base.OnMouseDown(e);
+            if (e.Button == MouseButtons.Right && !editing)
+                EndEdit();
+        }
+
         internal int MaxHorizontalOffset
         {
             get { return HorizontalScrollBar.Visible ? Math.Max(0, HorizontalScrollBar.Maximum - HorizontalScrollBar.LargeChange + 1) : 0; }
@@ -432,10 +443,14 @@ namespace DevExpress.XtraGrid.Views.Base
             return result;
         }
 
-        // A DataRow's delete: an added row goes, a loaded one is marked deleted.
+        // A DataRow's delete: an added row goes, a loaded one is marked deleted. The edit ends and the current cell
+        // leaves the rows first; it then goes to the row that takes the first deleted one's place.
         public void DeleteSelectedRows()
         {
             int[] rows = GetSelectedRows();
+            int column = Grid.CurrentCell != null ? Grid.CurrentCell.ColumnIndex : -1;
+            Grid.EndEdit();
+            Grid.CurrentCell = null;
             for (int i = rows.Length - 1; i >= 0; i--)
             {
                 DataRowView row = Grid.Rows[rows[i]].DataBoundItem as DataRowView;
@@ -444,6 +459,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 else
                     Grid.Rows.RemoveAt(rows[i]);
             }
+            if (column >= 0 && rows.Length > 0 && Grid.Rows.Count > 0)
+                Grid.CurrentCell = Grid[column, Math.Min(rows[0], Grid.Rows.Count - 1)];
         }
 
         public override void RefreshData()

@@ -81,6 +81,11 @@ namespace DevExpress.XtraLayout
         // Enables or disables the controls of the item and of the items inside it.
         public virtual bool Enabled { get; set; } = true;
 
+        // A group that is disabled disables the controls inside it; enabled again, it gives back only what it took.
+        internal virtual void OnGroupEnabled(bool value)
+        {
+        }
+
         internal LayoutControl Owner
         {
             get
@@ -104,7 +109,10 @@ namespace DevExpress.XtraLayout
 
     public class LayoutControlItem : BaseLayoutItem
     {
-        private bool enabled = true;
+        private bool enabled = true, disabledByGroup;
+
+        // The control's width as the designer set it, taken when the item is first placed.
+        internal int OwnWidth;
 
         public Control Control { get; set; }
         public ContentAlignment ControlAlignment { get; set; }
@@ -121,13 +129,30 @@ namespace DevExpress.XtraLayout
             }
         }
 
+        internal override void OnGroupEnabled(bool value)
+        {
+            if (Control == null)
+                return;
+            // Enabling gives back only a control the group disabled; disabling takes only one that is enabled.
+            if (value ? !disabledByGroup : disabledByGroup || !Control.Enabled)
+                return;
+            Control.Enabled = value;
+            disabledByGroup = !value;
+        }
+
+        // A caption at the left is shown where the item holds it beside the control at the control's own width.
+        internal bool CaptionShown
+        {
+            get { return TextVisible && !TextSize.IsEmpty && (TextLocation == Locations.Top || TextSize.Width + TextToControlDistance + OwnWidth <= Size.Width); }
+        }
+
         // The item's bounds less its 2-pixel margin and the caption's room.
         internal Rectangle ControlBounds
         {
             get
             {
                 Rectangle r = Rectangle.Inflate(Bounds, -2, -2);
-                if (TextVisible && !TextSize.IsEmpty)
+                if (CaptionShown)
                 {
                     if (TextLocation == Locations.Top)
                     {
@@ -185,8 +210,15 @@ namespace DevExpress.XtraLayout
             {
                 enabled = value;
                 foreach (BaseLayoutItem item in Children)
-                    item.Enabled = value;
+                    item.OnGroupEnabled(value);
             }
+        }
+
+        internal override void OnGroupEnabled(bool value)
+        {
+            if (enabled)
+                foreach (BaseLayoutItem item in Children)
+                    item.OnGroupEnabled(value);
         }
     }
 
@@ -324,6 +356,8 @@ namespace DevExpress.XtraLayout
                 Control control = controlItem.Control;
                 if (!bounds.Size.IsEmpty)
                 {
+                    if (controlItem.OwnWidth == 0)
+                        controlItem.OwnWidth = (int)(control.Width / scale.Width);
                     if (control is Label)
                         control.AutoSize = false;
                     control.Bounds = Scaled(controlItem.ControlBounds);
@@ -403,7 +437,7 @@ namespace DevExpress.XtraLayout
                     if (group.TextVisible && !string.IsNullOrEmpty(group.Text))
                         TextRenderer.DrawText(e.Graphics, group.Text, Font, new Point(frame.X + 4, frame.Y + 3), ForeColor);
                 }
-                else if (item.TextVisible && !string.IsNullOrEmpty(item.Text) && !(item is EmptySpaceItem) && !(item is LayoutControlItem && item.TextSize.IsEmpty))
+                else if (item.TextVisible && !string.IsNullOrEmpty(item.Text) && !(item is EmptySpaceItem) && !(item is LayoutControlItem && !((LayoutControlItem)item).CaptionShown))
                 {
                     Rectangle r = Rectangle.Inflate(item.Bounds, -2, -2);
                     if (item is LayoutControlItem)

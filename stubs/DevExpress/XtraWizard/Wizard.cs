@@ -46,7 +46,7 @@ namespace DevExpress.XtraWizard
 
     public delegate void WizardPageChangedEventHandler(object sender, WizardPageChangedEventArgs e);
 
-    // PageChanging is raised on the page being left (also when finishing), PageChanged on the page shown.
+    // PageChanging and PageChanged are raised on the page being left (PageChanging also when finishing) and on the page shown.
     public class BaseWizardPage : Panel
     {
         public string DescriptionText { get; set; }
@@ -186,12 +186,14 @@ namespace DevExpress.XtraWizard
             Direction direction = step > 0 ? Direction.Forward : Direction.Backward;
             WizardPageChangingEventArgs changing = new WizardPageChangingEventArgs(previous, next, direction);
             previous.RaisePageChanging(changing);
+            next.RaisePageChanging(changing);
             if (SelectedPageChanging != null)
                 SelectedPageChanging(this, changing);
             if (changing.Cancel || changing.Page == null)
                 return;
             ShowPage(changing.Page);
             WizardPageChangedEventArgs changed = new WizardPageChangedEventArgs(previous, changing.Page, direction);
+            previous.RaisePageChanged(changed);
             changing.Page.RaisePageChanged(changed);
             if (SelectedPageChanged != null)
                 SelectedPageChanged(this, changed);

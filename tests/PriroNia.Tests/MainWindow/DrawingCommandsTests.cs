@@ -152,6 +152,10 @@ namespace PriroNia.Tests.MainWindow
             VectorDraw.Geometry.Box view;
             Drawing.ActionUtility.getUserRectViewCS(null, out view);
             Assert.Contains("Window: " + view, printer.LastJob);
+            // With no printer chosen the print is a file in the temp folder, where a user can read it.
+            string[] printed = Directory.GetFiles(Path.GetTempPath(), "vdprint-*.txt").Where(f => File.ReadAllText(f) == printer.LastJob).ToArray();
+            Assert.NotEmpty(printed);
+            Array.ForEach(printed, File.Delete);
         }
 
         [Fact]
@@ -170,9 +174,13 @@ namespace PriroNia.Tests.MainWindow
             ModalDialogs.Run(window.aboutItem.PerformClick, dialog =>
             {
                 about = dialog;
-                return DialogResult.OK;
+                ((IButtonControl)dialog.AcceptButton).PerformClick();
+                return DialogResult.None;
             });
             Assert.IsType<AboutBox>(about);
+            // Its OK gives the main window back: the window system takes clicks and keys there again.
+            object hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle").Invoke(null, new object[] { window.Handle });
+            Assert.True((bool)hwnd.GetType().GetProperty("Enabled").GetValue(hwnd));
         }
     }
 }

@@ -139,9 +139,19 @@ namespace PriroNia.Tests.MainWindow
 
             List<string> seen = ModalDialogs.Run(w.newItem.PerformClick, dialog =>
             {
-                ((frmNew)dialog).tbLocation.Text = Path.Combine(folder, "Rack B.eptg");
-                Button next = dialog.Controls[0].Controls.OfType<Button>().Single(b => b.Text == "Next >");
+                DevExpress.XtraWizard.WizardControl wizard = (DevExpress.XtraWizard.WizardControl)dialog.Controls[0];
+                Button next = wizard.Controls.OfType<Button>().Single(b => b.Text == "Next >");
                 next.PerformClick();
+                Assert.Equal("Select Patch Guide Location", wizard.SelectedPage.DescriptionText);
+                Control location = wizard.SelectedPage.Controls.Find("tbLocation", true).Single();
+                Assert.True(location.Visible && location.Width > 100);
+
+                // An empty location keeps the wizard on its page, with the validation message.
+                location.Text = "";
+                Assert.Equal(new[] { "Error: Please Enter a Value" }, ModalDialogs.Run(next.PerformClick, message => DialogResult.OK));
+                Assert.Equal("Select Patch Guide Location", wizard.SelectedPage.DescriptionText);
+
+                location.Text = Path.Combine(folder, "Rack B.eptg");
                 next.PerformClick();
                 next.PerformClick();
                 return DialogResult.None;
@@ -224,6 +234,20 @@ namespace PriroNia.Tests.MainWindow
             w.clearItem.PerformClick();
             Assert.Equal(new object[] { DBNull.Value, "E", DBNull.Value }, Row(doc.Table2, 1));
 
+            // The right click menu acts on the grid clicked, not on the one that had the focus, and
+            // on its current cell too.
+            Select(w.gridControl2, 1, 1);
+            Select(w.y1PhmomLAI, 1, 0);
+            Rectangle cell = Grid(w.gridControl2).GetCellDisplayRectangle(1, 1, false);
+            foreach (string press in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(press, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Grid(w.gridControl2), new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
+            w.gridPopupMenu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Clear Cells").PerformClick();
+            w.gridPopupMenu.HidePopup();
+            Assert.False(Grid(w.gridControl2).IsCurrentCellInEditMode);
+            Assert.Equal("A08", doc.Table1.Rows[0][1]);
+            Assert.Equal(DBNull.Value, doc.Table2.Rows[1][1]);
+
             w.addRowItem.PerformClick();
             Assert.Equal(3, doc.Table2.Rows.Count);
             Assert.Equal(3, Grid(w.gridControl2).Rows.Count);
@@ -243,10 +267,14 @@ namespace PriroNia.Tests.MainWindow
             List<string> seen = ModalDialogs.Run(w.deleteRowsItem.PerformClick, dialog => DialogResult.No);
             Assert.Equal(new[] { "Delete Selected Rows: Are you sure you want to delete 1 rows?" }, seen);
             Assert.Equal(3, doc.Table1.Rows.Count);
+            // A row whose cell is being edited is deleted, and another cell can be chosen after.
             Select(w.y1PhmomLAI, 0, 0);
+            Grid(w.y1PhmomLAI).BeginEdit(true);
             ModalDialogs.Run(w.deleteRowsItem.PerformClick, dialog => DialogResult.Yes);
             Assert.Equal(2, doc.Table1.Rows.Count);
             Assert.Equal("D", Grid(w.y1PhmomLAI)[0, 0].Value);
+            Grid(w.y1PhmomLAI).CurrentCell = Grid(w.y1PhmomLAI)[1, 1];
+            Application.DoEvents();
         }
 
         [Fact]
@@ -262,7 +290,10 @@ namespace PriroNia.Tests.MainWindow
                 Assert.Equal(2, cells.Length);
                 foreach (CellAppearance cell in cells)
                     cell.BackColor = Color.Red;
-                return DialogResult.OK;
+                Button ok = dialog.Controls.OfType<Button>().Single(b => b.Text == "OK");
+                Assert.True(dialog.ClientRectangle.Contains(ok.Bounds));
+                ok.PerformClick();
+                return DialogResult.None;
             });
             Assert.Equal(Color.Red, w.Documents[0].Table1Appearances.Find(2, 1).BackColor);
 
@@ -321,6 +352,12 @@ namespace PriroNia.Tests.MainWindow
             Invoke(w, "OnSourceGridMouseDown", w.fallbackGridView, new MouseEventArgs(MouseButtons.Left, 1, indicator.X + 5, indicator.Y + 5, 0));
             Assert.True(w.propertiesPopup.Visible);
             Assert.Equal("Row 1 Properties", w.rowPropertiesGroup.Text);
+            Assert.False(w.rowHeightSpin.Enabled);
+
+            // Opened again, the height box is still disabled while the row's height is automatic.
+            w.propertiesPopup.HidePopup();
+            Invoke(w, "OnSourceGridMouseDown", w.fallbackGridView, new MouseEventArgs(MouseButtons.Left, 1, indicator.X + 5, indicator.Y + 5, 0));
+            Assert.False(w.rowHeightSpin.Enabled);
 
             w.autoHeightCheck.Checked = false;
             w.rowHeightSpin.Value = 0.35m;

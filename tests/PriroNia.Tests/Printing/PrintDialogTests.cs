@@ -16,8 +16,18 @@ namespace PriroNia.Tests.Printing
     /// The print dialog as the main window opens it: InitializeExtra, LoadDialog, the program's
     /// defaults, then shown until Print or Cancel ("Pick >>" returns to let a window be picked).
     /// </summary>
-    public class PrintDialogTests
+    public class PrintDialogTests : IDisposable
     {
+        readonly DateTime started = DateTime.Now;
+
+        // With no printer chosen the prints go to the temp folder; those of the test are removed.
+        public void Dispose()
+        {
+            foreach (string file in System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "vdprint-*.txt"))
+                if (System.IO.File.GetLastWriteTime(file) >= started)
+                    System.IO.File.Delete(file);
+        }
+
         // Two strips side by side: 0..100 x 0..50 and 200..300 x 0..50 drawing units.
         static vdDocument Drawing()
         {
