@@ -444,11 +444,11 @@ namespace AldaVio.GlobalDataAccess
 				
 				return this.entity;				
 			}
-			// Only entity is set here, so theEntity in the base class keeps pointing at the
-			// previous record.
+			// theEntity and entity are set together so the base class and this class see the same
+			// record.
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			} 
 		}
 		#endregion		
