@@ -527,8 +527,8 @@ namespace AldaVio.GlobalDataAccess
         #region Save Override
 
         /// <summary>
-        /// Tombstones are saved first, and any exception from that save is swallowed so the rows
-        /// still save. Outside a sync save, modified or dirty rows get ModifiedOn set to local
+        /// Tombstones are saved first, and any exception from that save is rethrown so the rows
+        /// are not saved without them. Outside a sync save, modified or dirty rows get ModifiedOn set to local
         /// time, and added rows also get CreatedOn. Sync compares these times directly across both
         /// databases.
         /// </summary>
@@ -540,6 +540,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!this.isSyncSave)
