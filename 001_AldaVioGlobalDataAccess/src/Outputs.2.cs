@@ -500,8 +500,8 @@ namespace AldaVio.GlobalDataAccess
 		}
 		
 		/// <summary>
-		/// Saves pending tombstone changes before the rows themselves. Any tombstone save error is
-		/// swallowed.
+		/// Saves pending tombstone changes before the rows themselves. A tombstone save error is
+		/// passed on and the rows are not saved.
 		/// </summary>
 		public override void Save()
 		{
@@ -511,7 +511,7 @@ namespace AldaVio.GlobalDataAccess
 				OutputsTombstonesCollection c = this.GetTombstonesCollection();
 				c.Save();
 			}
-			catch(Exception) {}
+			catch(Exception) { throw; }
 			
 			// Outside a sync save, changed rows get ModifiedOn set to the local time and new rows
 			// get CreatedOn set, so the newer-wins compare in Sync sees local edits.
