@@ -76,6 +76,7 @@ namespace AldaVio.GlobalDataAccess
 
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
 		{
