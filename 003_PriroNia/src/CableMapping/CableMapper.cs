@@ -124,12 +124,12 @@ namespace CableMapping
             {
                 if (useCableNo == false)
                 {
-                    cabColl.Query.Select("DestPin").As("PIN").Select(appendCol).Select("SignalType");
+                    cabColl.Query.Select("DestPin").Select(appendCol).Select("SignalType");
                     cabColl.Query.Where(cabColl.Query.DestSys == sys);
                 }
                 else
                 {
-                    cabColl.Query.Select("SrcPin").As("PIN").Select(appendCol).Select("SignalType").Select("DestPin");
+                    cabColl.Query.Select("SrcPin").Select(appendCol).Select("SignalType").Select("DestPin");
                     cabColl.Query.Where(cabColl.Query.DestSys == sys);
                 }
             }
@@ -137,12 +137,12 @@ namespace CableMapping
             {
                 if (useCableNo == false)
                 {
-                    cabColl.Query.Select("SrcPin").As("PIN").Select(appendCol).Select("SignalType");
+                    cabColl.Query.Select("SrcPin").Select(appendCol).Select("SignalType");
                     cabColl.Query.Where(cabColl.Query.SRCSys == sys);
                 }
                 else
                 {
-                    cabColl.Query.Select("DestPin").As("PIN").Select(appendCol).Select("SignalType").Select("SrcPin");
+                    cabColl.Query.Select("DestPin").Select(appendCol).Select("SignalType").Select("SrcPin");
                     cabColl.Query.Where(cabColl.Query.SRCSys == sys);
                 }
             }
@@ -313,14 +313,14 @@ namespace CableMapping
                                 if (rcol != null)
                                 {
                                     opApp = cellAppearances.Find(rowNumber, dc.Ordinal);
-                                    // A cell with no stored appearance cannot be coloured, so the
-                                    // search moves on to the next column.
-                                    if (opApp == null)
-                                        continue;
-
-                                    opApp.BackColor = rcol.SystemColor;
-                                    opApp.BackColor2 = Color.Empty;
-                                    opApp.BorderColor = rcol.SystemColor;
+                                    // A cell with no stored appearance cannot be coloured, so
+                                    // only its value is kept.
+                                    if (opApp != null)
+                                    {
+                                        opApp.BackColor = rcol.SystemColor;
+                                        opApp.BackColor2 = Color.Empty;
+                                        opApp.BorderColor = rcol.SystemColor;
+                                    }
                                 }
                             }
                         }
