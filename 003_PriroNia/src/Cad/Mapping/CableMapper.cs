@@ -302,7 +302,8 @@ namespace Cad.Mapping
                                     CellAppearance appearance = appearances.Find(rowIndex, column.Ordinal);
                                     if (appearance == null)
                                     {
-                                        continue;
+                                        found = true;
+                                        break;
                                     }
                                     appearance.BackColor = color.SystemColor;
                                     appearance.BackColor2 = System.Drawing.Color.Empty;
