@@ -133,7 +133,7 @@ namespace PriroNia
                     else
                     {
                         cables.Query.Select("SrcPin").Select(theColumnName).Select("SignalType").Select("DestPin");
-                        cables.Query.Where(cables.Query.SRCSys == sysName);
+                        cables.Query.Where(cables.Query.DestSys == sysName);
                     }
                 }
                 else
@@ -161,7 +161,7 @@ namespace PriroNia
                     else
                     {
                         cables.Query.Select("SrcPin").Select("SignalType").Select("DestPin");
-                        cables.Query.Where(cables.Query.SRCSys == sysName);
+                        cables.Query.Where(cables.Query.DestSys == sysName);
                     }
                 }
                 else
@@ -258,13 +258,12 @@ namespace PriroNia
                                 if (signalColor != null)
                                 {
                                     CellAppearance cell = appearances.Find(theRow, column.Ordinal);
-                                    if (cell == null)
+                                    if (cell != null)
                                     {
-                                        continue;
+                                        cell.BackColor = signalColor.SystemColor;
+                                        cell.BackColor2 = System.Drawing.Color.Empty;
+                                        cell.BorderColor = signalColor.SystemColor;
                                     }
-                                    cell.BackColor = signalColor.SystemColor;
-                                    cell.BackColor2 = System.Drawing.Color.Empty;
-                                    cell.BorderColor = signalColor.SystemColor;
                                 }
                             }
                         }
