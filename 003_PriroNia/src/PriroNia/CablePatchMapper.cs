@@ -261,14 +261,14 @@ namespace PriroNia
                 if (color != null)
                 {
                   CellAppearance cellAppearance1 = cellAppearances.Find(RowIndex, dataColumn.Ordinal);
-                  // A missing appearance skips the rest of this column's handling, including
-                  // setting mapped and the break, so the scan moves on to the next column for the
-                  // same cable.
-                  if (cellAppearance1 == null)
-                    continue;
-                  cellAppearance1.BackColor = color.SystemColor;
-                  cellAppearance1.BackColor2 = Color.Empty;
-                  cellAppearance1.BorderColor = color.SystemColor;
+                  // A missing appearance only skips the colouring; the written cell still counts as
+                  // mapped.
+                  if (cellAppearance1 != null)
+                  {
+                    cellAppearance1.BackColor = color.SystemColor;
+                    cellAppearance1.BackColor2 = Color.Empty;
+                    cellAppearance1.BorderColor = color.SystemColor;
+                  }
                 }
               }
             }
