@@ -123,7 +123,7 @@ namespace PriroNia
                 }
                 else
                 {
-                    this.DrawControl.ActiveDocument.CommandAction.CmdInsert("Hole", new gPoint(iColThreeXPosition + this.Props.PanelWidth - Conversions.InchesToSelectedUnit(0.375), iRowFourYPosition + iHeightPanelOffset - Conversions.InchesToSelectedUnit(-1.5)), 1.0, 1.0, 0.0);
+                    this.DrawControl.ActiveDocument.CommandAction.CmdInsert("Hole", new gPoint(iColThreeXPosition + this.Props.PanelWidth - Conversions.InchesToSelectedUnit(0.375), iRowFourYPosition + iHeightPanelOffset - Conversions.InchesToSelectedUnit(1.5)), 1.0, 1.0, 0.0);
                 }
                 v = null;
 
@@ -198,7 +198,7 @@ namespace PriroNia
 
             }
             catch (Exception e){
-
+                throw;
             }
             finally
             {

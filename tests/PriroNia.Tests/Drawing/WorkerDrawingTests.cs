@@ -124,6 +124,9 @@ namespace PriroNia.Tests.Drawing
             // from the right edge of the 19 in panel.
             Box cut = drawing.ActiveLayOut.Entities.OfType<vdLine>().Single(l => l.Layer.Name == "Holes").BoundingBox;
             Assert.Equal(new[] { 18.25, 18.25, 0d, 1.75 }, new[] { cut.Left, cut.Right, cut.Bottom, cut.Top });
+            List<vdInsert> holes = drawing.ActiveLayOut.Entities.OfType<vdInsert>().Where(i => i.Block.Name == "Hole").ToList();
+            Assert.NotEmpty(holes);
+            Assert.All(holes, hole => Assert.InRange(hole.InsertionPoint.y, 0d, 1.75));
             Assert.Equal(1, drawing.UndoHistory.ClosedGroups);
         }
 
