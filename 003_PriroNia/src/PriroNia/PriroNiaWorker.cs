@@ -184,7 +184,10 @@ namespace PriroNia
             }
 
             var x = ((VectorDraw.Professional.vdPrimaries.vdLayout)DrawControl.ActiveDocument.ActiveLayOut).Entities;
-            foreach (VectorDraw.Professional.vdPrimaries.vdFigure element in x)
+            var figures = new List<VectorDraw.Professional.vdPrimaries.vdFigure>();
+            foreach (VectorDraw.Professional.vdPrimaries.vdFigure figure in x)
+                figures.Add(figure);
+            foreach (VectorDraw.Professional.vdPrimaries.vdFigure element in figures)
             {
                 // Only figures with at least six extended properties are treated as owners of
                 // linked text, lines and arrows. Everything else keeps its current order.
