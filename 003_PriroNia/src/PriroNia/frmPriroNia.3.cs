@@ -331,8 +331,8 @@ namespace PriroNia
             CellAppearance cpa;
             CellAppearance[] cpap;
 
-            // The array is sized to every selected cell. Only cells that have a stored appearance
-            // fill its slots, in selection order.
+            // The array starts sized to every selected cell and is trimmed to the filled slots.
+            // Only cells that have a stored appearance fill its slots, in selection order.
             cpap = new CellAppearance[view.GetSelectedCells().Length];
             i = 0;
             cls = view.GetSelectedCells();
@@ -349,6 +349,8 @@ namespace PriroNia
                     i++;
                 }
             }
+
+            Array.Resize(ref cpap, i);
 
             // The snapshot is taken before the dialog opens because the property grid edits the
             // appearance objects directly. On Cancel, undoing the snapshot discards those edits,

@@ -27,12 +27,6 @@ namespace DevExpress.XtraVerticalGrid
 
     public class PropertyGridControl : VGridControlBase
     {
-        // Empty slots of the array are skipped.
-        public new object[] SelectedObjects
-        {
-            get { return base.SelectedObjects; }
-            set { base.SelectedObjects = value == null ? null : Array.FindAll(value, o => o != null); }
-        }
     }
 
     // Shows the description of the property grid's selected row.

@@ -282,7 +282,8 @@ namespace PriroNia.Tests.MainWindow
         {
             frmPriroNia w = ShowWindow(WriteSet("set.pb1"));
             w.addRowItem.PerformClick();
-            Select(w.y1PhmomLAI, 0, 2, 1, 2);
+            // Only the added row's cells have a stored appearance; the third cell has none.
+            Select(w.y1PhmomLAI, 0, 2, 1, 2, 0, 0);
 
             ModalDialogs.Run(w.styleItem.PerformClick, dialog =>
             {
