@@ -356,6 +356,10 @@ namespace PriroNia
       for (int i = 0; i < cells.Length; i++)
       {
         GridCell cell = cells[i];
+        if (cell.Column.ReadOnly)
+        {
+          continue;
+        }
         view.SetRowCellValue(cell.RowHandle, cell.Column, null);
       }
       view.RefreshData();
