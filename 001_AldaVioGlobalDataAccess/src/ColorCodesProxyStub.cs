@@ -253,7 +253,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			set
 			{
-				entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 		#endregion

@@ -332,7 +332,7 @@ namespace AldaVio.GlobalDataAccess
             }
             set
             {
-                this.entity = value;
+                this.theEntity = this.entity = value;
             }
         }
 

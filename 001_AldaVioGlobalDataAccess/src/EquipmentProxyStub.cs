@@ -611,9 +611,8 @@ namespace AldaVio.GlobalDataAccess
 			
 			set
 			{
-		 		// Only entity is set here and theEntity is left as it was, unlike the
-		 		// constructors, which set both.
-		 		this.entity = value;
+		 		// Both are set, as in the constructors.
+		 		this.theEntity = this.entity = value;
 			}
 		}
 	}

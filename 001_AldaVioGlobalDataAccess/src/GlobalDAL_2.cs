@@ -208,9 +208,8 @@ namespace AldaVio.GlobalDataAccess
 			
 			set
 			{
-				// The setter does not update theEntity, so the base class can keep pointing at the
-				// previous entity.
-				this.entity = value;
+				// theEntity is set too, so the base class sees the same entity.
+				this.theEntity = this.entity = value;
 			}			
 		}
 

@@ -200,7 +200,7 @@ namespace AldaVio.GlobalDataAccess
             }
             set
             {
-                this.entity = value;
+                this.theEntity = this.entity = value;
             }
         }
 

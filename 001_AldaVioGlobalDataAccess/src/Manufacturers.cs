@@ -170,7 +170,7 @@ namespace AldaVio.GlobalDataAccess
                 }
                 return this.entity;
             }
-            set { this.entity = value; }
+            set { this.theEntity = this.entity = value; }
         }
 
         #region Private Fields

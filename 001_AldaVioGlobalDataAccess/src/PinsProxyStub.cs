@@ -249,7 +249,7 @@ namespace AldaVio.GlobalDataAccess
             
             set
             {
-                this.entity = value;
+                this.theEntity = this.entity = value;
             }
 
 		}

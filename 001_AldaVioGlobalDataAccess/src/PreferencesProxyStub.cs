@@ -859,7 +859,7 @@ namespace AldaVio.GlobalDataAccess
 				
 				return this.entity;
 			}
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 		#endregion
 	}

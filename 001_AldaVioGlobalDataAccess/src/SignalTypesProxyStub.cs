@@ -263,7 +263,7 @@ namespace AldaVio.GlobalDataAccess
                    
 		/// <summary>
 		/// Created on first access so deserialization, which runs the setters, always has an entity
-		/// to write into. The setter does not update theEntity.
+		/// to write into. The setter also sets theEntity.
 		/// </summary>
 		[XmlIgnore]
 		public SignalTypes Entity
@@ -280,7 +280,7 @@ namespace AldaVio.GlobalDataAccess
 
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}			
 		}
 
