@@ -529,6 +529,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			if (this.isSyncSave == false)
 			{

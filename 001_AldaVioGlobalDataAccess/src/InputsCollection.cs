@@ -550,8 +550,8 @@ addMe.SetColumn(col.PropertyName, thisStub.GetColumn(col.PropertyName));
 		
         #region Save, LoadAll, Mark/RejectChanges
         /// <summary>
-        /// Tombstones are saved first; errors in that save are swallowed, so entity changes are
-        /// still saved.
+        /// Tombstones are saved first; an error in that save is passed on, and entity changes are
+        /// not saved without them.
         /// </summary>
         public override void Save()
         {
@@ -560,7 +560,9 @@ addMe.SetColumn(col.PropertyName, thisStub.GetColumn(col.PropertyName));
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
-			{}
+			{
+				throw;
+			}
 			
 			if(!this.isSyncSave)
 			{

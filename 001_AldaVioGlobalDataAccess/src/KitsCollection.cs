@@ -539,6 +539,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			if (this.isSyncSave == false)
 			{

@@ -565,12 +565,13 @@ namespace AldaVio.GlobalDataAccess
 	    {
 	        try
 	        {
-	            // Pending tombstones are saved first, and any exception from that save is ignored
-	            // so the pin rows are still saved.
+	            // Pending tombstones are saved first, and an exception from that save is passed on
+	            // so the pin rows are not saved without them.
 	            this.GetTombstonesCollection().Save();
 	        }
 	        catch (Exception)
 	        {
+	            throw;
 	        }
 	        
 	        // Outside a sync, edited rows get ModifiedOn set to local now and new rows get

@@ -447,8 +447,8 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 
 		/// <summary>
-		/// Saves pending tombstones first; a failure there is swallowed so the records themselves
-		/// still save. Outside a sync, changed records get ModifiedOn and added ones CreatedOn set
+		/// Saves pending tombstones first; a failure there is passed on and the records themselves
+		/// are not saved. Outside a sync, changed records get ModifiedOn and added ones CreatedOn set
 		/// to the current local time.
 		/// </summary>
 		public override void Save()
@@ -459,7 +459,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch (Exception)
 			{
-
+				throw;
 			}
 
 			if (!this.isSyncSave)

@@ -130,6 +130,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			foreach (RevisionNo ent in (IEnumerable<RevisionNo>)this)
 			{

@@ -512,8 +512,8 @@ namespace AldaVio.GlobalDataAccess
 		}
 
         /// <summary>
-        /// Saves pending tombstones first. Any error from that save is ignored, so the entity save
-        /// still runs.
+        /// Saves pending tombstones first. An error from that save is passed on, and the entity save
+        /// does not run.
         /// </summary>
         public override void Save()
         {
@@ -523,7 +523,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch(Exception ee)
             {
-
+                throw;
             }
 
             // Outside sync, edited rows get ModifiedOn and new rows get CreatedOn at local time.
