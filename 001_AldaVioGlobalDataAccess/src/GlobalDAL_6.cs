@@ -92,6 +92,7 @@ namespace AldaVio.GlobalDataAccess
 		/// <summary>
 		/// Occurs when a property value changes. 
 		/// </summary>
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		/// <summary>

@@ -511,6 +511,7 @@ namespace AldaVio.GlobalDataAccess
 
 		#endregion
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         
         protected void OnPropertyChanged(String propertyName)

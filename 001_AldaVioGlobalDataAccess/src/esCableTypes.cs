@@ -78,6 +78,7 @@ protected virtual esCableTypesQuery GetDynamicQuery()
 		return base.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
 	}
 
+	[field: NonSerialized]
 	private event PropertyChangedEventHandler propertyChanged;
 
 	    /// <summary>

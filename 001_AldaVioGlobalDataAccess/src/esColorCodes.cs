@@ -108,6 +108,7 @@ namespace AldaVio.GlobalDataAccess
 				propertyChangedHandler -= value;
 			}
 		}
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChangedHandler;
 		
 		/// <summary>

@@ -73,6 +73,7 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 		#region INotifyPropertyChanged
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

@@ -77,6 +77,7 @@ namespace AldaVio.GlobalDataAccess
 		
 		#region INotifyPropertyChanged
 		
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

@@ -54,6 +54,7 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 
 		#region INotifyPropertyChanged
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)

@@ -21,6 +21,7 @@ namespace AldaVio.GlobalDataAccess
 	abstract public class esOutputs : esEntity, INotifyPropertyChanged
 	{
         #region Events
+        [NonSerialized]
         private PropertyChangedEventHandler propertyChangedEventHandler;
 
         public event PropertyChangedEventHandler PropertyChanged

@@ -91,6 +91,7 @@ namespace AldaVio.GlobalDataAccess
 		
 		#region System.ComponentModel.INotifyPropertyChanged Members
 					
+		[field: NonSerialized]
 		private event System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
 		{

@@ -72,6 +72,7 @@ namespace AldaVio.GlobalDataAccess
 		#region Properties	
 
 
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)
