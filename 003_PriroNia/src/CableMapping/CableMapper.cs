@@ -158,7 +158,7 @@ namespace CableMapping
                     else
                     {
                         cabColl.Query.Select("SrcPin").Select(appendCol).Select("SignalType").Select("DestPin");
-                        cabColl.Query.Where(cabColl.Query.SRCSys == sys);
+                        cabColl.Query.Where(cabColl.Query.DestSys == sys);
                     }
                 }
                 else
@@ -187,7 +187,7 @@ namespace CableMapping
                     else
                     {
                         cabColl.Query.Select("SrcPin").Select("SignalType").Select("DestPin");
-                        cabColl.Query.Where(cabColl.Query.SRCSys == sys);
+                        cabColl.Query.Where(cabColl.Query.DestSys == sys);
                     }
                 }
                 else

@@ -101,11 +101,11 @@ namespace PriroNia
             {
                 if (!rowMap)
                 {
-                    cables.Query.Select("DestPin").As("PIN").Select(theColumnName).Select("SignalType");
+                    cables.Query.Select("DestPin").Select(theColumnName).Select("SignalType");
                 }
                 else
                 {
-                    cables.Query.Select("SrcPin").As("PIN").Select(theColumnName).Select("SignalType").Select("DestPin");
+                    cables.Query.Select("SrcPin").Select(theColumnName).Select("SignalType").Select("DestPin");
                 }
                 cables.Query.Where(cables.Query.DestSys == sysName);
             }
@@ -113,11 +113,11 @@ namespace PriroNia
             {
                 if (!rowMap)
                 {
-                    cables.Query.Select("SrcPin").As("PIN").Select(theColumnName).Select("SignalType");
+                    cables.Query.Select("SrcPin").Select(theColumnName).Select("SignalType");
                 }
                 else
                 {
-                    cables.Query.Select("DestPin").As("PIN").Select(theColumnName).Select("SignalType").Select("SrcPin");
+                    cables.Query.Select("DestPin").Select(theColumnName).Select("SignalType").Select("SrcPin");
                 }
                 cables.Query.Where(cables.Query.SRCSys == sysName);
             }

@@ -107,14 +107,13 @@ namespace PriroNia
       {
         if (Sync_From_Project_Data)
         {
-          // The extra selected pin is the one read back below when syncing; the aliased PIN column
-          // is not read by name in this method.
-          cableCollection.Query.Select((object) "SrcPin").As("PIN").Select((object) FieldName).Select((object) "SignalType").Select((object) "DestPin");
+          // The extra selected pin is the one read back below when syncing.
+          cableCollection.Query.Select((object) "SrcPin").Select((object) FieldName).Select((object) "SignalType").Select((object) "DestPin");
           cableCollection.Query.Where(cableCollection.Query.DestSys == str);
         }
         else
         {
-          cableCollection.Query.Select((object) "DestPin").As("PIN").Select((object) FieldName).Select((object) "SignalType");
+          cableCollection.Query.Select((object) "DestPin").Select((object) FieldName).Select((object) "SignalType");
           cableCollection.Query.Where(cableCollection.Query.DestSys == str);
         }
       }
@@ -122,12 +121,12 @@ namespace PriroNia
       {
         if (Sync_From_Project_Data)
         {
-          cableCollection.Query.Select((object) "DestPin").As("PIN").Select((object) FieldName).Select((object) "SignalType").Select((object) "SrcPin");
+          cableCollection.Query.Select((object) "DestPin").Select((object) FieldName).Select((object) "SignalType").Select((object) "SrcPin");
           cableCollection.Query.Where(cableCollection.Query.SRCSys == str);
         }
         else
         {
-          cableCollection.Query.Select((object) "SrcPin").As("PIN").Select((object) FieldName).Select((object) "SignalType");
+          cableCollection.Query.Select((object) "SrcPin").Select((object) FieldName).Select((object) "SignalType");
           cableCollection.Query.Where(cableCollection.Query.SRCSys == str);
         }
       }
@@ -138,7 +137,7 @@ namespace PriroNia
           if (Sync_From_Project_Data)
           {
             cableCollection.Query.Select((object) "SrcPin").Select((object) FieldName).Select((object) "SignalType").Select((object) "DestPin");
-            cableCollection.Query.Where(cableCollection.Query.SRCSys == str);
+            cableCollection.Query.Where(cableCollection.Query.DestSys == str);
           }
           else
           {
@@ -164,7 +163,7 @@ namespace PriroNia
           if (Sync_From_Project_Data)
           {
             cableCollection.Query.Select((object) "SrcPin").Select((object) "SignalType").Select((object) "DestPin");
-            cableCollection.Query.Where(cableCollection.Query.SRCSys == str);
+            cableCollection.Query.Where(cableCollection.Query.DestSys == str);
           }
           else
           {

@@ -112,12 +112,12 @@ namespace Cad.Mapping
             {
                 if (reverse)
                 {
-                    cables.Query.Select("SrcPin").As("PIN").Select(fieldName).Select("SignalType").Select("DestPin");
+                    cables.Query.Select("SrcPin").Select(fieldName).Select("SignalType").Select("DestPin");
                     cables.Query.Where(cables.Query.DestSys == sysName);
                 }
                 else
                 {
-                    cables.Query.Select("DestPin").As("PIN").Select(fieldName).Select("SignalType");
+                    cables.Query.Select("DestPin").Select(fieldName).Select("SignalType");
                     cables.Query.Where(cables.Query.DestSys == sysName);
                 }
             }
@@ -125,12 +125,12 @@ namespace Cad.Mapping
             {
                 if (reverse)
                 {
-                    cables.Query.Select("DestPin").As("PIN").Select(fieldName).Select("SignalType").Select("SrcPin");
+                    cables.Query.Select("DestPin").Select(fieldName).Select("SignalType").Select("SrcPin");
                     cables.Query.Where(cables.Query.SRCSys == sysName);
                 }
                 else
                 {
-                    cables.Query.Select("SrcPin").As("PIN").Select(fieldName).Select("SignalType");
+                    cables.Query.Select("SrcPin").Select(fieldName).Select("SignalType");
                     cables.Query.Where(cables.Query.SRCSys == sysName);
                 }
             }
@@ -143,7 +143,7 @@ namespace Cad.Mapping
                     if (reverse)
                     {
                         cables.Query.Select("SrcPin").Select(fieldName).Select("SignalType").Select("DestPin");
-                        cables.Query.Where(cables.Query.SRCSys == sysName);
+                        cables.Query.Where(cables.Query.DestSys == sysName);
                     }
                     else
                     {
@@ -172,7 +172,7 @@ namespace Cad.Mapping
                     if (reverse)
                     {
                         cables.Query.Select("SrcPin").Select("SignalType").Select("DestPin");
-                        cables.Query.Where(cables.Query.SRCSys == sysName);
+                        cables.Query.Where(cables.Query.DestSys == sysName);
                     }
                     else
                     {
