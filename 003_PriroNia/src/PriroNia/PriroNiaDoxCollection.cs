@@ -61,7 +61,7 @@ namespace PriroNia
         /// <summary>
         /// True when the set is stored at path.
         /// </summary>
-        public bool vuIIX7KSDk(string path)
+        public bool IsStoredAt(string path)
         {
             return string.Equals(FileNameAndPath, path, StringComparison.OrdinalIgnoreCase);
         }

@@ -20,7 +20,7 @@ namespace PriroNia
         private string ConnectErrorMessage;
         private string ConnectingStatus;
         private string QueryFailedMessage;
-        private string TxtAD6EW4Z;
+        private string AnotherMachineMessage;
         private string TwoMachinesMessage;
         private string SuccessMessage;
         private string LimitReachedStatus;
@@ -408,7 +408,7 @@ namespace PriroNia
                     return;
                 }
 
-                StatusMemo.Text = TxtAD6EW4Z;
+                StatusMemo.Text = AnotherMachineMessage;
 
                 if (DialogResult.Yes != MessageBox.Show("This key has a primary activation assigned. Would you like us to check and see if the secondary activation is available?", "Key Assigned", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     return;
@@ -532,7 +532,7 @@ namespace PriroNia
             ConnectErrorMessage = "Cannot connect to the server. If you connect to the internet via a proxy server use the <Configure Proxy> tab or use the Phone Activation method.";
             ConnectingStatus = "Connecting....";
             QueryFailedMessage = "Query Failed";
-            TxtAD6EW4Z = "This keycode is already associated with another machine. Would you like to attempt to activate a second instance?";
+            AnotherMachineMessage = "This keycode is already associated with another machine. Would you like to attempt to activate a second instance?";
             TwoMachinesMessage = "This keycode is already associated with two machines. If you would like to use this keycode, you must deactivate one of the other machines.";
             SuccessMessage = "Activation succeeded! Thankyou.";
             LimitReachedStatus = "Limit Reached";

@@ -121,9 +121,9 @@ namespace PriroNia
             // history. The memento recorded next holds the list as it was before the new document
             // is added, so undo can remove it.
             if (form != null)
-                this.YMBfRoocky.Clear();
+                this.undoRedoHistory.Clear();
 
-            this.YMBfRoocky.Do(new DoxCollectionMemento(this.Documents));
+            this.undoRedoHistory.Do(new DoxCollectionMemento(this.Documents));
 
             if (PublicStaticVars.OpMode == OperatingModes.Plugin)
             {
@@ -197,7 +197,7 @@ namespace PriroNia
             // set.
             this.documentCombo.SelectedIndex = 0;
 
-            this.YMBfRoocky.Clear();
+            this.undoRedoHistory.Clear();
 
             UpdateUndoRedoButtons();
 
@@ -219,7 +219,7 @@ namespace PriroNia
 
             this.documentCombo.SelectedIndex = 0;
 
-            this.YMBfRoocky.Clear();
+            this.undoRedoHistory.Clear();
 
             UpdateUndoRedoButtons();
 

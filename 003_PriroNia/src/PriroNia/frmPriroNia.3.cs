@@ -118,11 +118,11 @@ namespace PriroNia
         {
             // The snapshot, the row additions and the grid refresh are grouped into one compound
             // step, so a single undo removes the whole new row.
-            this.YMBfRoocky.BeginCompoundDo();
+            this.undoRedoHistory.BeginCompoundDo();
 
             // The snapshot is taken before any change, so undoing restores the row count and both
             // tables as they were.
-            this.YMBfRoocky.Do(new DoxCollectionMemento(this.Documents));
+            this.undoRedoHistory.Do(new DoxCollectionMemento(this.Documents));
             // RowCount is raised together with one new row in each table, which keeps the property
             // and both tables at the same row count.
             this.TheDoc.Properties.RowCount++;
@@ -152,12 +152,12 @@ namespace PriroNia
             this.TheDoc.IsDirty = true;
             this.RefreshGrids();
 
-            this.YMBfRoocky.EndCompoundDo();
+            this.undoRedoHistory.EndCompoundDo();
         }
         private void ApplyCellAppearancesItemClick(object sender, ItemClickEventArgs e)
         {
             // The grid that has focus decides which table's appearance list is edited.
-            if (IsGridFocused(this.y1PhmomLAI))
+            if (IsGridFocused(this.gridControl1))
             {
                 this.EditCellAppearances(GetActiveView(), this.TheDoc.Table1Appearances);
             }
@@ -237,7 +237,7 @@ namespace PriroNia
             start = this.TheDoc.Table1.Columns.Count;
             // The snapshot is taken only after the dialog is confirmed, so cancelling records no
             // undo step.
-            this.YMBfRoocky.Do(new DoxCollectionMemento(this.Documents));
+            this.undoRedoHistory.Do(new DoxCollectionMemento(this.Documents));
 
             // New column names continue the numbering from the current count. With 3 columns and a
             // count of 2, the new names are "4" and "5".
@@ -283,9 +283,9 @@ namespace PriroNia
         {
             // Undo is skipped when there is nothing to undo, so the command states and document
             // list are left as they are.
-            if (!this.YMBfRoocky.CanUndo) return;
+            if (!this.undoRedoHistory.CanUndo) return;
 
-            this.YMBfRoocky.Undo();
+            this.undoRedoHistory.Undo();
             this.RefreshCommandStates(null, null);
             this.RefreshDocumentList();
         }
@@ -293,9 +293,9 @@ namespace PriroNia
         {
             // Redo runs only when a step is available, and the command states and document list
             // are refreshed only after it.
-            if (this.YMBfRoocky.CanRedo)
+            if (this.undoRedoHistory.CanRedo)
             {
-                this.YMBfRoocky.Redo();
+                this.undoRedoHistory.Redo();
                 this.RefreshCommandStates(null, null);
                 this.RefreshDocumentList();
             }
@@ -355,12 +355,12 @@ namespace PriroNia
             // The snapshot is taken before the dialog opens because the property grid edits the
             // appearance objects directly. On Cancel, undoing the snapshot discards those edits,
             // and the view is refreshed to show the restored values.
-            this.YMBfRoocky.Do(new DoxCollectionMemento(this.Documents));
+            this.undoRedoHistory.Do(new DoxCollectionMemento(this.Documents));
             frmStyle style = new frmStyle();
             style.propertyGridControl1.SelectedObjects = cpap;
             if (style.ShowDialog() == DialogResult.Cancel)
             {
-                this.YMBfRoocky.Undo();
+                this.undoRedoHistory.Undo();
                 RefreshViewData(view);
                 // The undo replaced the set, so the grids are given its tables.
                 this.RefreshDocumentList();

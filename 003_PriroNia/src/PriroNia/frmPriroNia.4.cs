@@ -44,7 +44,7 @@ namespace PriroNia
             if (e.RowHandle == GridControl.InvalidRowHandle) return;
             // Only the focused row of this view gets the custom marker. All other rows keep the
             // default indicator drawing.
-            if (fallbackGridView.FocusedRowHandle != e.RowHandle) return;
+            if (gridView2.FocusedRowHandle != e.RowHandle) return;
             e.Painter.DrawObject(e.Info);
 
             Rectangle bounds = e.Bounds;
@@ -76,15 +76,15 @@ namespace PriroNia
         private void OnDestinationGridMouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
-            GridHitInfo hi = activeGridView.CalcHitInfo(e.X, e.Y);
-            PopulateMappingList(activeGridView, hi);
+            GridHitInfo hi = gridView1.CalcHitInfo(e.X, e.Y);
+            PopulateMappingList(gridView1, hi);
         }
 
         private void OnSourceGridMouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
-            GridHitInfo hi = fallbackGridView.CalcHitInfo(e.X, e.Y);
-            PopulateMappingList(fallbackGridView, hi);
+            GridHitInfo hi = gridView2.CalcHitInfo(e.X, e.Y);
+            PopulateMappingList(gridView2, hi);
         }
         #endregion
 
@@ -145,7 +145,7 @@ namespace PriroNia
                     mappingListBox.Items.Add("Destination Signal Type");
                     mappingListBox.Items.Add("Destination Pin/Port");
                     mappingListBox.Items.Add("Destination SysName");
-                    rowPropertiesGroup.Text = string.Format("Row {0} Properties", fallbackGridView.FocusedRowHandle.ToString());
+                    rowPropertiesGroup.Text = string.Format("Row {0} Properties", gridView2.FocusedRowHandle.ToString());
                 }
                 else
                 {
@@ -158,7 +158,7 @@ namespace PriroNia
                     mappingListBox.Items.Add("Source Signal Type");
                     mappingListBox.Items.Add("Source Pin/Port");
                     mappingListBox.Items.Add("Source SysName");
-                    rowPropertiesGroup.Text = string.Format("Row {0} Properties", activeGridView.FocusedRowHandle.ToString());
+                    rowPropertiesGroup.Text = string.Format("Row {0} Properties", gridView1.FocusedRowHandle.ToString());
                 }
             }
             else
@@ -175,7 +175,7 @@ namespace PriroNia
                     mappingListBox.Items.Add("Source Signal Type");
                     mappingListBox.Items.Add("Source Pin/Port");
                     mappingListBox.Items.Add("Source SysName");
-                    rowPropertiesGroup.Text = string.Format("Row {0} Properties", activeGridView.FocusedRowHandle.ToString());
+                    rowPropertiesGroup.Text = string.Format("Row {0} Properties", gridView1.FocusedRowHandle.ToString());
                 }
                 else
                 {
@@ -188,7 +188,7 @@ namespace PriroNia
                     mappingListBox.Items.Add("Destination Signal Type");
                     mappingListBox.Items.Add("Destination Pin/Port");
                     mappingListBox.Items.Add("Destination SysName");
-                    rowPropertiesGroup.Text = string.Format("Row {0} Properties", fallbackGridView.FocusedRowHandle.ToString());
+                    rowPropertiesGroup.Text = string.Format("Row {0} Properties", gridView2.FocusedRowHandle.ToString());
                 }
             }
 
@@ -280,7 +280,7 @@ namespace PriroNia
             // The document collection is captured before any field is changed, so that an undo
             // brings back the values from before this apply. Moving this call below the
             // assignments would record the new values instead.
-            YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+            undoRedoHistory.Do(new DoxCollectionMemento(Documents));
             rp.AutoHeight = this.autoHeightCheck.Checked;
             // The height is stored even when auto-height is checked, and the spin value is
             // converted from decimal to double.

@@ -624,11 +624,11 @@ namespace PriroNia
     }
 
     /// <summary>
-    /// Wraps the collection's vuIIX7KSDk check for the given path.
+    /// Wraps the collection's IsStoredAt check for the given path.
     /// </summary>
     internal static bool HasDocumentPath(object collection, object path)
     {
-      return ((PriroNiaDoxCollection) collection).vuIIX7KSDk((string) path);
+      return ((PriroNiaDoxCollection) collection).IsStoredAt((string) path);
     }
 
     internal static DialogResult ShowSimpleMessage(object text)

@@ -25,7 +25,7 @@ namespace PriroNia
 		{
 			InitializeComponent();
 			currentInstance = this;
-			YMBfRoocky = new UndoRedoHistory<DoxContext>(this);
+			undoRedoHistory = new UndoRedoHistory<DoxContext>(this);
 			documentSet = new PriroNiaDoxCollection();
 			isLoading = true;
 			// The settings of the last run, shown by their toggles.
@@ -104,10 +104,10 @@ namespace PriroNia
 			this.documentCombo = new ComboBoxEdit();
 			this.splitMain = new SplitContainer();
 			this.splitGrids = new SplitContainer();
-			this.y1PhmomLAI = new DevExpress.XtraGrid.GridControl();
-			this.activeGridView = new GridView();
+			this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+			this.gridView1 = new GridView();
 			this.gridControl2 = new DevExpress.XtraGrid.GridControl();
-			this.fallbackGridView = new GridView();
+			this.gridView2 = new GridView();
 			this.drawControl = new VectorDraw.Professional.Control.VectorDrawBaseControl();
 			this.propertiesPopup = new PopupControlContainer();
 			this.propertiesLayout = new LayoutControl();
@@ -280,42 +280,42 @@ namespace PriroNia
 			this.documentPanel.Dock = DockStyle.Top;
 			this.documentPanel.Height = 31;
 			// 
-			// y1PhmomLAI, activeGridView: the top strip, Table1
+			// gridControl1, gridView1: the top strip, Table1
 			// 
-			this.y1PhmomLAI.Dock = DockStyle.Fill;
-			this.y1PhmomLAI.MainView = this.activeGridView;
-			this.activeGridView.Name = "gridView1";
-			this.activeGridView.OptionsSelection.MultiSelect = true;
-			this.activeGridView.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
-			this.activeGridView.OptionsView.ColumnAutoWidth = false;
-			this.activeGridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DrawTable1Cell);
-			this.activeGridView.RowCellStyle += new RowCellStyleEventHandler(this.gvTrussBBM_RowCellStyle);
-			this.activeGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
-			this.activeGridView.LeftCoordChanged += new EventHandler(this.SyncScrollPosition);
-			this.activeGridView.ShowGridMenu += new GridMenuEventHandler(this.GridRightClickMenu);
-			this.activeGridView.MouseDown += new MouseEventHandler(this.OnDestinationGridMouseDown);
+			this.gridControl1.Dock = DockStyle.Fill;
+			this.gridControl1.MainView = this.gridView1;
+			this.gridView1.Name = "gridView1";
+			this.gridView1.OptionsSelection.MultiSelect = true;
+			this.gridView1.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
+			this.gridView1.OptionsView.ColumnAutoWidth = false;
+			this.gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DrawTable1Cell);
+			this.gridView1.RowCellStyle += new RowCellStyleEventHandler(this.gvTrussBBM_RowCellStyle);
+			this.gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
+			this.gridView1.LeftCoordChanged += new EventHandler(this.SyncScrollPosition);
+			this.gridView1.ShowGridMenu += new GridMenuEventHandler(this.GridRightClickMenu);
+			this.gridView1.MouseDown += new MouseEventHandler(this.OnDestinationGridMouseDown);
 			// 
-			// gridControl2, fallbackGridView: the bottom strip, Table2
+			// gridControl2, gridView2: the bottom strip, Table2
 			// 
 			this.gridControl2.Dock = DockStyle.Fill;
-			this.gridControl2.MainView = this.fallbackGridView;
-			this.fallbackGridView.Name = "gridView2";
-			this.fallbackGridView.OptionsSelection.MultiSelect = true;
-			this.fallbackGridView.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
-			this.fallbackGridView.OptionsView.ColumnAutoWidth = false;
-			this.fallbackGridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DrawTable2Cell);
-			this.fallbackGridView.RowCellStyle += new RowCellStyleEventHandler(this.ApplyTable2Style);
-			this.fallbackGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
-			this.fallbackGridView.LeftCoordChanged += new EventHandler(this.RestoreScrollPosition);
-			this.fallbackGridView.ShowGridMenu += new GridMenuEventHandler(this.GridRightClickMenu);
-			this.fallbackGridView.MouseDown += new MouseEventHandler(this.OnSourceGridMouseDown);
-			this.fallbackGridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.OnRowIndicatorCustomDraw);
+			this.gridControl2.MainView = this.gridView2;
+			this.gridView2.Name = "gridView2";
+			this.gridView2.OptionsSelection.MultiSelect = true;
+			this.gridView2.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
+			this.gridView2.OptionsView.ColumnAutoWidth = false;
+			this.gridView2.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DrawTable2Cell);
+			this.gridView2.RowCellStyle += new RowCellStyleEventHandler(this.ApplyTable2Style);
+			this.gridView2.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
+			this.gridView2.LeftCoordChanged += new EventHandler(this.RestoreScrollPosition);
+			this.gridView2.ShowGridMenu += new GridMenuEventHandler(this.GridRightClickMenu);
+			this.gridView2.MouseDown += new MouseEventHandler(this.OnSourceGridMouseDown);
+			this.gridView2.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.OnRowIndicatorCustomDraw);
 			// 
 			// splitGrids, splitMain: the strips on the left, the drawing on the right
 			// 
 			this.splitGrids.Dock = DockStyle.Fill;
 			this.splitGrids.Orientation = Orientation.Horizontal;
-			this.splitGrids.Panel1.Controls.Add(this.y1PhmomLAI);
+			this.splitGrids.Panel1.Controls.Add(this.gridControl1);
 			this.splitGrids.Panel2.Controls.Add(this.gridControl2);
 			this.drawControl.Dock = DockStyle.Fill;
 			this.splitMain.Dock = DockStyle.Fill;
@@ -1279,7 +1279,7 @@ namespace PriroNia
 
 		private IContainer components = null;
 		private static frmPriroNia currentInstance;
-		private UndoRedoHistory<DoxContext> YMBfRoocky;
+		private UndoRedoHistory<DoxContext> undoRedoHistory;
 		private PriroNiaDoxCollection documentSet;
 		private bool isLoading;
 		private bool isUpdating;
@@ -1338,10 +1338,10 @@ namespace PriroNia
 		internal ComboBoxEdit documentCombo;
 		internal SplitContainer splitMain;
 		internal SplitContainer splitGrids;
-		internal DevExpress.XtraGrid.GridControl y1PhmomLAI;
-		internal GridView activeGridView;
+		internal DevExpress.XtraGrid.GridControl gridControl1;
+		internal GridView gridView1;
 		internal DevExpress.XtraGrid.GridControl gridControl2;
-		internal GridView fallbackGridView;
+		internal GridView gridView2;
 		internal VectorDraw.Professional.Control.VectorDrawBaseControl drawControl;
 		internal PopupControlContainer propertiesPopup;
 		internal LayoutControl propertiesLayout;

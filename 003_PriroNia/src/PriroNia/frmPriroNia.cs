@@ -22,8 +22,8 @@ namespace PriroNia
     {
       // All appearance changes made below are grouped so that a single undo reverts the whole
       // paste.
-      YMBfRoocky.BeginCompoundDo();
-      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      undoRedoHistory.BeginCompoundDo();
+      undoRedoHistory.Do(new DoxCollectionMemento(Documents));
       // At least one row must be selected. The first selected row is the source, and its own cells
       // are skipped so that they keep their appearance.
       int sourceRow = view.GetSelectedRows()[0];
@@ -36,7 +36,7 @@ namespace PriroNia
         {
           continue;
         }
-        if (y1PhmomLAI.IsFocused)
+        if (gridControl1.IsFocused)
         {
           // The source is looked up in the same column as the target cell, so each column copies
           // from its own cell in the source row.
@@ -47,7 +47,7 @@ namespace PriroNia
           source = TheDoc.Table2Appearances.Find(sourceRow, cell.Column.ColumnHandle);
         }
         CellAppearance target = null;
-        if (y1PhmomLAI.IsFocused)
+        if (gridControl1.IsFocused)
         {
           target = ((CellAppearances)GetTable1Appearances(TheDoc)).Find(cell.RowHandle, cell.Column.ColumnHandle);
         }
@@ -62,7 +62,7 @@ namespace PriroNia
       }
       TheDoc.IsDirty = true;
       view.RefreshData();
-      YMBfRoocky.EndCompoundDo();
+      undoRedoHistory.EndCompoundDo();
     }
 
     /// <summary>
@@ -70,8 +70,8 @@ namespace PriroNia
     /// </summary>
     private void SyncRowAppearances(GridView view)
     {
-      YMBfRoocky.BeginCompoundDo();
-      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      undoRedoHistory.BeginCompoundDo();
+      undoRedoHistory.Do(new DoxCollectionMemento(Documents));
       GridCell[] selectedCells = view.GetSelectedCells();
       int[] rows = view.GetSelectedRows();
       for (int i = 0; i < rows.Length; i++)
@@ -86,7 +86,7 @@ namespace PriroNia
           {
             continue;
           }
-          if (IsGridFocused(y1PhmomLAI))
+          if (IsGridFocused(gridControl1))
           {
             // The source is the cell of the current row in the column of the first selected cell.
             // That source cell is also a target and is matched to itself.
@@ -97,7 +97,7 @@ namespace PriroNia
             source = TheDoc.Table2Appearances.Find(row, selectedCells[0].Column.ColumnHandle);
           }
           CellAppearance target = null;
-          if (y1PhmomLAI.IsFocused)
+          if (gridControl1.IsFocused)
           {
             target = ((CellAppearances)GetTable1Appearances(TheDoc)).Find(cell.RowHandle, cell.Column.ColumnHandle);
           }
@@ -113,7 +113,7 @@ namespace PriroNia
       }
       TheDoc.IsDirty = true;
       view.RefreshData();
-      YMBfRoocky.EndCompoundDo();
+      undoRedoHistory.EndCompoundDo();
     }
 
     /// <summary>
@@ -121,7 +121,7 @@ namespace PriroNia
     /// </summary>
     private void NumberCellValues(GridView view)
     {
-      YMBfRoocky.BeginCompoundDo();
+      undoRedoHistory.BeginCompoundDo();
       GridCell[] selectedCells = view.GetSelectedCells();
       int[] rows = view.GetSelectedRows();
       for (int i = 0; i < rows.Length; i++)
@@ -185,7 +185,7 @@ namespace PriroNia
         }
       }
       view.RefreshData();
-      YMBfRoocky.EndCompoundDo();
+      undoRedoHistory.EndCompoundDo();
     }
 
     /// <summary>
@@ -199,8 +199,8 @@ namespace PriroNia
       {
         return;
       }
-      YMBfRoocky.BeginCompoundDo();
-      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      undoRedoHistory.BeginCompoundDo();
+      undoRedoHistory.Do(new DoxCollectionMemento(Documents));
       TheDoc.IsDirty = true;
       try
       {
@@ -212,7 +212,7 @@ namespace PriroNia
         // even if the delete throws.
         view.RefreshData();
       }
-      YMBfRoocky.EndCompoundDo();
+      undoRedoHistory.EndCompoundDo();
     }
 
     /// <summary>
@@ -220,10 +220,10 @@ namespace PriroNia
     /// </summary>
     private void InitializeCellAppearances(GridView view)
     {
-      YMBfRoocky.BeginCompoundDo();
+      undoRedoHistory.BeginCompoundDo();
       // The document collection state is recorded before the resets, so that undo can restore the
       // previous appearances.
-      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      undoRedoHistory.Do(new DoxCollectionMemento(Documents));
       GridCell[] cells = view.GetSelectedCells();
       for (int i = 0; i < cells.Length; i++)
       {
@@ -233,7 +233,7 @@ namespace PriroNia
           continue;
         }
         CellAppearance appearance = null;
-        if (y1PhmomLAI.IsFocused)
+        if (gridControl1.IsFocused)
         {
           appearance = ((CellAppearances)GetTable1Appearances(TheDoc)).Find(cell.RowHandle, cell.Column.ColumnHandle);
         }
@@ -247,7 +247,7 @@ namespace PriroNia
         }
       }
       view.RefreshData();
-      YMBfRoocky.EndCompoundDo();
+      undoRedoHistory.EndCompoundDo();
     }
 
     /// <summary>
@@ -255,13 +255,13 @@ namespace PriroNia
     /// </summary>
     private void FillSequenceValues(GridView view)
     {
-      YMBfRoocky.BeginCompoundDo();
+      undoRedoHistory.BeginCompoundDo();
       GridColumn column = null;
       GridCell[] selectedCells = view.GetSelectedCells();
       if (selectedCells.Length == 0)
       {
         // The compound step is closed before returning, so every Begin stays paired with an End.
-        YMBfRoocky.EndCompoundDo();
+        undoRedoHistory.EndCompoundDo();
         return;
       }
       string text = null;
@@ -334,16 +334,16 @@ namespace PriroNia
         }
       }
       view.RefreshData();
-      YMBfRoocky.EndCompoundDo();
+      undoRedoHistory.EndCompoundDo();
     }
 
     private GridView GetActiveView()
     {
-      if (y1PhmomLAI.IsFocused)
+      if (gridControl1.IsFocused)
       {
-        return activeGridView;
+        return gridView1;
       }
-      return fallbackGridView;
+      return gridView2;
     }
 
     /// <summary>
@@ -351,7 +351,7 @@ namespace PriroNia
     /// </summary>
     private void ClearSelectedCells(GridView view)
     {
-      YMBfRoocky.BeginCompoundDo();
+      undoRedoHistory.BeginCompoundDo();
       GridCell[] cells = view.GetSelectedCells();
       for (int i = 0; i < cells.Length; i++)
       {
@@ -363,7 +363,7 @@ namespace PriroNia
         view.SetRowCellValue(cell.RowHandle, cell.Column, null);
       }
       view.RefreshData();
-      YMBfRoocky.EndCompoundDo();
+      undoRedoHistory.EndCompoundDo();
     }
 
     private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
@@ -385,7 +385,7 @@ namespace PriroNia
     {
       // Every value change records a snapshot of the set before the value changes. Inside a
       // compound step these snapshots merge into the one undo step opened by the editing helpers.
-      YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+      undoRedoHistory.Do(new DoxCollectionMemento(Documents));
       UpdateUndoRedoButtons();
     }
 
@@ -393,14 +393,14 @@ namespace PriroNia
     {
       // Only the horizontal offset is copied. Invalidating the view forces a repaint so that the
       // other grid visibly follows.
-      fallbackGridView.LeftCoord = activeGridView.LeftCoord;
-      InvalidateView(fallbackGridView);
+      gridView2.LeftCoord = gridView1.LeftCoord;
+      InvalidateView(gridView2);
     }
 
     private void RestoreScrollPosition(object sender, EventArgs e)
     {
-      activeGridView.LeftCoord = fallbackGridView.LeftCoord;
-      InvalidateView(activeGridView);
+      gridView1.LeftCoord = gridView2.LeftCoord;
+      InvalidateView(gridView1);
     }
 
     /// <summary>
@@ -462,7 +462,7 @@ namespace PriroNia
       {
         if (Documents.Count < 2 || ShowMessageWithButtons(string.Format("Delete the layout {0}?", GetLayoutName(TheDoc)), "Delete Layout", MessageBoxButtons.YesNo) != DialogResult.Yes)
           return;
-        YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+        undoRedoHistory.Do(new DoxCollectionMemento(Documents));
         RemoveDocumentAt(Documents, index);
         Documents.SelectedIndex = Math.Max(0, index - 1);
         SetCollectionDirty(Documents, true);
@@ -473,7 +473,7 @@ namespace PriroNia
         f.RetVal = TheDoc.LayoutName;
         if (ShowFormDialog(f) != DialogResult.OK || IsStringEmpty(GetReturnValue(f)))
           return;
-        YMBfRoocky.Do(new DoxCollectionMemento(Documents));
+        undoRedoHistory.Do(new DoxCollectionMemento(Documents));
         SetLayoutName(TheDoc, GetReturnValue(f));
         SetDocumentDirty(TheDoc, true);
       }
@@ -500,10 +500,10 @@ namespace PriroNia
           AddRowProperty(rows, rp);
         }
       }
-      SetGridDataSource(y1PhmomLAI, TheDoc.Table1);
+      SetGridDataSource(gridControl1, TheDoc.Table1);
       SetGridDataSource(gridControl2, TheDoc.Table2);
-      RefreshViewData(activeGridView);
-      RefreshViewData(fallbackGridView);
+      RefreshViewData(gridView1);
+      RefreshViewData(gridView2);
       TheDoc.Table1.ColumnChanging -= OnTableColumnChanging;
       TheDoc.Table1.ColumnChanging += OnTableColumnChanging;
       TheDoc.Table2.ColumnChanging -= OnTableColumnChanging;
@@ -516,8 +516,8 @@ namespace PriroNia
     /// </summary>
     private void RefreshDisplay(object sender, EventArgs e)
     {
-      RefreshViewData(activeGridView);
-      RefreshViewData(fallbackGridView);
+      RefreshViewData(gridView1);
+      RefreshViewData(gridView2);
       UpdateUndoRedoButtons();
       RefreshPreview(null, null);
     }
@@ -537,8 +537,8 @@ namespace PriroNia
 
     private void UpdateUndoRedoButtons()
     {
-      SetItemEnabled(undoItem, CanUndoChanges(YMBfRoocky));
-      SetItemEnabled(redoItem, HasRedo(YMBfRoocky));
+      SetItemEnabled(undoItem, CanUndoChanges(undoRedoHistory));
+      SetItemEnabled(redoItem, HasRedo(undoRedoHistory));
     }
 
     /// <summary>

@@ -90,14 +90,14 @@ namespace PriroNia.Tests.MainWindow
         [Fact]
         public void ACellEditRedrawsTheStripsAndIsSavedWhenAutoSaveIsOn()
         {
-            window.y1PhmomLAI.Focus();
-            window.activeGridView.SetRowCellValue(0, window.activeGridView.Columns[1], "B2");
+            window.gridControl1.Focus();
+            window.gridView1.SetRowCellValue(0, window.gridView1.Columns[1], "B2");
             Assert.Contains("B2", Texts);
             Assert.DoesNotContain("A2", Texts);
             Assert.Equal("A2", PriroNiaDoxCollection.LoadFromFile(file)[0].Table1.Rows[0][1]);
 
             window.autoSaveItem.PerformClick();
-            window.activeGridView.SetRowCellValue(0, window.activeGridView.Columns[1], "C2");
+            window.gridView1.SetRowCellValue(0, window.gridView1.Columns[1], "C2");
             Assert.Equal("C2", PriroNiaDoxCollection.LoadFromFile(file)[0].Table1.Rows[0][1]);
         }
 

@@ -167,7 +167,7 @@ namespace PriroNia.Tests.MainWindow
             Assert.True(doc.Properties.ShowConnectors);
             Assert.Equal("Rack B", w.documentCombo.Text);
             Assert.Equal(1, Grid(w.gridControl2).Rows.Count);
-            Assert.Equal(3, Grid(w.y1PhmomLAI).Columns.Count);
+            Assert.Equal(3, Grid(w.gridControl1).Columns.Count);
             Assert.True(w.addRowItem.Enabled);
             Assert.True(w.Documents.IsDirty);
 
@@ -182,7 +182,7 @@ namespace PriroNia.Tests.MainWindow
             string file = WriteSet("set.pb1");
             frmPriroNia w = ShowWindow(file);
             Assert.Equal("Rack A", w.documentCombo.Text);
-            Assert.Equal("A07", Grid(w.y1PhmomLAI)[0, 0].Value);
+            Assert.Equal("A07", Grid(w.gridControl1)[0, 0].Value);
 
             Type(w.gridControl2, 1, 1, "Edited");
             Assert.True(w.Documents.IsDirty);
@@ -226,7 +226,7 @@ namespace PriroNia.Tests.MainWindow
             frmPriroNia w = ShowWindow(WriteSet("set.pb1"));
             PriroNiaDoc doc = w.Documents[0];
 
-            Select(w.y1PhmomLAI, 0, 0, 1, 0, 2, 0);
+            Select(w.gridControl1, 0, 0, 1, 0, 2, 0);
             w.numberItem.PerformClick();
             Assert.Equal(new object[] { "A07", "A08", "A09" }, Row(doc.Table1, 0));
 
@@ -237,7 +237,7 @@ namespace PriroNia.Tests.MainWindow
             // The right click menu acts on the grid clicked, not on the one that had the focus, and
             // on its current cell too.
             Select(w.gridControl2, 1, 1);
-            Select(w.y1PhmomLAI, 1, 0);
+            Select(w.gridControl1, 1, 0);
             Rectangle cell = Grid(w.gridControl2).GetCellDisplayRectangle(1, 1, false);
             foreach (string press in new[] { "OnMouseDown", "OnMouseUp" })
                 typeof(Control).GetMethod(press, BindingFlags.NonPublic | BindingFlags.Instance)
@@ -261,19 +261,19 @@ namespace PriroNia.Tests.MainWindow
             });
             Assert.Equal(5, doc.Properties.ColumnCount);
             Assert.Equal("5", doc.Table2.Columns[4].ColumnName);
-            Assert.Equal(5, Grid(w.y1PhmomLAI).Columns.Count);
+            Assert.Equal(5, Grid(w.gridControl1).Columns.Count);
 
-            Select(w.y1PhmomLAI, 0, 0);
+            Select(w.gridControl1, 0, 0);
             List<string> seen = ModalDialogs.Run(w.deleteRowsItem.PerformClick, dialog => DialogResult.No);
             Assert.Equal(new[] { "Delete Selected Rows: Are you sure you want to delete 1 rows?" }, seen);
             Assert.Equal(3, doc.Table1.Rows.Count);
             // A row whose cell is being edited is deleted, and another cell can be chosen after.
-            Select(w.y1PhmomLAI, 0, 0);
-            Grid(w.y1PhmomLAI).BeginEdit(true);
+            Select(w.gridControl1, 0, 0);
+            Grid(w.gridControl1).BeginEdit(true);
             ModalDialogs.Run(w.deleteRowsItem.PerformClick, dialog => DialogResult.Yes);
             Assert.Equal(2, doc.Table1.Rows.Count);
-            Assert.Equal("D", Grid(w.y1PhmomLAI)[0, 0].Value);
-            Grid(w.y1PhmomLAI).CurrentCell = Grid(w.y1PhmomLAI)[1, 1];
+            Assert.Equal("D", Grid(w.gridControl1)[0, 0].Value);
+            Grid(w.gridControl1).CurrentCell = Grid(w.gridControl1)[1, 1];
             Application.DoEvents();
         }
 
@@ -283,7 +283,7 @@ namespace PriroNia.Tests.MainWindow
             frmPriroNia w = ShowWindow(WriteSet("set.pb1"));
             w.addRowItem.PerformClick();
             // Only the added row's cells have a stored appearance; the third cell has none.
-            Select(w.y1PhmomLAI, 0, 2, 1, 2, 0, 0);
+            Select(w.gridControl1, 0, 2, 1, 2, 0, 0);
 
             ModalDialogs.Run(w.styleItem.PerformClick, dialog =>
             {
@@ -307,7 +307,7 @@ namespace PriroNia.Tests.MainWindow
             Assert.Equal(Color.Red, w.Documents[0].Table1Appearances.Find(2, 1).BackColor);
 
             // The grid shows the set the cancel put back, so a later edit lands in it.
-            Type(w.y1PhmomLAI, 0, 0, "After");
+            Type(w.gridControl1, 0, 0, "After");
             Assert.Equal("After", w.Documents[0].Table1.Rows[0][0]);
         }
 
@@ -317,8 +317,8 @@ namespace PriroNia.Tests.MainWindow
             frmPriroNia w = ShowWindow(WriteSet("set.pb1"));
             Assert.False(w.undoItem.Enabled);
 
-            Type(w.y1PhmomLAI, 1, 0, "One");
-            Type(w.y1PhmomLAI, 2, 0, "Two");
+            Type(w.gridControl1, 1, 0, "One");
+            Type(w.gridControl1, 2, 0, "Two");
             Assert.True(w.undoItem.Enabled);
 
             w.undoItem.PerformClick();
@@ -326,19 +326,19 @@ namespace PriroNia.Tests.MainWindow
             Assert.True(w.redoItem.Enabled);
             w.undoItem.PerformClick();
             Assert.Equal(new object[] { "A07", "B", "C" }, Row(w.Documents[0].Table1, 0));
-            Assert.Equal("B", Grid(w.y1PhmomLAI)[1, 0].Value);
+            Assert.Equal("B", Grid(w.gridControl1)[1, 0].Value);
 
             w.redoItem.PerformClick();
             Assert.Equal("One", w.Documents[0].Table1.Rows[0][1]);
 
             // A command that writes several cells is one step.
-            Select(w.y1PhmomLAI, 0, 0, 1, 0, 2, 0);
+            Select(w.gridControl1, 0, 0, 1, 0, 2, 0);
             w.numberItem.PerformClick();
             w.undoItem.PerformClick();
             Assert.Equal(new object[] { "A07", "One", "C" }, Row(w.Documents[0].Table1, 0));
 
             // The grid shows the restored set: an edit after the undo is in the set and is undone.
-            Type(w.y1PhmomLAI, 0, 1, "Three");
+            Type(w.gridControl1, 0, 1, "Three");
             Assert.Equal("Three", w.Documents[0].Table1.Rows[1][0]);
             w.undoItem.PerformClick();
             Assert.Equal("D", w.Documents[0].Table1.Rows[1][0]);
@@ -350,14 +350,14 @@ namespace PriroNia.Tests.MainWindow
             frmPriroNia w = ShowWindow(WriteSet("set.pb1"));
             Rectangle indicator = Grid(w.gridControl2).GetCellDisplayRectangle(-1, 1, false);
             Grid(w.gridControl2).CurrentCell = Grid(w.gridControl2)[0, 1];
-            Invoke(w, "OnSourceGridMouseDown", w.fallbackGridView, new MouseEventArgs(MouseButtons.Left, 1, indicator.X + 5, indicator.Y + 5, 0));
+            Invoke(w, "OnSourceGridMouseDown", w.gridView2, new MouseEventArgs(MouseButtons.Left, 1, indicator.X + 5, indicator.Y + 5, 0));
             Assert.True(w.propertiesPopup.Visible);
             Assert.Equal("Row 1 Properties", w.rowPropertiesGroup.Text);
             Assert.False(w.rowHeightSpin.Enabled);
 
             // Opened again, the height box is still disabled while the row's height is automatic.
             w.propertiesPopup.HidePopup();
-            Invoke(w, "OnSourceGridMouseDown", w.fallbackGridView, new MouseEventArgs(MouseButtons.Left, 1, indicator.X + 5, indicator.Y + 5, 0));
+            Invoke(w, "OnSourceGridMouseDown", w.gridView2, new MouseEventArgs(MouseButtons.Left, 1, indicator.X + 5, indicator.Y + 5, 0));
             Assert.False(w.rowHeightSpin.Enabled);
 
             w.autoHeightCheck.Checked = false;
@@ -390,7 +390,7 @@ namespace PriroNia.Tests.MainWindow
 
             w.documentCombo.SelectedIndex = 1;
             Assert.Equal(1, w.Documents.SelectedIndex);
-            Assert.Equal("B1", Grid(w.y1PhmomLAI)[0, 0].Value);
+            Assert.Equal("B1", Grid(w.gridControl1)[0, 0].Value);
 
             ModalDialogs.Run(() => w.documentCombo.PerformClick(w.documentCombo.Properties.Buttons[1]), dialog =>
             {
@@ -403,7 +403,7 @@ namespace PriroNia.Tests.MainWindow
             List<string> seen = ModalDialogs.Run(() => w.documentCombo.PerformClick(w.documentCombo.Properties.Buttons[2]), dialog => DialogResult.Yes);
             Assert.Equal(new[] { "Delete Layout: Delete the layout Rack C?" }, seen);
             Assert.Equal("Rack A", Assert.Single(w.Documents.Cast<PriroNiaDoc>()).LayoutName);
-            Assert.Equal("A07", Grid(w.y1PhmomLAI)[0, 0].Value);
+            Assert.Equal("A07", Grid(w.gridControl1)[0, 0].Value);
             Assert.True(w.Documents.IsDirty);
 
             // The last layout of a set stays.
@@ -443,7 +443,7 @@ namespace PriroNia.Tests.MainWindow
 
             frmPriroNia child = Assert.IsType<frmPriroNia>(Assert.Single(main.MdiChildren));
             Assert.Equal(file, child.Documents.FileNameAndPath);
-            Assert.Equal("A07", Grid(child.y1PhmomLAI)[0, 0].Value);
+            Assert.Equal("A07", Grid(child.gridControl1)[0, 0].Value);
         }
     }
 }
