@@ -11,7 +11,7 @@ using System.Drawing;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.ProjectFile.DAL;
 using PriroNia;
-using MbGuF7Ey2SY93vYXfX;
+using ColorStrings;
 
 namespace CableMapping
 {

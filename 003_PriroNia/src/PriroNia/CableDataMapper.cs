@@ -254,7 +254,7 @@ namespace PriroNia
                             signalTypes.Query.Where(workspace.DataAccess.GlobalSignalTypesCollection.Query.Type == cable.SignalType);
                             if (signalTypes.Query.Load())
                             {
-                                vdColor signalColor = vgPZA8gE6ZwkZTcqsx.iBZR5ACPqQOuft47er.iRFJuZ6c1d(signalTypes[0].Color.ToString());
+                                vdColor signalColor = ColorTools.ColorHelper.ParseColor(signalTypes[0].Color.ToString());
                                 if (signalColor != null)
                                 {
                                     CellAppearance cell = appearances.Find(theRow, column.Ordinal);
@@ -335,7 +335,7 @@ namespace PriroNia
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsNumeric(object value)
         {
-            return d6su9aj8IjOJSP6wDE.SESaF6W3akd4LQPJer.aFTyzD2AyH(value);
+            return ReflectionHelpers.PropertyAccessor.IsNumeric(value);
         }
         #endregion
     }

@@ -32,7 +32,7 @@ namespace Startup
 		internal static object GetSpecialFolderPath(int folder)
 		{
 			// The result is returned as object, so callers cast it to string themselves.
-			return VD2yebnK1kV13ETW3e.HRZ9BAxCXZWuBh6QEv.tewkJQcYfB(folder);
+			return ShellFolders.ShellFolderNative.GetFolderPath(folder);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

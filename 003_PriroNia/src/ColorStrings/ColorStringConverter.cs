@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using VectorDraw.Professional.vdObjects;
 
-namespace MbGuF7Ey2SY93vYXfX
+namespace ColorStrings
 {
     /// <summary>
     /// Conversions between colors and their text form.
@@ -95,7 +95,7 @@ namespace MbGuF7Ey2SY93vYXfX
                 return result;
             }
 
-            else if (ColorValidator.ym0c05wod2(c) && short.TryParse(c, out short colorIndex))
+            else if (ColorValidator.IsNumeric(c) && short.TryParse(c, out short colorIndex))
             {
                 result = new vdColor();
                 result.Palette = new vdPalette();

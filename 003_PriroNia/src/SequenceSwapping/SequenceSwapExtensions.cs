@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace KRLc8wvPoxkVdfnY3D
+namespace SequenceSwapping
 {
     /// <summary>
     /// Every method here copies the sequence into a new array before swapping, so the source

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Runtime.CompilerServices;
 using System.IO;
 
-namespace Ad4Map9FhWw1fNthVe
+namespace SerializationLogging
 {
     partial class TypeLoggingBinder : SerializationBinder
     {

@@ -6,7 +6,7 @@ using DevExpress.Skins;
 using System.Runtime.CompilerServices;
 using PriroNia;
 
-namespace C12HurWAmRZlE18VJ2
+namespace ProgramStartup
 {
 	internal static class Program
 	{
