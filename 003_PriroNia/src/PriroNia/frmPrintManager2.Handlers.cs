@@ -18,7 +18,7 @@ namespace PriroNia
             string rettext;
             try
             {
-                double dv = LUnits.DefaultTypeConverter.LengthFromString(value) / 25.4;
+                double dv = LUnits.DefaultTypeConverter.LengthFromString(value) / Conversions.MillimetersPerInch;
                 rettext = LUnits.DefaultTypeConverter.FormatLength(dv);
             }
             catch
@@ -34,7 +34,7 @@ namespace PriroNia
             string svalue = value as string;
             try
             {
-                double dv = LUnits.DefaultTypeConverter.LengthFromString(svalue) * 25.4;
+                double dv = LUnits.DefaultTypeConverter.LengthFromString(svalue) * Conversions.MillimetersPerInch;
                 rettext = LUnits.DefaultTypeConverter.FormatLength(dv);
             }
             catch
@@ -228,7 +228,7 @@ namespace PriroNia
                 // Converts the typed width to hundredths of an inch: 210 mm gives 210 * 100 / 25.4
                 // + 0.5, truncated to 827; 8.5 inches gives 850. The 0.5 rounds to the nearest
                 // hundredth.
-                double factor = 100.0 / 25.4;
+                double factor = 100.0 / Conversions.MillimetersPerInch;
                 if (mplot == Plot.inches) factor = 100.0;
                 Int32 ivalue = (int)(LUnits.DefaultTypeConverter.LengthFromString(this.leftMarginSpin.Text)*factor + 0.5);
 
@@ -242,7 +242,7 @@ namespace PriroNia
                         break;
                     default:
                         if (ivalue > EmptyBounds.Width)
-                            this.leftMarginSpin.Text = ((double)EmptyBounds.Width * 25.4 / 100).ToString();
+                            this.leftMarginSpin.Text = ((double)EmptyBounds.Width * Conversions.MillimetersPerInch / 100).ToString();
                         break;
                 }
             }
@@ -268,27 +268,27 @@ namespace PriroNia
 
                     // Going to millimetres multiplies by 25.4, so a gap of 0.5 inches becomes 12.7
                     // mm. This assumes the text still holds the previous unit.
-                    GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(GapSpin.Text) * 25.4);
-                    MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(MarginSpin.Text) * 25.4);
-                    OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetYSpin.Text) * 25.4);
-                    OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetXSpin.Text) * 25.4);
+                    GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(GapSpin.Text) * Conversions.MillimetersPerInch);
+                    MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(MarginSpin.Text) * Conversions.MillimetersPerInch);
+                    OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetYSpin.Text) * Conversions.MillimetersPerInch);
+                    OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetXSpin.Text) * Conversions.MillimetersPerInch);
 
                     // paperSize is in hundredths of an inch, so 850 becomes 850 * 25.4 / 100 =
                     // 215.9 mm. The scale denominator is shown multiplied by 25.4, as
                     // ReadPrinterSettings shows it and ApplyChanges reads it back.
-                    PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * 25.4);
-                    leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width * 25.4 / 100d);
-                    heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height * 25.4 / 100d);
+                    PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * Conversions.MillimetersPerInch);
+                    leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width * Conversions.MillimetersPerInch / 100d);
+                    heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height * Conversions.MillimetersPerInch / 100d);
                     break;
                 case Plot.inches:
                     infoLabelItem.Text = "inches";
                     heightUnitLabelItem.Text = "inches";
                     if (!hasPendingChange) return;
 
-                    GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(GapSpin.Text) / 25.4);
-                    MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(MarginSpin.Text) / 25.4);
-                    OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetYSpin.Text) / 25.4);
-                    OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetXSpin.Text) / 25.4);
+                    GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(GapSpin.Text) / Conversions.MillimetersPerInch);
+                    MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(MarginSpin.Text) / Conversions.MillimetersPerInch);
+                    OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetYSpin.Text) / Conversions.MillimetersPerInch);
+                    OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(OffsetXSpin.Text) / Conversions.MillimetersPerInch);
 
                     PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
                     // paperSize is in hundredths of an inch, so 850 becomes 8.5 inches.
@@ -322,8 +322,8 @@ namespace PriroNia
                 switch (mplot)
                 {
                     case Plot.Millimeters:
-                        leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width * 25.4 / 100d);
-                        heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height * 25.4 / 100d);
+                        leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width * Conversions.MillimetersPerInch / 100d);
+                        heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height * Conversions.MillimetersPerInch / 100d);
                         // PrintableAreaMM is divided by 100 in integer arithmetic, so the label
                         // shows whole units only.
                         dimensionsItem.Text = string.Format("Preview. Printable Dimensions: W = {0} H = {1}", (mprinter.PrintableAreaMM.Width / 100).ToString(), (mprinter.PrintableAreaMM.Height / 100).ToString());
@@ -415,7 +415,7 @@ namespace PriroNia
             if (EmptyBounds.Height == 0) return;
             try
             {
-                double factor = 100.0 / 25.4;
+                double factor = 100.0 / Conversions.MillimetersPerInch;
                 
                 if (mplot == Plot.inches) factor = 100.0;
 
@@ -428,7 +428,7 @@ namespace PriroNia
                         break;
                     default:
                         if (ivalue > EmptyBounds.Height)
-                            this.heightEdit.Text = ((double)EmptyBounds.Height * 25.4 / 100).ToString();
+                            this.heightEdit.Text = ((double)EmptyBounds.Height * Conversions.MillimetersPerInch / 100).ToString();
                         break;
                 }
             }

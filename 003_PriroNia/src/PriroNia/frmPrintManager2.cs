@@ -117,16 +117,16 @@ namespace PriroNia
         // = 12.7.
         if (this.mplot == Plot.Millimeters)
         {
-          this.GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Top * 25.4 / 100.0);
-          this.MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Bottom * 25.4 / 100.0);
-          this.OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Left * 25.4 / 100.0);
-          this.OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Right * 25.4 / 100.0);
+          this.GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Top * Conversions.MillimetersPerInch / 100.0);
+          this.MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Bottom * Conversions.MillimetersPerInch / 100.0);
+          this.OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Left * Conversions.MillimetersPerInch / 100.0);
+          this.OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Right * Conversions.MillimetersPerInch / 100.0);
           this.PagesDownSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Numerator);
           // Only the scale denominator is converted for display in this branch. The numerator is
           // shown as stored.
           this.PagesAcrossSpin.Text = InchesTextToMm(LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Denumerator));
-          this.leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Width * 25.4 / 100.0);
-          this.heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Height * 25.4 / 100.0);
+          this.leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Width * Conversions.MillimetersPerInch / 100.0);
+          this.heightEdit.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Height * Conversions.MillimetersPerInch / 100.0);
           this.millimetersCheck.Checked = true;
           // Integer division by 100 drops the fraction, so a printable width of 21090 is shown as
           // W = 210.
