@@ -26,21 +26,21 @@ namespace PriroNia {
             vdPolyline polyline = null;
             vdInsert insertObject = null;
 
-            cellboxlayer = (vdLayer)DrawControl.ActiveDocument.Layers.FindName("Cell_Box");
+            cellboxlayer = DrawControl.ActiveDocument.Layers.FindName("Cell_Box");
             if (cellboxlayer == null) {
                 cellboxlayer = DrawControl.ActiveDocument.Layers.Add("Cell_Box");
             }
 
-            polyboxlayer = (vdLayer)DrawControl.ActiveDocument.Layers.FindName("PV_Connector");
+            polyboxlayer = DrawControl.ActiveDocument.Layers.FindName("PV_Connector");
             if (polyboxlayer == null) {
-                polyboxlayer = (vdLayer)DrawControl.ActiveDocument.Layers.Add("PV_Connector");
+                polyboxlayer = DrawControl.ActiveDocument.Layers.Add("PV_Connector");
             }
 
             polyline = new vdPolyline();
 
-            vdSelection mySel = (vdSelection)DrawControl.ActiveDocument.Selections.FindName("MySel");
+            vdSelection mySel = DrawControl.ActiveDocument.Selections.FindName("MySel");
             if (mySel == null) {
-                mySel = (vdSelection)DrawControl.ActiveDocument.Selections.Add("MySel");
+                mySel = DrawControl.ActiveDocument.Selections.Add("MySel");
             }
 
             // Cleared here so that the later Select call is the only source of mySel.Item(0),
@@ -85,7 +85,7 @@ namespace PriroNia {
                 }
 
                 string bLockName = Path.GetFileNameWithoutExtension(Props.Connectortype);
-                vdBlock blkInstance = (vdBlock)DrawControl.ActiveDocument.Blocks.FindName(bLockName);
+                vdBlock blkInstance = DrawControl.ActiveDocument.Blocks.FindName(bLockName);
                 if (blkInstance == null) {
                     DrawControl.ActiveDocument.Blocks.AddFromFile(connpath, false);
                     blkInstance = DrawControl.ActiveDocument.Blocks.FindName(bLockName);
@@ -93,11 +93,11 @@ namespace PriroNia {
 
                 if (blkInstance != null) {
                     if (xy[1] == "1") {
-                        ((vdCommandAction)DrawControl.ActiveDocument.CommandAction)
+                        DrawControl.ActiveDocument.CommandAction
                                 .CmdInsert(bLockName, new gPoint(CellLeft + Props.CellWidth / 2, basePoint.y + Props.Strip1ConnectorCenter), 1d, 1d, 0D);
                     }
                     else if (xy[1] == "2") {
-                        ((vdCommandAction)DrawControl.ActiveDocument.CommandAction)
+                        DrawControl.ActiveDocument.CommandAction
                                 .CmdInsert(bLockName, new gPoint(CellLeft + Props.CellWidth / 2, basePoint.y + Props.Strip2ConnectorCenter), 1d, 1d, 0D);
                     }
 
@@ -125,7 +125,7 @@ namespace PriroNia {
                     }
                 }
 
-                connidlayer = (vdLayer)DrawControl.ActiveDocument.Layers.FindName("CONNID");
+                connidlayer = DrawControl.ActiveDocument.Layers.FindName("CONNID");
                 if (connidlayer != null) {
                     connidlayer.Frozen = false;
                 }

@@ -45,7 +45,7 @@ namespace PriroNia
             double rowHeight = (Props.CellHeight - Props.CellMargins) / Props.RowCount;
             // The cell polyline for this tag must already exist in CellPolylines; a missing tag
             // leaves cellPolyline null and the next line throws.
-            vdFigure cellPolyline = (vdFigure)CellPolylines[tag];
+            vdFigure cellPolyline = CellPolylines[tag];
             Box cellBox = cellPolyline.BoundingBox;
             // Moves the cell outline in the draw order so the text box, text and dots added below
             // relate to it by order of insertion.
@@ -116,7 +116,7 @@ namespace PriroNia
                     // A cell whose SplitStart property is anything but false starts a new group
                     // and is never joined to the column on its left. FindName returning null here
                     // throws, so every cell polyline must carry SplitStart.
-                    if (((vdPrimary)CellPolylines[tag]).XProperties.FindName("SplitStart").PropValue.ToString() != false.ToString())
+                    if (CellPolylines[tag].XProperties.FindName("SplitStart").PropValue.ToString() != false.ToString())
                         continue;
                     // The box is looked up through the handle stored on the label; if that box is
                     // gone, the search moves on to the next label.

@@ -78,7 +78,7 @@ namespace PriroNia
             {
                 // Style names follow ProductName-FontName-Suffix. For example, a bold Arial cell
                 // gives "<ProductName>-Arial-Bold", and a plain one has no suffix.
-                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-BoldItalic");
+                textstyle = DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-BoldItalic");
                 // An existing style with this name is reused as it is, so it stays shared across
                 // cells.
                 if (textstyle == null) //doesn't exit
@@ -92,7 +92,7 @@ namespace PriroNia
             }
             else if(c.Font.Bold)
             {
-                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Bold");
+                textstyle = DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Bold");
                 if (textstyle == null) //doesn't exit
                 {
                     textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Bold");
@@ -103,7 +103,7 @@ namespace PriroNia
             }
             else if(c.Font.Italic)
             {
-                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Italic");
+                textstyle = DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Italic");
                 if (textstyle == null) //doesn't exit
                 {
                     textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Italic");
@@ -114,7 +114,7 @@ namespace PriroNia
             }
             else if(c.Font.Underline)
             {
-                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Underline");
+                textstyle = DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name + "-Underline");
                 if (textstyle == null) //doesn't exit
                 {
                     textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name + "-Underline");
@@ -125,7 +125,7 @@ namespace PriroNia
             }
             else //Normal
             {
-                textstyle = (vdTextstyle)DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name);
+                textstyle = DrawControl.ActiveDocument.TextStyles.FindName(Application.ProductName + "-" + c.Font.Name);
                 if (textstyle == null) //doesn't exit
                 {
                     textstyle = DrawControl.ActiveDocument.TextStyles.Add(Application.ProductName + "-" + c.Font.Name);
@@ -150,7 +150,7 @@ namespace PriroNia
             vdRect r;
             // Every part of the block goes on this one named layer. The layer is created only the
             // first time it is needed.
-            vdLayer layer = (vdLayer)DrawControl.ActiveDocument.Layers.FindName("COMMENT_BLOCK");
+            vdLayer layer = DrawControl.ActiveDocument.Layers.FindName("COMMENT_BLOCK");
 
             if (layer == null) //Layer Doesn't yet exist so add it
             {

@@ -166,7 +166,7 @@ namespace PriroNia
                 if (topPanel)
                 {
                     // cut #1-1
-                    vdLayer holes = (VectorDraw.Professional.vdPrimaries.vdLayer)this.DrawControl.ActiveDocument.Layers.FindName("Holes");
+                    vdLayer holes = this.DrawControl.ActiveDocument.Layers.FindName("Holes");
 
                     vdLine v4 = new vdLine();
                     v4.StartPoint = new gPoint(iColThreeXPosition + this.Props.PanelWidth - Conversions.InchesToSelectedUnit(0.75), iRowFourYPosition + iHeightPanelOffset);
@@ -181,7 +181,7 @@ namespace PriroNia
                 else
                 {
                     // cut #1-2
-                    vdLayer holes = (VectorDraw.Professional.vdPrimaries.vdLayer)this.DrawControl.ActiveDocument.Layers.FindName("Holes");
+                    vdLayer holes = this.DrawControl.ActiveDocument.Layers.FindName("Holes");
 
                     // A lower panel draws the same cut line, running bottom to top.
                     vdLine v4 = new vdLine();

@@ -183,7 +183,7 @@ namespace PriroNia
                 DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(circle, false);
             }
 
-            var x = ((VectorDraw.Professional.vdPrimaries.vdLayout)DrawControl.ActiveDocument.ActiveLayOut).Entities;
+            var x = DrawControl.ActiveDocument.ActiveLayOut.Entities;
             var figures = new List<VectorDraw.Professional.vdPrimaries.vdFigure>();
             foreach (VectorDraw.Professional.vdPrimaries.vdFigure figure in x)
                 figures.Add(figure);
@@ -194,15 +194,15 @@ namespace PriroNia
                 if (element.XProperties.Count < 6)
                     continue;
 
-                ((vdEntities)DrawControl.ActiveDocument.ActiveLayOut.Entities).ChangeOrder(element, false);
+                DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(element, false);
 
-                vdXProperty hTx = (vdXProperty)element.XProperties.FindName("hTx");
+                vdXProperty hTx = element.XProperties.FindName("hTx");
                 vdXProperty hl1 = element.XProperties.FindName("hL1");
                 vdXProperty hl2 = element.XProperties.FindName("hL2");
-                vdXProperty vl1 = (vdXProperty)element.XProperties.FindName("vL1");
-                vdXProperty vl2 = (vdXProperty)element.XProperties.FindName("vL2");
-                vdXProperty vAr1 = (vdXProperty)element.XProperties.FindName("vAr1");
-                vdXProperty vAr2 = (vdXProperty)element.XProperties.FindName("vAr2");
+                vdXProperty vl1 = element.XProperties.FindName("vL1");
+                vdXProperty vl2 = element.XProperties.FindName("vL2");
+                vdXProperty vAr1 = element.XProperties.FindName("vAr1");
+                vdXProperty vAr2 = element.XProperties.FindName("vAr2");
 
                 if (hTx != null)
                 {
@@ -223,7 +223,7 @@ namespace PriroNia
                     typeof(vdLine));
                     if (ln1 != null)
                     {
-                        ((vdEntities)DrawControl.ActiveDocument.ActiveLayOut.Entities).ChangeOrder(ln1, false);
+                        DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(ln1, false);
                     }
                 }
 
@@ -233,7 +233,7 @@ namespace PriroNia
                     var ln2 = (vdLine)DrawControl.ActiveDocument.FindFromHandle(hv2, typeof(vdLine));
                     if (ln2 != null)
                     {
-                        ((vdEntities)DrawControl.ActiveDocument.ActiveLayOut.Entities).ChangeOrder(ln2, false);
+                        DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(ln2, false);
                     }
                 }
 
@@ -243,7 +243,7 @@ namespace PriroNia
                     var vt1 = (vdLine)DrawControl.ActiveDocument.FindFromHandle(hv3, typeof(vdLine));
                     if (vt1 != null)
                     {
-                        ((vdEntities)DrawControl.ActiveDocument.ActiveLayOut.Entities).ChangeOrder(vt1, false);
+                        DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(vt1, false);
                     }
                 }
 
@@ -253,7 +253,7 @@ namespace PriroNia
                     var vt2 = (vdLine)DrawControl.ActiveDocument.FindFromHandle(hv4, typeof(vdLine));
                     if (vt2 != null)
                     {
-                        ((vdEntities)DrawControl.ActiveDocument.ActiveLayOut.Entities).ChangeOrder(vt2, false);
+                        DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(vt2, false);
                     }
                 }
 
@@ -264,7 +264,7 @@ namespace PriroNia
                     typeof(vdInsert));
                     if (arrow1 != null)
                     {
-                        ((vdEntities)DrawControl.ActiveDocument.ActiveLayOut.Entities).ChangeOrder(arrow1, false);
+                        DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(arrow1, false);
                     }
                 }
 
@@ -275,7 +275,7 @@ namespace PriroNia
                     typeof(vdInsert));
                     if (arrow2 != null)
                     {
-                        ((vdEntities)DrawControl.ActiveDocument.ActiveLayOut.Entities).ChangeOrder(arrow2, false);
+                        DrawControl.ActiveDocument.ActiveLayOut.Entities.ChangeOrder(arrow2, false);
                     }
                 }
             }

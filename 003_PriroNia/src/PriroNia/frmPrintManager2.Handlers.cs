@@ -31,10 +31,9 @@ namespace PriroNia
         private string InchesTextToMm(string value)
         {
             string rettext;
-            string svalue = value as string;
             try
             {
-                double dv = LUnits.DefaultTypeConverter.LengthFromString(svalue) * Conversions.MillimetersPerInch;
+                double dv = LUnits.DefaultTypeConverter.LengthFromString(value) * Conversions.MillimetersPerInch;
                 rettext = LUnits.DefaultTypeConverter.FormatLength(dv);
             }
             catch
@@ -238,11 +237,11 @@ namespace PriroNia
                         // Widths above the bound are clamped back to the bound, shown in the
                         // current unit. A bound of 850 is written as 8.5 inches or as 215.9 mm.
                         if (ivalue > EmptyBounds.Width)
-                            this.leftMarginSpin.Text = ((double)EmptyBounds.Width / 100).ToString();
+                            this.leftMarginSpin.Text = (EmptyBounds.Width / 100).ToString();
                         break;
                     default:
                         if (ivalue > EmptyBounds.Width)
-                            this.leftMarginSpin.Text = ((double)EmptyBounds.Width * Conversions.MillimetersPerInch / 100).ToString();
+                            this.leftMarginSpin.Text = (EmptyBounds.Width * Conversions.MillimetersPerInch / 100).ToString();
                         break;
                 }
             }
@@ -424,11 +423,11 @@ namespace PriroNia
                 {
                     case Plot.inches:
                         if (ivalue > EmptyBounds.Height)
-                            this.heightEdit.Text = ((double)EmptyBounds.Height / 100).ToString();
+                            this.heightEdit.Text = (EmptyBounds.Height / 100).ToString();
                         break;
                     default:
                         if (ivalue > EmptyBounds.Height)
-                            this.heightEdit.Text = ((double)EmptyBounds.Height * Conversions.MillimetersPerInch / 100).ToString();
+                            this.heightEdit.Text = (EmptyBounds.Height * Conversions.MillimetersPerInch / 100).ToString();
                         break;
                 }
             }

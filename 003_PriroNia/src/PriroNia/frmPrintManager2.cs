@@ -119,8 +119,8 @@ namespace PriroNia
         {
           this.GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Top * Conversions.MillimetersPerInch / 100.0);
           this.MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Bottom * Conversions.MillimetersPerInch / 100.0);
-          this.OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Left * Conversions.MillimetersPerInch / 100.0);
-          this.OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Right * Conversions.MillimetersPerInch / 100.0);
+          this.OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Left * Conversions.MillimetersPerInch / 100.0);
+          this.OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Right * Conversions.MillimetersPerInch / 100.0);
           this.PagesDownSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Numerator);
           // Only the scale denominator is converted for display in this branch. The numerator is
           // shown as stored.
@@ -140,8 +140,8 @@ namespace PriroNia
           // 0.5.
           this.GapSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Top / 100.0);
           this.MarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Bottom / 100.0);
-          this.OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Left / 100.0);
-          this.OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength((double)this.mprinter.margins.Right / 100.0);
+          this.OffsetYSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Left / 100.0);
+          this.OffsetXSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.margins.Right / 100.0);
           this.PagesDownSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Numerator);
           this.PagesAcrossSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.PrintScale.Denumerator);
           this.leftMarginSpin.Text = LUnits.DefaultTypeConverter.FormatLength(this.mprinter.paperSize.Width / 100.0);

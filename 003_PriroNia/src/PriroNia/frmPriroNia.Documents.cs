@@ -39,7 +39,7 @@ namespace PriroNia
             if (e.RowHandle < 0)
                 return;
             // Cells with no stored appearance are left to the grid's own drawing.
-            CellAppearance ca = (CellAppearance)this.TheDoc.Table1Appearances[e.RowHandle, e.Column.AbsoluteIndex];
+            CellAppearance ca = this.TheDoc.Table1Appearances[e.RowHandle, e.Column.AbsoluteIndex];
             if (ca == null)
                 return;
             GridView gv = sender as GridView;
@@ -59,7 +59,7 @@ namespace PriroNia
                 return;
             }
             
-            CellAppearance ca = (CellAppearance)this.TheDoc.Table1Appearances[e.RowHandle, e.Column.AbsoluteIndex];
+            CellAppearance ca = this.TheDoc.Table1Appearances[e.RowHandle, e.Column.AbsoluteIndex];
             if (ca == null)
                     return;
             e.Appearance.Font = ca.Font;
@@ -76,7 +76,7 @@ namespace PriroNia
         {
             if (e.RowHandle < 0)
                 return;
-            CellAppearance ca = (CellAppearance)this.TheDoc.Table2Appearances[e.RowHandle, e.Column.AbsoluteIndex];
+            CellAppearance ca = this.TheDoc.Table2Appearances[e.RowHandle, e.Column.AbsoluteIndex];
             if (ca == null)
                 return;
             GridView gv = sender as GridView;
@@ -96,7 +96,7 @@ namespace PriroNia
             CellAppearance ca = this.TheDoc.Table2Appearances.Find(e.RowHandle,e.Column.AbsoluteIndex );
             if (ca == null)
                 return;
-            e.Appearance.Font = (System.Drawing.Font)ca.Font;
+            e.Appearance.Font = ca.Font;
             e.Appearance.ForeColor = ca.ForeColor;
             e.Appearance.BackColor = ca.BackColor;
             e.Appearance.BackColor2 = ca.BackColor2;

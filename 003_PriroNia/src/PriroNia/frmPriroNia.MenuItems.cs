@@ -137,14 +137,14 @@ namespace PriroNia
                 // index 4. Table1's count is also used for Table2, because both tables have just
                 // grown by one row together.
                 CellAppearance a = new CellAppearance(this.TheDoc.Table1.Rows.Count - 1, i2);
-                a.Font = (Font) PublicStaticVars.userSettings.DefaultFont;
+                a.Font = PublicStaticVars.userSettings.DefaultFont;
                 a.BackColor = Color.White;
                 this.TheDoc.Table1Appearances.Add(a);
 
                 // A separate instance is created for Table2, so styling a cell in one table does
                 // not change the other.
                 a = new CellAppearance(this.TheDoc.Table1.Rows.Count - 1, i2);
-                a.Font = (Font) PublicStaticVars.userSettings.DefaultFont;
+                a.Font = PublicStaticVars.userSettings.DefaultFont;
                 a.BackColor = Color.White;
                 this.TheDoc.Table2Appearances.Add(a);
             }

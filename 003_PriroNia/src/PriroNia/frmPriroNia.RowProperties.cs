@@ -103,7 +103,7 @@ namespace PriroNia
             int i;
 
             sysNameGroup.Enabled = true;
-            if ((int)PublicStaticVars.OpMode == 0)
+            if (PublicStaticVars.OpMode == OperatingModes.App)
             {
                 bkgBySignalCheck.Enabled = false;
                 fieldToMapItem.Text = "Field to Map";

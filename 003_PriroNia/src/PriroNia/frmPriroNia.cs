@@ -195,7 +195,7 @@ namespace PriroNia
     {
       string message = "Are you sure you want to delete {0} rows?";
       // Cancelling returns before the compound step begins, so no empty undo step is recorded.
-      if ((DialogResult)ShowMessageBoxWithOwner(this, string.Format(message, view.GetSelectedRows().Length.ToString()), "Delete Selected Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+      if (ShowMessageBoxWithOwner(this, string.Format(message, view.GetSelectedRows().Length.ToString()), "Delete Selected Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
       {
         return;
       }
