@@ -352,18 +352,16 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (CablePairs rev in thisDeleteList)
+				foreach (CablePairs item in thisDeleteList)
 				{
-					CablePairs item = rev as CablePairs;
 					item.MarkAsDeleted();
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Export)
 			{
-				foreach (CablePairs rev in thatDeleteList)
+				foreach (CablePairs item in thatDeleteList)
 				{
-					CablePairs item = rev as CablePairs;
 					item.MarkAsDeleted();
 				}
 			}
@@ -372,9 +370,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (CablePairs rev in addToThisList)
+				foreach (CablePairs item in addToThisList)
 				{
-					CablePairs item = rev as CablePairs;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
 							progress++, "Adding Items in This"));
@@ -392,9 +389,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (CablePairs rev in addToThatList)
+				foreach (CablePairs item in addToThatList)
 				{
-					CablePairs item = rev as CablePairs;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
 						                                            "Adding Items in That"));
@@ -410,9 +406,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Import)
 			{
 				progress = 0;
-				foreach (CablePairs rev in thisModified)
+				foreach (CablePairs item in thisModified)
 				{
-					CablePairs item = rev as CablePairs;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
 						                                            "Replacing Items in This"));
@@ -431,9 +426,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (CablePairs rev in thatModified)
+				foreach (CablePairs item in thatModified)
 				{
-					CablePairs item = rev as CablePairs;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
 						                                            "Replacing Items in That"));
@@ -452,9 +446,8 @@ namespace AldaVio.GlobalDataAccess
 			// the sync direction.
 			if (conflictHereCollection != null)
 			{
-				foreach (CablePairs rev in conflictsThis)
+				foreach (CablePairs item in conflictsThis)
 				{
-					CablePairs item = rev as CablePairs;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
@@ -472,9 +465,8 @@ namespace AldaVio.GlobalDataAccess
 			progress = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (CablePairs rev in conflictsThat)
+				foreach (CablePairs item in conflictsThat)
 				{
-					CablePairs item = rev as CablePairs;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,

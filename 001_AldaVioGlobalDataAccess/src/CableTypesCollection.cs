@@ -352,18 +352,16 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (CableTypes rev in thisDeleteList)
+				foreach (CableTypes item in thisDeleteList)
 				{
-					CableTypes item = rev as CableTypes;
 					item.MarkAsDeleted();
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Export)
 			{
-				foreach (CableTypes rev in thatDeleteList)
+				foreach (CableTypes item in thatDeleteList)
 				{
-					CableTypes item = rev as CableTypes;
 					item.MarkAsDeleted();
 				}
 			}
@@ -372,9 +370,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (CableTypes rev in addToThisList)
+				foreach (CableTypes item in addToThisList)
 				{
-					CableTypes item = rev as CableTypes;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
 							progress++, "Adding Items in This"));
@@ -392,9 +389,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (CableTypes rev in addToThatList)
+				foreach (CableTypes item in addToThatList)
 				{
-					CableTypes item = rev as CableTypes;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
 						                                            "Adding Items in That"));
@@ -410,9 +406,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Import)
 			{
 				progress = 0;
-				foreach (CableTypes rev in thisModified)
+				foreach (CableTypes item in thisModified)
 				{
-					CableTypes item = rev as CableTypes;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
 						                                            "Replacing Items in This"));
@@ -431,9 +426,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (CableTypes rev in thatModified)
+				foreach (CableTypes item in thatModified)
 				{
-					CableTypes item = rev as CableTypes;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
 						                                            "Replacing Items in That"));
@@ -452,9 +446,8 @@ namespace AldaVio.GlobalDataAccess
 			// the sync direction.
 			if (conflictHereCollection != null)
 			{
-				foreach (CableTypes rev in conflictsThis)
+				foreach (CableTypes item in conflictsThis)
 				{
-					CableTypes item = rev as CableTypes;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
@@ -472,9 +465,8 @@ namespace AldaVio.GlobalDataAccess
 			progress = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (CableTypes rev in conflictsThat)
+				foreach (CableTypes item in conflictsThat)
 				{
-					CableTypes item = rev as CableTypes;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,

@@ -64,7 +64,7 @@ namespace AldaVio.GlobalDataAccess
 				if(this.Entity.es.IsDeleted)
 					return ((System.Nullable<System.Guid>)this.Entity.GetOriginalColumnValue("CableTypeGUID"));
 				else
-					return ((System.Nullable<System.Guid>)this.Entity.CableTypeGUID);
+					return this.Entity.CableTypeGUID;
  			}
 			// Setters write straight into the entity; this is how the serializer rebuilds the
 			// record on arrival.

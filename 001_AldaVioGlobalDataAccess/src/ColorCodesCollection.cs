@@ -352,18 +352,16 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (ColorCodes rev in thisDeleteList)
+				foreach (ColorCodes item in thisDeleteList)
 				{
-					ColorCodes item = rev as ColorCodes;
 					item.MarkAsDeleted();
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Export)
 			{
-				foreach (ColorCodes rev in thatDeleteList)
+				foreach (ColorCodes item in thatDeleteList)
 				{
-					ColorCodes item = rev as ColorCodes;
 					item.MarkAsDeleted();
 				}
 			}
@@ -372,9 +370,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (ColorCodes rev in addToThisList)
+				foreach (ColorCodes item in addToThisList)
 				{
-					ColorCodes item = rev as ColorCodes;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
 							progress++, "Adding Items in This"));
@@ -392,9 +389,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (ColorCodes rev in addToThatList)
+				foreach (ColorCodes item in addToThatList)
 				{
-					ColorCodes item = rev as ColorCodes;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
 						                                            "Adding Items in That"));
@@ -410,9 +406,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Import)
 			{
 				progress = 0;
-				foreach (ColorCodes rev in thisModified)
+				foreach (ColorCodes item in thisModified)
 				{
-					ColorCodes item = rev as ColorCodes;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
 						                                            "Replacing Items in This"));
@@ -431,9 +426,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (ColorCodes rev in thatModified)
+				foreach (ColorCodes item in thatModified)
 				{
-					ColorCodes item = rev as ColorCodes;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
 						                                            "Replacing Items in That"));
@@ -452,9 +446,8 @@ namespace AldaVio.GlobalDataAccess
 			// the sync direction.
 			if (conflictHereCollection != null)
 			{
-				foreach (ColorCodes rev in conflictsThis)
+				foreach (ColorCodes item in conflictsThis)
 				{
-					ColorCodes item = rev as ColorCodes;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
@@ -472,9 +465,8 @@ namespace AldaVio.GlobalDataAccess
 			progress = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (ColorCodes rev in conflictsThat)
+				foreach (ColorCodes item in conflictsThat)
 				{
-					ColorCodes item = rev as ColorCodes;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,

@@ -352,18 +352,16 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (Connectors rev in thisDeleteList)
+				foreach (Connectors item in thisDeleteList)
 				{
-					Connectors item = rev as Connectors;
 					item.MarkAsDeleted();
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Export)
 			{
-				foreach (Connectors rev in thatDeleteList)
+				foreach (Connectors item in thatDeleteList)
 				{
-					Connectors item = rev as Connectors;
 					item.MarkAsDeleted();
 				}
 			}
@@ -372,9 +370,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (Connectors rev in addToThisList)
+				foreach (Connectors item in addToThisList)
 				{
-					Connectors item = rev as Connectors;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
 							progress++, "Adding Items in This"));
@@ -392,9 +389,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (Connectors rev in addToThatList)
+				foreach (Connectors item in addToThatList)
 				{
-					Connectors item = rev as Connectors;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
 						                                            "Adding Items in That"));
@@ -410,9 +406,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Import)
 			{
 				progress = 0;
-				foreach (Connectors rev in thisModified)
+				foreach (Connectors item in thisModified)
 				{
-					Connectors item = rev as Connectors;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
 						                                            "Replacing Items in This"));
@@ -431,9 +426,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (Connectors rev in thatModified)
+				foreach (Connectors item in thatModified)
 				{
-					Connectors item = rev as Connectors;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
 						                                            "Replacing Items in That"));
@@ -452,9 +446,8 @@ namespace AldaVio.GlobalDataAccess
 			// the sync direction.
 			if (conflictHereCollection != null)
 			{
-				foreach (Connectors rev in conflictsThis)
+				foreach (Connectors item in conflictsThis)
 				{
-					Connectors item = rev as Connectors;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
@@ -472,9 +465,8 @@ namespace AldaVio.GlobalDataAccess
 			progress = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (Connectors rev in conflictsThat)
+				foreach (Connectors item in conflictsThat)
 				{
-					Connectors item = rev as Connectors;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,

@@ -352,18 +352,16 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (Equipment rev in thisDeleteList)
+				foreach (Equipment item in thisDeleteList)
 				{
-					Equipment item = rev as Equipment;
 					item.MarkAsDeleted();
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Export)
 			{
-				foreach (Equipment rev in thatDeleteList)
+				foreach (Equipment item in thatDeleteList)
 				{
-					Equipment item = rev as Equipment;
 					item.MarkAsDeleted();
 				}
 			}
@@ -372,9 +370,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (Equipment rev in addToThisList)
+				foreach (Equipment item in addToThisList)
 				{
-					Equipment item = rev as Equipment;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
 							progress++, "Adding Items in This"));
@@ -392,9 +389,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (Equipment rev in addToThatList)
+				foreach (Equipment item in addToThatList)
 				{
-					Equipment item = rev as Equipment;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
 						                                            "Adding Items in That"));
@@ -410,9 +406,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Import)
 			{
 				progress = 0;
-				foreach (Equipment rev in thisModified)
+				foreach (Equipment item in thisModified)
 				{
-					Equipment item = rev as Equipment;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
 						                                            "Replacing Items in This"));
@@ -431,9 +426,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (Equipment rev in thatModified)
+				foreach (Equipment item in thatModified)
 				{
-					Equipment item = rev as Equipment;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
 						                                            "Replacing Items in That"));
@@ -452,9 +446,8 @@ namespace AldaVio.GlobalDataAccess
 			// the sync direction.
 			if (conflictHereCollection != null)
 			{
-				foreach (Equipment rev in conflictsThis)
+				foreach (Equipment item in conflictsThis)
 				{
-					Equipment item = rev as Equipment;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
@@ -472,9 +465,8 @@ namespace AldaVio.GlobalDataAccess
 			progress = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (Equipment rev in conflictsThat)
+				foreach (Equipment item in conflictsThat)
 				{
-					Equipment item = rev as Equipment;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,

@@ -362,18 +362,16 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (Kits rev in thisDeleteList)
+				foreach (Kits item in thisDeleteList)
 				{
-					Kits item = rev as Kits;
 					item.MarkAsDeleted();
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Export)
 			{
-				foreach (Kits rev in thatDeleteList)
+				foreach (Kits item in thatDeleteList)
 				{
-					Kits item = rev as Kits;
 					item.MarkAsDeleted();
 				}
 			}
@@ -382,9 +380,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (Kits rev in addToThisList)
+				foreach (Kits item in addToThisList)
 				{
-					Kits item = rev as Kits;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
 							progress++, "Adding Items in This"));
@@ -402,9 +399,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (Kits rev in addToThatList)
+				foreach (Kits item in addToThatList)
 				{
-					Kits item = rev as Kits;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
 						                                            "Adding Items in That"));
@@ -420,9 +416,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Import)
 			{
 				progress = 0;
-				foreach (Kits rev in thisModified)
+				foreach (Kits item in thisModified)
 				{
-					Kits item = rev as Kits;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
 						                                            "Replacing Items in This"));
@@ -441,9 +436,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (Kits rev in thatModified)
+				foreach (Kits item in thatModified)
 				{
-					Kits item = rev as Kits;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
 						                                            "Replacing Items in That"));
@@ -462,9 +456,8 @@ namespace AldaVio.GlobalDataAccess
 			// the sync direction.
 			if (conflictHereCollection != null)
 			{
-				foreach (Kits rev in conflictsThis)
+				foreach (Kits item in conflictsThis)
 				{
-					Kits item = rev as Kits;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
@@ -482,9 +475,8 @@ namespace AldaVio.GlobalDataAccess
 			progress = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (Kits rev in conflictsThat)
+				foreach (Kits item in conflictsThat)
 				{
-					Kits item = rev as Kits;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,

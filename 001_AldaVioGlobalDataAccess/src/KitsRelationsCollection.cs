@@ -251,9 +251,8 @@ namespace AldaVio.GlobalDataAccess
 
             //* First let's compare deletions
             #region Find Tombstones
-            foreach (KitsRelationsTombstones tomb in myTombs)
+            foreach (KitsRelationsTombstones myTomb in myTombs)
             {
-                KitsRelationsTombstones myTomb = tomb as KitsRelationsTombstones;
                 // A tombstone without a DeletedPK is ignored.
                 if (!myTomb.DeletedPK.HasValue) continue;
 
@@ -284,9 +283,8 @@ namespace AldaVio.GlobalDataAccess
 
             // Rows matched by this side's tombstones were already removed from the dictionaries. A
             // key tombstoned on both sides is therefore queued only once.
-            foreach (KitsRelationsTombstones tomb in theirTombs)
+            foreach (KitsRelationsTombstones theirTomb in theirTombs)
             {
-                KitsRelationsTombstones theirTomb = tomb as KitsRelationsTombstones;
                 if (!theirTomb.DeletedPK.HasValue) continue;
 
                 if (myDict.ContainsKey(theirTomb.DeletedPK.Value))
@@ -379,17 +377,15 @@ namespace AldaVio.GlobalDataAccess
             // marks rows; they are removed when the Save calls below run.
             if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
             {
-                foreach (KitsRelations obj in ThisDeleteList)
+                foreach (KitsRelations deleteObject in ThisDeleteList)
                 {
-                    KitsRelations deleteObject = obj as KitsRelations;
                     deleteObject.MarkAsDeleted();
                 }
             }
             if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Export)
             {
-                foreach (KitsRelations obj in ThatDeleteList)
+                foreach (KitsRelations deleteObject in ThatDeleteList)
                 {
-                    KitsRelations deleteObject = obj as KitsRelations;
                     deleteObject.MarkAsDeleted();
                 }
             }
@@ -401,9 +397,8 @@ namespace AldaVio.GlobalDataAccess
             i = 0;
             if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
             {
-                foreach (KitsRelations obj in AddToThisList)
+                foreach (KitsRelations addMe in AddToThisList)
                 {
-                    KitsRelations addMe = obj as KitsRelations;
                     if (this.SyncProgress != null) this.SyncProgress(this, new DALProgressEventArgs(AddToThisList.Count, i++, "Adding Items in This"));
                     KitsRelations newOne = this.AddNew();
                     foreach (EntitySpaces.Interfaces.esColumnMetadata col in addMe.es.Meta.Columns)
@@ -415,9 +410,8 @@ namespace AldaVio.GlobalDataAccess
             if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Export)
             {
                 i = 0;
-                foreach (KitsRelations obj in AddToThatList)
+                foreach (KitsRelations addMe in AddToThatList)
                 {
-                    KitsRelations addMe = obj as KitsRelations;
                     if (this.SyncProgress != null) this.SyncProgress(this, new DALProgressEventArgs(AddToThatList.Count, i++, "Adding Items in That"));
                     KitsRelations newOne = IncomingCollection.AddNew();
                     foreach (EntitySpaces.Interfaces.esColumnMetadata col in addMe.es.Meta.Columns)
@@ -430,9 +424,8 @@ namespace AldaVio.GlobalDataAccess
             if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
             {
                 i = 0;
-                foreach (KitsRelations obj in ReplaceinThisList)
+                foreach (KitsRelations addMe in ReplaceinThisList)
                 {
-                    KitsRelations addMe = obj as KitsRelations;
                     if (this.SyncProgress != null) this.SyncProgress(this, new DALProgressEventArgs(ReplaceinThisList.Count, i++, "Replacing Items in This"));
                     // The key came from a match between both dictionaries, so the row exists here.
                     // Key columns are skipped so the row's identity stays unchanged.
@@ -446,9 +439,8 @@ namespace AldaVio.GlobalDataAccess
             if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Export)
             {
                 i = 0;
-                foreach (KitsRelations obj in ReplaceInThatList)
+                foreach (KitsRelations addMe in ReplaceInThatList)
                 {
-                    KitsRelations addMe = obj as KitsRelations;
                     if (this.SyncProgress != null) this.SyncProgress(this, new DALProgressEventArgs(ReplaceInThatList.Count, i++, "Replacing Items in That"));
                     // Same as above for the incoming side.
                     KitsRelations newOne = IncomingCollection.FindByPrimaryKey(addMe.KitRelationGUID.Value);
@@ -467,9 +459,8 @@ namespace AldaVio.GlobalDataAccess
             i = 0;
             if (conflictHereCollection != null)
             {
-                foreach (KitsRelations obj in ConflictsThis)
+                foreach (KitsRelations addMe in ConflictsThis)
                 {
-                    KitsRelations addMe = obj as KitsRelations;
                     if (this.SyncProgress != null) this.SyncProgress(this, new DALProgressEventArgs(ConflictsThis.Count, i++, "Updating Conflicts Tables"));
                     KitsRelations newOne = conflictHereCollection.AddNew();
                     foreach (EntitySpaces.Interfaces.esColumnMetadata col in addMe.es.Meta.Columns)
@@ -483,9 +474,8 @@ namespace AldaVio.GlobalDataAccess
             i = 0;
             if (conflictThereCollection != null)
             {
-                foreach (KitsRelations obj in ConflictsThat)
+                foreach (KitsRelations addMe in ConflictsThat)
                 {
-                    KitsRelations addMe = obj as KitsRelations;
                     if (this.SyncProgress != null) this.SyncProgress(this, new DALProgressEventArgs(ConflictsThat.Count, i++, "Updating Conflicts Tables"));
                     KitsRelations newOne = conflictThereCollection.AddNew();
                     foreach (EntitySpaces.Interfaces.esColumnMetadata col in addMe.es.Meta.Columns)

@@ -352,18 +352,16 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (Manufacturers rev in thisDeleteList)
+				foreach (Manufacturers item in thisDeleteList)
 				{
-					Manufacturers item = rev as Manufacturers;
 					item.MarkAsDeleted();
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Export)
 			{
-				foreach (Manufacturers rev in thatDeleteList)
+				foreach (Manufacturers item in thatDeleteList)
 				{
-					Manufacturers item = rev as Manufacturers;
 					item.MarkAsDeleted();
 				}
 			}
@@ -372,9 +370,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (Manufacturers rev in addToThisList)
+				foreach (Manufacturers item in addToThisList)
 				{
-					Manufacturers item = rev as Manufacturers;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
 							progress++, "Adding Items in This"));
@@ -392,9 +389,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (Manufacturers rev in addToThatList)
+				foreach (Manufacturers item in addToThatList)
 				{
-					Manufacturers item = rev as Manufacturers;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
 						                                            "Adding Items in That"));
@@ -410,9 +406,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Import)
 			{
 				progress = 0;
-				foreach (Manufacturers rev in thisModified)
+				foreach (Manufacturers item in thisModified)
 				{
-					Manufacturers item = rev as Manufacturers;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
 						                                            "Replacing Items in This"));
@@ -431,9 +426,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (Manufacturers rev in thatModified)
+				foreach (Manufacturers item in thatModified)
 				{
-					Manufacturers item = rev as Manufacturers;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
 						                                            "Replacing Items in That"));
@@ -452,9 +446,8 @@ namespace AldaVio.GlobalDataAccess
 			// the sync direction.
 			if (conflictHereCollection != null)
 			{
-				foreach (Manufacturers rev in conflictsThis)
+				foreach (Manufacturers item in conflictsThis)
 				{
-					Manufacturers item = rev as Manufacturers;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
@@ -472,9 +465,8 @@ namespace AldaVio.GlobalDataAccess
 			progress = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (Manufacturers rev in conflictsThat)
+				foreach (Manufacturers item in conflictsThat)
 				{
-					Manufacturers item = rev as Manufacturers;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,

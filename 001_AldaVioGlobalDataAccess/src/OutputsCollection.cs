@@ -336,9 +336,8 @@ namespace AldaVio.GlobalDataAccess
 			// of Sync.
 			if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
 			{	
-				foreach (Outputs entity in thisListDelete)
+				foreach (Outputs obj in thisListDelete)
 				{
-					Outputs obj = entity as Outputs;
 
 					obj.MarkAsDeleted();
 				}
@@ -346,9 +345,8 @@ namespace AldaVio.GlobalDataAccess
 
 			if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Export)
 			{
-				foreach (Outputs entity in thatListDelete)
+				foreach (Outputs obj in thatListDelete)
 				{
-					Outputs obj = entity as Outputs;
 
 					obj.MarkAsDeleted();
 				}
@@ -357,9 +355,8 @@ namespace AldaVio.GlobalDataAccess
 			count = 0;
 			if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
 			{	
-				foreach (Outputs entity in addThis)
+				foreach (Outputs obj in addThis)
 				{
-					Outputs obj = entity as Outputs; 
 						
 					if (this.cr != null) this.cr(this, new DALProgressEventArgs(addThis.Count, count++, "Adding Items in This"));
 					Outputs target = this.AddNew();
@@ -376,9 +373,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Export)
 			{
 				count = 0;
-				foreach (Outputs entity in addThat)
+				foreach (Outputs obj in addThat)
 				{
-					Outputs obj = entity as Outputs;
 					
 					
 					if (this.cr != null) this.cr(this, new DALProgressEventArgs(addThat.Count, count++, "Adding Items in That"));
@@ -404,9 +400,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
 			{	
 				count = 0;
-				foreach (Outputs entity in replaceInThis)
+				foreach (Outputs obj in replaceInThis)
 				{
-					Outputs obj = entity as Outputs;
 						
 					if (this.cr != null) this.cr(this, new DALProgressEventArgs(replaceInThis.Count, count++, "Replacing Items in This"));
 					Outputs target = this.FindByPrimaryKey(obj.OutputGUID.Value);
@@ -424,9 +419,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Export)
 			{	
 				count = 0;
-				foreach (Outputs entity in replaceInThat)
+				foreach (Outputs obj in replaceInThat)
 				{
-					Outputs obj = entity as Outputs;
 					
 					if (this.cr != null) this.cr(this, new DALProgressEventArgs(replaceInThat.Count, count++, "Replacing Items in That"));
 					Outputs target = IncomingCollection.FindByPrimaryKey(obj.OutputGUID.Value);
@@ -444,9 +438,8 @@ namespace AldaVio.GlobalDataAccess
 			count = 0;
 			if (conflictHereCollection != null)
 			{
-				foreach (Outputs entity in conflictsThis)
+				foreach (Outputs obj in conflictsThis)
 				{
-					Outputs obj = entity as Outputs;
 						
 					if (this.cr != null) this.cr(this, new DALProgressEventArgs(conflictsThis.Count, count++, "Updating Conflicts Tables"));
 					Outputs target = conflictHereCollection.AddNew();
@@ -463,9 +456,8 @@ namespace AldaVio.GlobalDataAccess
 			count = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (Outputs entity in conflictsThat)
+				foreach (Outputs obj in conflictsThat)
 				{
-					Outputs obj = entity as Outputs;
 						
 					if (this.cr != null) this.cr(this, new DALProgressEventArgs(conflictsThat.Count, count++, "Updating Conflicts Tables"));
 					Outputs target = conflictThereCollection.AddNew();

@@ -352,18 +352,16 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (PinOutProfiles rev in thisDeleteList)
+				foreach (PinOutProfiles item in thisDeleteList)
 				{
-					PinOutProfiles item = rev as PinOutProfiles;
 					item.MarkAsDeleted();
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Export)
 			{
-				foreach (PinOutProfiles rev in thatDeleteList)
+				foreach (PinOutProfiles item in thatDeleteList)
 				{
-					PinOutProfiles item = rev as PinOutProfiles;
 					item.MarkAsDeleted();
 				}
 			}
@@ -372,9 +370,8 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Bidirectional ||
 			    syncDirection == SyncDirection.Import)
 			{
-				foreach (PinOutProfiles rev in addToThisList)
+				foreach (PinOutProfiles item in addToThisList)
 				{
-					PinOutProfiles item = rev as PinOutProfiles;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThisList.Count,
 							progress++, "Adding Items in This"));
@@ -392,9 +389,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (PinOutProfiles rev in addToThatList)
+				foreach (PinOutProfiles item in addToThatList)
 				{
-					PinOutProfiles item = rev as PinOutProfiles;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(addToThatList.Count, progress++, 
 						                                            "Adding Items in That"));
@@ -410,9 +406,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Import)
 			{
 				progress = 0;
-				foreach (PinOutProfiles rev in thisModified)
+				foreach (PinOutProfiles item in thisModified)
 				{
-					PinOutProfiles item = rev as PinOutProfiles;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thisModified.Count, progress++, 
 						                                            "Replacing Items in This"));
@@ -431,9 +426,8 @@ namespace AldaVio.GlobalDataAccess
 			    syncDirection == SyncDirection.Export)
 			{
 				progress = 0;
-				foreach (PinOutProfiles rev in thatModified)
+				foreach (PinOutProfiles item in thatModified)
 				{
-					PinOutProfiles item = rev as PinOutProfiles;
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(thatModified.Count, progress++, 
 						                                            "Replacing Items in That"));
@@ -452,9 +446,8 @@ namespace AldaVio.GlobalDataAccess
 			// the sync direction.
 			if (conflictHereCollection != null)
 			{
-				foreach (PinOutProfiles rev in conflictsThis)
+				foreach (PinOutProfiles item in conflictsThis)
 				{
-					PinOutProfiles item = rev as PinOutProfiles;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, progress++,
@@ -472,9 +465,8 @@ namespace AldaVio.GlobalDataAccess
 			progress = 0;
 			if (conflictThereCollection != null)
 			{
-				foreach (PinOutProfiles rev in conflictsThat)
+				foreach (PinOutProfiles item in conflictsThat)
 				{
-					PinOutProfiles item = rev as PinOutProfiles;
 
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, progress++,

@@ -143,7 +143,7 @@ namespace AldaVio.GlobalDataAccess
 		{
 			// Goes through the non-generic enumerator and casts each item, giving null for any
 			// item that is not a Pins.
-			IEnumerable enumer = this as IEnumerable;
+			IEnumerable enumer = this;
 
 			foreach (object entity in enumer)
 				yield return entity as Pins;

@@ -629,7 +629,7 @@ namespace AldaVio.GlobalDataAccess
 		/// <returns>Preferences</returns>
 		public Preferences FindByPrimaryKey(System.Guid prefsGUID)
 		{
-			return base.FindByPrimaryKey((object)prefsGUID) as Preferences;
+			return base.FindByPrimaryKey(prefsGUID) as Preferences;
 		}
 
 		#endregion
