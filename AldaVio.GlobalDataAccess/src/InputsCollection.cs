@@ -555,14 +555,7 @@ addMe.SetColumn(col.PropertyName, thisStub.GetColumn(col.PropertyName));
         /// </summary>
         public override void Save()
         {
-			try
-			{
-				this.GetTombstonesCollection().Save();
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			this.GetTombstonesCollection().Save();
 			
 			if(!this.isSyncSave)
 			{

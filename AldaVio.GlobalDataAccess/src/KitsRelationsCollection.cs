@@ -524,14 +524,7 @@ namespace AldaVio.GlobalDataAccess
         /// </summary>
         public override void Save()
         {
-            try
-            {
-                this.GetTombstonesCollection().Save();
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            this.GetTombstonesCollection().Save();
 
             if (!this.isSyncSave)
             {

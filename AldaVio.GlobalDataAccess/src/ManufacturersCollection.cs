@@ -513,16 +513,9 @@ namespace AldaVio.GlobalDataAccess
 
 		public override void Save()
 		{
-			try
-			{
-				// This is a work around to the ES Bug of doing weird recordsets on savee
-				// However I want to save any sync requests first.
-				this.GetTombstonesCollection().Save();
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			// This is a work around to the ES Bug of doing weird recordsets on savee
+			// However I want to save any sync requests first.
+			this.GetTombstonesCollection().Save();
 			if (this.isSyncSave == false)
 			{
 				foreach (Manufacturers ent in (IEnumerable<Manufacturers>)this)

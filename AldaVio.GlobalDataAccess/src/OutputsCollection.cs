@@ -498,12 +498,8 @@ namespace AldaVio.GlobalDataAccess
 		public override void Save()
 		{
 			// Save to Tomebstones too!
-			try
-			{
-				OutputsTombstonesCollection c = this.GetTombstonesCollection();
-				c.Save();
-			}
-			catch(Exception) { throw; }
+			OutputsTombstonesCollection c = this.GetTombstonesCollection();
+			c.Save();
 			
 			// Outside a sync save, changed rows get ModifiedOn set to the local time and new rows
 			// get CreatedOn set, so the newer-wins compare in Sync sees local edits.

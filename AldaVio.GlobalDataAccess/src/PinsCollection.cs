@@ -563,16 +563,9 @@ namespace AldaVio.GlobalDataAccess
 		#region Save override
 		public override void Save() 
 	    {
-	        try
-	        {
-	            // Pending tombstones are saved first, and an exception from that save is passed on
-	            // so the pin rows are not saved without them.
-	            this.GetTombstonesCollection().Save();
-	        }
-	        catch (Exception)
-	        {
-	            throw;
-	        }
+	        // Pending tombstones are saved first, and an exception from that save is passed on
+	        // so the pin rows are not saved without them.
+	        this.GetTombstonesCollection().Save();
 	        
 	        // Outside a sync, edited rows get ModifiedOn set to local now and new rows get
 	        // CreatedOn set. Sync compares these stamps.

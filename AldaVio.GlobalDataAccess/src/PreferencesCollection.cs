@@ -453,14 +453,7 @@ namespace AldaVio.GlobalDataAccess
 		/// </summary>
 		public override void Save()
 		{
-			try
-			{
-				GetTombstonesCollection().Save();
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			GetTombstonesCollection().Save();
 
 			if (!this.isSyncSave)
 			{

@@ -124,14 +124,7 @@ namespace AldaVio.GlobalDataAccess
 		/// </summary>
 		public override void Save()
 		{
-			try
-			{
-				this.GetTombstonesCollection().Save();
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			this.GetTombstonesCollection().Save();
 			foreach (RevisionNo ent in (IEnumerable<RevisionNo>)this)
 			{
 				if (ent.es.IsDirty)

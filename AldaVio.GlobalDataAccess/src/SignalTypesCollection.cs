@@ -517,14 +517,7 @@ namespace AldaVio.GlobalDataAccess
         /// </summary>
         public override void Save()
         {
-            try
-            {
-                this.GetTombstonesCollection().Save();
-            }
-            catch(Exception ee)
-            {
-                throw;
-            }
+            this.GetTombstonesCollection().Save();
 
             // Outside sync, edited rows get ModifiedOn and new rows get CreatedOn at local time.
             // Both stamps feed the comparisons in Sync.

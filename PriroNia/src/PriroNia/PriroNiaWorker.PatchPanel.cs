@@ -197,9 +197,6 @@ namespace PriroNia
                 // end else
 
             }
-            catch (Exception e){
-                throw;
-            }
             finally
             {
                 // Runs in finally, so the undo group is always closed even if a drawing step
