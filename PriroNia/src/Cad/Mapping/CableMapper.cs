@@ -300,14 +300,12 @@ namespace Cad.Mapping
                                 if (color != null)
                                 {
                                     CellAppearance appearance = appearances.Find(rowIndex, column.Ordinal);
-                                    if (appearance == null)
+                                    if (appearance != null)
                                     {
-                                        found = true;
-                                        break;
+                                        appearance.BackColor = color.SystemColor;
+                                        appearance.BackColor2 = System.Drawing.Color.Empty;
+                                        appearance.BorderColor = color.SystemColor;
                                     }
-                                    appearance.BackColor = color.SystemColor;
-                                    appearance.BackColor2 = System.Drawing.Color.Empty;
-                                    appearance.BorderColor = color.SystemColor;
                                 }
                             }
                         }
