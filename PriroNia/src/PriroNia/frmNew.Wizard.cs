@@ -95,9 +95,9 @@ namespace PriroNia
             patchguidedoc.Table2RowProperties = new RowProperties();
             for (int i = 0; i < patchguidedoc.Table1.Rows.Count; i++)
             {
-                // One RowProperty instance is added to both Table1RowProperties and
-                // Table2RowProperties. Its three cells also share one CellAppearance, so changing
-                // any of them changes them all.
+                // Table1RowProperties and Table2RowProperties each get a RowProperty of their own,
+                // so that a change to one strip's row leaves the other's. The three cells of a row
+                // share one CellAppearance, so changing any of them changes them all.
                 RowProperty rp = new RowProperty();
                 rp.AutoHeight = true;
                 CellAppearance ca = new CellAppearance();
@@ -109,6 +109,9 @@ namespace PriroNia
                 cas.Add(ca);
                 rp.CellAppearances = cas;
                 patchguidedoc.Table1RowProperties.Add(rp);
+                rp = new RowProperty();
+                rp.AutoHeight = true;
+                rp.CellAppearances = cas;
                 patchguidedoc.Table2RowProperties.Add(rp);
             }
             if (patchguidedoc!= null)

@@ -171,7 +171,16 @@ namespace PriroNia.Tests.MainWindow
             Assert.True(w.addRowItem.Enabled);
             Assert.True(w.Documents.IsDirty);
 
-            // Undo takes the new layout out of the set again.
+            // Each strip's row has properties of its own: a field mapped into the top row is not mapped into the bottom row.
+            Rectangle indicator = Grid(w.gridControl1).GetCellDisplayRectangle(-1, 0, false);
+            Invoke(w, "OnDestinationGridMouseDown", w.gridView1, new MouseEventArgs(MouseButtons.Left, 1, indicator.X + 5, indicator.Y + 5, 0));
+            w.mappingListBox.SelectedItem = "Destination Alias";
+            w.applyButton.PerformClick();
+            Assert.Equal("Destination Alias", w.Documents[0].Table1RowProperties[0].FieldToMap);
+            Assert.Null(w.Documents[0].Table2RowProperties[0].FieldToMap);
+
+            // Undo takes the row's field back, then the new layout out of the set again.
+            w.undoItem.PerformClick();
             w.undoItem.PerformClick();
             Assert.Empty(w.Documents);
         }
