@@ -120,6 +120,7 @@ namespace CableMapping
 
             // A source field is shown against the pins of cables whose destination is this system.
             // A destination field is shown against the pins of cables whose source is this system.
+            // Any other field but signaltype, such as cableno, is shown as cableno is.
             if (appendColLower.Contains("src"))
             {
                 if (useCableNo == false)
@@ -146,7 +147,7 @@ namespace CableMapping
                     cabColl.Query.Where(cabColl.Query.SRCSys == sys);
                 }
             }
-            else if (appendColLower == "cableno")
+            else if (appendColLower != "signaltype")
             {
                 if (whichBox)
                 {

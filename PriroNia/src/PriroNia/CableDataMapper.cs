@@ -92,7 +92,8 @@ namespace PriroNia
             }
 
             // Matching is case-insensitive. "src", "dest" and "dst" match anywhere in the name,
-            // but "cableno" and "signaltype" must match exactly.
+            // "signaltype" must match exactly, and any other name, such as "cableno", is read as
+            // "cableno" is.
             string columnName = theColumnName.ToLower();
             // A src column is filled from cables whose DestSys is the selected system, keyed on
             // the pin at that end. Dest columns mirror this. In rowMap mode the pin columns swap
@@ -121,7 +122,7 @@ namespace PriroNia
                 }
                 cables.Query.Where(cables.Query.SRCSys == sysName);
             }
-            else if (columnName == "cableno")
+            else if (columnName != "signaltype")
             {
                 if (mapDestSRC)
                 {

@@ -101,8 +101,8 @@ namespace PriroNia
         return flag;
       }
       // Field names are matched case-insensitively by substring, so any name containing "src"
-      // takes this branch before the "dest"/"dst" check. A name matching no branch adds no select
-      // or filter to the query.
+      // takes this branch before the "dest"/"dst" check. Any other name but "signaltype", such as
+      // "cableno", is selected and filtered as "cableno" is.
       if (FieldName.ToLower().Contains("src"))
       {
         if (Sync_From_Project_Data)
@@ -130,7 +130,7 @@ namespace PriroNia
           cableCollection.Query.Where(cableCollection.Query.SRCSys == str);
         }
       }
-      else if (FieldName.ToLower() == "cableno")
+      else if (FieldName.ToLower() != "signaltype")
       {
         if (ISDSTTABLE)
         {

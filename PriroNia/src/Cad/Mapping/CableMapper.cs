@@ -106,7 +106,8 @@ namespace Cad.Mapping
             }
 
             // Field names are matched case-insensitively. Names containing "src", "dest" or "dst"
-            // are tested before the exact names cableno and signaltype, so their order matters.
+            // are tested first; signaltype must match exactly, and any other name, such as
+            // cableno, is read like cableno, so their order matters.
             string field = fieldName.ToLower();
             if (field.Contains("src"))
             {
@@ -134,10 +135,10 @@ namespace Cad.Mapping
                     cables.Query.Where(cables.Query.SRCSys == sysName);
                 }
             }
-            else if (field == "cableno")
+            else if (field != "signaltype")
             {
-                // For cableno and signaltype, the table flag and the reverse flag together decide
-                // which pin column and which system column drive the query.
+                // For cableno, other cable fields and signaltype, the table flag and the reverse
+                // flag together decide which pin column and which system column drive the query.
                 if (isTable1)
                 {
                     if (reverse)
