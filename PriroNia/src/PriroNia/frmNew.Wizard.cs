@@ -110,7 +110,6 @@ namespace PriroNia
                 rp.CellAppearances = cas;
                 patchguidedoc.Table1RowProperties.Add(rp);
                 rp = new RowProperty();
-                rp.AutoHeight = true;
                 rp.CellAppearances = cas;
                 patchguidedoc.Table2RowProperties.Add(rp);
             }
